@@ -1,0 +1,414 @@
+using MIROZA.SolleTro;
+using MIROZA.USBHID;
+using MIROZA.USBHID.P400;
+using MIROZA.USBHID.USBOperat;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace MIROZA.SubForm.FunctionConfigForm
+{
+    /// <summary>
+    /// 固件更新界面
+    /// </summary>
+    public partial class FormFwUpdate : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// 获取或设置参数模块
+        /// </summary>
+        public GetOrSetParameter GetOrSetParameter { get => getOrSetParameter; set => getOrSetParameter = value; }
+        /// <summary>
+        /// 设备参数对象
+        /// </summary>
+        public ParameterConfigObj ParameterConfigObj { get => parameterConfigObj; set => parameterConfigObj = value; }
+
+        /// <summary>
+        /// 硬件通信管理模块
+        /// </summary>
+        public ManageHid ManageHid { get => manageHid; set => manageHid = value; }
+        /// <summary>
+        /// 主界面共享
+        /// </summary>
+        public MainForm Main { set => main = value; }
+        /// <summary>
+        /// 软件全局信息
+        /// </summary>
+        public GlobalInfo Global { get => global; set => global = value; }
+
+        // 获取参数模块
+        private GetOrSetParameter getOrSetParameter;
+        // 设备参数对象
+        private ParameterConfigObj parameterConfigObj;
+        // 硬件通信管理模块
+        private ManageHid manageHid;
+        // 主界面共享
+        private MainForm main;
+        //软件全局信息
+        private GlobalInfo global;
+
+        // 更新进度条
+        private UpdateBar updateBar;
+        //固件路径
+        string fwPath = string.Empty;
+
+        string NewestVersion = string.Empty;
+        public List<string> UpdateInfo = new List<string>();
+        public List<string> FWUpdateInfo = new List<string>();
+        public List<string> FWVerInfo = new List<string>();
+
+        public FormFwUpdate()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 开始下载器固件传输
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void startDeviceFwUpgradeBtn_Click(object sender, EventArgs e)
+        {
+            if (bg_UpdateFw.IsBusy)
+            {
+                global.LogInfo.LogInfo("正在执行", Color.Red);
+                return;
+            }
+            if (cb_UpdateLocal.Checked)
+            {
+                OpenFileDialog o = new OpenFileDialog();
+                o.FileName = Application.StartupPath;//设置文件名
+                o.Filter = "固件选择|*.p400fw";
+                o.Multiselect = false;
+                if (o.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                fwPath = o.FileName;
+            }
+            bg_UpdateFw.RunWorkerAsync();
+        }
+
+        
+        /// <summary>
+        /// 更新固件线程
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void bg_UpdateFw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            main.Enabled = false;
+            processDeviceUpgrade();
+        }
+
+        /// <summary>
+        /// 更新进度条发生改变
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void bg_UpdateFw_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// 下载器固件更新后线程
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void bg_UpdateFw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if(deviceUpgradeProgressBar.Value == 100)
+            {
+                MessageBox.Show("下载器固件传输完毕，等待设备更新完成再使用");
+                updateBar.UpdateProgressBar(0);
+            }
+            main.Enabled = true;
+        }
+
+        /// <summary>
+        /// 完整的下载器固件更新过程
+        /// 1、将设备切换到升级模式
+        /// 2、开始发送固件
+        /// 3、发送固件包大小
+        /// 4、下载数据包
+        /// 5、停止发送固件
+        /// </summary>
+        /// <returns></returns>
+        public ApplicationStatus processDeviceUpgrade()        {
+            ApplicationStatus status = ApplicationStatus.CMD_STATUS_OK;
+
+            List<byte> buffer = new List<byte>();
+            status = GetFwData(ref buffer);
+            if (status != ApplicationStatus.CMD_STATUS_OK)            {
+                return  status;
+            }
+            status = IntoBootloader();
+            if (status != ApplicationStatus.CMD_STATUS_OK)            {
+                return status;
+            }
+            //设备请求进入升级
+            status = getOrSetParameter.EnterDeviceUpgradeMode();
+            if (status != ApplicationStatus.CMD_STATUS_OK)            {
+                return status;
+            }
+            //开始发送固件
+            status = getOrSetParameter.StartDeviceUpgradeTransFirmware();
+            if (status != ApplicationStatus.CMD_STATUS_OK)            {
+                return status;
+            }
+            byte[] dataBuff = buffer.ToArray();
+            //发送文件大小
+            status = getOrSetParameter.SendDeviceUpdgradeFirewareSize(Convert.ToUInt32(dataBuff.Length));
+            if (status != ApplicationStatus.CMD_STATUS_OK)            {
+                return status;
+            }
+            //开始传输固件
+            status = DownDataToDev(dataBuff);
+            if (status != ApplicationStatus.CMD_STATUS_OK)            {
+                return status;
+            }
+            manageHid.Close();
+            return status;
+        }
+        public ApplicationStatus IntoBootloader()
+        {
+            ApplicationStatus rt = ApplicationStatus.CMD_STATUS_OK;
+            rt = getOrSetParameter.GetDeviceStatus();
+            if (rt != ApplicationStatus.CMD_STATUS_OK)
+            {
+                return rt;
+            }
+            if (SolleTro.ConvertValue.ByteFlagToBool(parameterConfigObj._deviceInBootLoader.Enable))
+            {
+                return rt;
+            }
+            else
+            {
+                rt = getOrSetParameter.SetDeviceStatusInBootLoader();
+                if (rt != ApplicationStatus.CMD_STATUS_OK)
+                {
+                    return rt;
+                }
+                int iCount = 0;
+                Thread.Sleep(500);
+                while (iCount < 10)
+                {
+                    iCount+=1;
+                    main.Invoke(new Action(() => { main.btn_Refresh.PerformClick(); }));
+                    Thread.Sleep(500);
+                    if (!ManageHid.isOpen)
+                    {
+                        global.LogInfo.LogInfo("设备进入Bootloader，重新连接中......" + iCount.ToString(), Color.Black);
+                    }
+                    else
+                    {
+                        rt = getOrSetParameter.GetDeviceStatus();
+                        if (rt != ApplicationStatus.CMD_STATUS_OK)
+                        {
+                            global.LogInfo.LogInfo("获取设备状态" + iCount.ToString(), Color.Red);
+                        }
+                        else if (SolleTro.ConvertValue.ByteFlagToBool(parameterConfigObj._deviceInBootLoader.Enable))
+                        {
+                            return rt;
+                        }
+                    }
+                }
+                return ApplicationStatus.CMD_DEV_INITBOOLTLADER_ERR;
+            }
+        }
+        public ApplicationStatus GetFwData(ref List<byte> buffer)
+        {
+            if (cb_UpdateLocal.Checked)
+            {
+                buffer = File.ReadAllBytes(fwPath).ToList(); ;
+            }
+            else
+            {
+                string url = string.Empty;
+                this.Invoke(new Action(() => {
+                    if (cb_IshistoryVer.Checked)
+                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString().PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16) + ".p400fw";
+                    else
+                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
+
+                }
+                ));
+                string errorMsg = string.Empty;
+                byte[] fwData = RemoteFileAPI.GetUrlFileToBytes(url, ref errorMsg);
+                if (fwData == null)
+                {
+                    global.LogInfo.LogInfo("获取固件失败" + errorMsg , Color.Red);
+                    return ApplicationStatus.CMD_SW_GETFWDATA_NET_ERR;
+
+                }
+                buffer = fwData.ToList();
+            }
+            return ApplicationStatus.CMD_STATUS_OK;
+        }
+
+        public ApplicationStatus DownDataToDev(byte[] dataBuffer)
+        {
+            ApplicationStatus rt = ApplicationStatus.CMD_ERROR_UNKNOW;
+            uint writeCount = 0;
+            int allCount = dataBuffer.Length;
+            int sendOK = 1;
+            //包传输完毕
+            if(allCount % 4096 == 0)
+                sendOK = 0;
+            int resendCount = 0;
+            for (int i=0; i < allCount / 4096 + sendOK; )
+            {
+                
+                CMDFIlePackInfo packInfo = new CMDFIlePackInfo();
+                packInfo.Packet_Num = (uint)(i+1);
+                //大于包大小取包大小，否则返回实际大小
+                if (allCount - 4096 * i > 4096)
+                    packInfo.Package_Size = 4096;
+                else
+                packInfo.Package_Size = (uint)(allCount - 4096 * i);
+                for(int j = 0; j < packInfo.Package_Size; j++)
+                {
+                    packInfo.Package_CheckSum += dataBuffer[4096 * i + j];
+                }
+                System.Diagnostics.Debug.WriteLine("发送数据包包信息" + i);
+                rt = getOrSetParameter.SendDeviceUpgradeFirmwareDataPkgInfo(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
+                if (rt != ApplicationStatus.CMD_STATUS_OK)
+                {
+                    return rt;
+                }
+                Console.WriteLine("发送数据包信息" + rt.ToString());
+                int offset = Convert.ToInt32(packInfo.Package_Size);
+                int subPackageCount = 0;
+                while(offset > 0)
+                {
+                    byte[] dataPack = new byte[64];
+                    if(offset >= 64)
+                    Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, dataPack, 0, 64);
+                    else
+                        Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, dataPack, 0, offset);
+                    rt = ManageHid.sendUsbDataByBytesofFile(dataPack, 64);
+                    offset -= 64;
+                    writeCount += 64;
+                    subPackageCount += 1;
+                }
+                rt = ManageHid.waitForResp(2000);
+                if (rt == ApplicationStatus.CMD_STATUS_OK)
+                {
+                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / 4096 + sendOK) + " " + Convert.ToInt32(i * 100 / (allCount / 4096 + sendOK)));
+                    i++;
+                    resendCount = 0;
+                    Console.WriteLine("校验成功");
+                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / 4096 + sendOK)));
+                }
+                else
+                {
+                    writeCount -= 64;
+                    resendCount += 1;
+                    if (resendCount > 5)
+                    {
+                        Console.WriteLine("校验失败 5");
+                        return ApplicationStatus.CMD_SENDFILE_CHECK_ERROR;
+
+                    }
+                    Console.WriteLine("校验失败 " + resendCount);
+                }
+            }
+            //传输完毕，退出回复重启信息
+            rt = getOrSetParameter.EndDeviceUpgradeTransFirmware();
+            if (rt != ApplicationStatus.CMD_STATUS_OK)
+            {
+                return rt;
+            }
+            return rt;
+        }
+
+        [DllImport("wininet.dll")]
+        private static extern bool InternetGetConnectedState(int Description, int ReservedValue);
+
+
+        public void GetNetInfo()
+        {
+            FWUpdateInfo.Clear();
+            UpdateInfo.Clear();
+            FWVerInfo.Clear();
+            string[] strArray = null;
+            GetFileApi getFileApi = new GetFileApi();
+            strArray = getFileApi.getUrlFileToStringArrayThread("http://firmware.example/Prod/DLoader/P400/FwP400Version.txt");
+            foreach (string str in strArray)
+            {
+
+                if (str.StartsWith("NewestVersion"))
+                {
+                    NewestVersion = str.Substring(str.IndexOf("=") + 1).Trim();
+                    continue;
+                }
+                if (str.StartsWith("FWUpdateInfo"))
+                {
+                    FWUpdateInfo.Add(Utils.SplitStr("=", ";", str));
+                }
+                else if (str.StartsWith("HistoryVer"))
+                {
+                    FWVerInfo.Add(str.Substring(str.IndexOf("=") + 1).Trim());
+                }
+
+
+            }
+        }
+
+        private void FormFwUpdate_Load(object sender, EventArgs e)
+        {
+            updateBar = new UpdateBar(this, deviceUpgradeProgressBar, upgradeProgressLabel);
+            if (InternetGetConnectedState(0, 0))
+            {
+                GetNetInfo();
+                for (int i = 0; i < FWUpdateInfo.Count; i++)
+                    txb_UpdateLog.Text += FWUpdateInfo[i] + "\r\n";
+                cmb_VerInfo.Items.AddRange(FWVerInfo.ToArray());
+                if (cmb_VerInfo.Items.Count > 0)
+                    cmb_VerInfo.SelectedIndex = 0;
+            }
+        }
+
+        private void cb_IshistoryVer_CheckedChanged(object sender, EventArgs e)
+        {
+            cmb_VerInfo.Enabled = cb_IshistoryVer.Checked;
+        }
+
+        private void btn_DownLoadFw_Click(object sender, EventArgs e)
+        {
+            string urlFw = string.Empty;
+            
+              if (cb_IshistoryVer.Checked)
+                    urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16) + ".p400fw";
+                else
+                    urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
+            string errorMsg = string.Empty;
+            byte[] fwData = RemoteFileAPI.GetUrlFileToBytes(urlFw, ref errorMsg);
+            if (fwData == null)
+            {
+                global.LogInfo.LogInfo("获取数据失败" + errorMsg, Color.Red);
+                return;
+
+            }
+            else
+            {
+                FolderBrowserDialog o = new FolderBrowserDialog();
+                if (o.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + cmb_VerInfo.Text + ".p400fw";
+                File.WriteAllBytes(newFile, fwData);
+                MessageBox.Show("下载完 保存路径" + newFile);
+            }
+            return;
+        }
+    }
+}
