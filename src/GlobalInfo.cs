@@ -11,6 +11,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Utils = MIROZA.SolleTro.Utils;
+using HC32FileOperate = MIROZA.EntityClass.HC32FileOperate;
 
 namespace MIROZA
 {

@@ -160,9 +160,8 @@ namespace MIROZA.FileUtils.P400
                  if (elf.Count <= 0)
                  {
                      AgainFilterElfFileInfo(temElf, ref elf); //若未在 添加的list中找到 再去 总数据 Elf中查找
-                     continue;
                  }
-                 else if (elf.Count == 0)
+                 if (elf.Count == 0)
                  {
                      if (addrRanageTem[i].addrInfo != null && addrRanageTem[i].addrInfo.Length >0)
                      {
@@ -349,7 +348,7 @@ namespace MIROZA.FileUtils.P400
 
              // Data starts right after the last info table, the end of the RAM code table. Each
              // Get...Info call writes the current data offset into its entry and then moves it
-             // forward by its own data length.
+             // forward by its own data length; GetRamCodeInfo does not, so it is moved here.
              uint fw_data_offset = fileModel.PackFileInfo.Hc32RamCode.FileInfoSize + fileModel.PackFileInfo.Hc32RamCode.FileOffset;
 
 
@@ -385,6 +384,7 @@ namespace MIROZA.FileUtils.P400
              foreach (Hc32RamCodeFileInfo info in globalInfo.Hc32RamCodeFileInfos)
              {
                  fileInfoBinArray.AddRange(globalInfo.GetRamCodeInfo(info, ref fw_data_offset));
+                 fw_data_offset += Convert.ToUInt32(info.Data.Length);
              }
 
              return fileInfoBinArray.ToArray();

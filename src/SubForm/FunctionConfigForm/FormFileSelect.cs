@@ -246,9 +246,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 paths1[i] = paths.GetValue(i).ToString();
             }
             List<FirmWareInfoObj> fwlist = new List<FirmWareInfoObj>();
-            // Dropped files are loaded against the IcModel property, whereas the add button passes
-            // globalInfo.CurrentIcModel.
-            var flag = FileAddOrDel.AddFile(globalInfo, ref fwlist, IcModel, paths1);
+            // Dropped files are loaded against the chosen chip, like the add button.
+            var flag = FileAddOrDel.AddFile(globalInfo, ref fwlist, globalInfo.CurrentIcModel, paths1);
             if (flag != ApplicationStatus.Successed)
             {
                 return;

@@ -232,9 +232,10 @@ namespace MIROZA.SubForm.FunctionConfigForm
             else
             {
                 string url = string.Empty;
+                if (cmb_VerInfo.Items.Count == 0) { global.LogInfo.LogInfo("网络异常", Color.Red); return ApplicationStatus.CMD_SW_GETFWDATA_NET_ERR; }
                 this.Invoke(new Action(() => {
                     if (cb_IshistoryVer.Checked)
-                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString().PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16) + ".p400fw";
+                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString().PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
                     else
                         url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
 
@@ -384,9 +385,9 @@ namespace MIROZA.SubForm.FunctionConfigForm
         private void btn_DownLoadFw_Click(object sender, EventArgs e)
         {
             string urlFw = string.Empty;
-            
+            if (cmb_VerInfo.Items.Count == 0) { global.LogInfo.LogInfo("网络异常", Color.Red); return; }
               if (cb_IshistoryVer.Checked)
-                    urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16) + ".p400fw";
+                    urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
                 else
                     urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
             string errorMsg = string.Empty;

@@ -39,6 +39,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             globalInfo.NetPackFileVer.Clear();
             GetFileApi getfileApi = new GetFileApi();
             string[] ret = getfileApi.getUrlFileToStringArrayThread("http://downloads.example/Prod/DLoader/P400/pack.txt");
+            if (ret.Length == 0) LogInfo.LogInfo("网络异常", Color.Red);
             PackFileVerInfo tempInfo=null;
             foreach(string s in ret)
             {
@@ -54,7 +55,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     {
                         tempInfo.UpdateInfo.Add(Utils.SplitStr("=", ";", s));
                         tempInfo.Ver = globalInfo.GetLocalPackFileVer(tempInfo.Name);
-                       globalInfo.NetPackFileVer.Add(tempInfo);
+                       if (!globalInfo.NetPackFileVer.Contains(tempInfo)) globalInfo.NetPackFileVer.Add(tempInfo);
                     }
                 }
                 else if(s.StartsWith("Ver"))

@@ -112,8 +112,11 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 return;
             }
 
-            // The SN lines are copied here on the UI thread before the worker starts.
+            // The SN lines are copied here on the UI thread before the worker starts. A box that
+            // ends with a newline (as after loading a file) gives an empty last line, dropped here.
             snList = rtb_DevSN.Lines;
+            if (snList.Length > 0 && snList[snList.Length - 1].Length == 0)
+                snList = snList.Take(snList.Length - 1).ToArray();
             bgWork_GenerateFile.RunWorkerAsync();
        
          }
@@ -252,7 +255,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
             {
                 this.Invoke(new Action(() =>
                 {
-                    fileLimitInfo.FilePassWord = Utils.StrDecToBytes(txb_password.Text);
+                    // The digits fill the 12-byte field from the start; a shorter password keeps zeros after it.
+                    Utils.ValueToArray(fileLimitInfo.FilePassWord, 0, Utils.StrDecToBytes(txb_password.Text));
                 }));
             }
 

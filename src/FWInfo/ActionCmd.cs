@@ -1,0 +1,2 @@
+// Imported by FileParsing.cs; no type lives here.
+namespace ActionCmd { }

@@ -1,0 +1,294 @@
+using MIROZA.USBHID.P400;
+using MIROZA.USBHID.USBOperat;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace MIROZA.Tests
+{
+    /// <summary>
+    /// The P400 jobs through ManageHid and GetOrSetParameter against the device stand-in
+    /// (stubs/lib on LD_LIBRARY_PATH; the simulated device reads stubs/p400_device.txt and saves
+    /// what it receives under stubs/received/).
+    /// </summary>
+    [Collection("P400 device")]
+    public class DeviceTests : IDisposable
+    {
+        const ApplicationStatus OK = ApplicationStatus.CMD_STATUS_OK;
+        ManageHid hid = new ManageHid();
+        ParameterConfigObj par = new ParameterConfigObj();
+        GetOrSetParameter cmd;
+
+        public DeviceTests()
+        {
+            cmd = new GetOrSetParameter(hid, par, null);
+        }
+
+        public void Dispose()
+        {
+            hid.Close();
+        }
+
+        #region helpers
+        static string StubsDir()
+        {
+            for (string d = AppDomain.CurrentDomain.BaseDirectory; d != null; d = Path.GetDirectoryName(d))
+                if (File.Exists(Path.Combine(d, "stubs", "p400_sim.c")))
+                    return Path.Combine(d, "stubs");
+            throw new DirectoryNotFoundException("stubs");
+        }
+
+        static string DeviceValue(string key)
+        {
+            return File.ReadAllLines(Path.Combine(StubsDir(), "p400_device.txt"))
+                .First(l => l.StartsWith(key + "=")).Substring(key.Length + 1).Trim();
+        }
+
+        static byte[] RandomBytes(int n, int seed)
+        {
+            byte[] b = new byte[n];
+            new Random(seed).NextBytes(b);
+            return b;
+        }
+
+        /// <summary>
+        /// Opens the device in app mode (switching back if a test left it in the bootloader).
+        /// </summary>
+        void OpenInApp()
+        {
+            Assert.True(hid.ScanningHIDDev());
+            Assert.Equal(OK, cmd.GetDeviceStatus());
+            if (par._deviceInBootLoader.Enable == 1)
+                SwitchMode(cmd.SetDeviceStatusInAPP, 0);
+        }
+
+        /// <summary>
+        /// Sends a mode command; the device drops and is found again on the next scan in the new mode.
+        /// </summary>
+        void SwitchMode(Func<ApplicationStatus> command, byte bootFlag)
+        {
+            Assert.Equal(OK, command());
+            WaitClosed();
+            Assert.True(hid.ScanningHIDDev());
+            Assert.Equal(OK, cmd.GetDeviceStatus());
+            Assert.Equal(bootFlag, par._deviceInBootLoader.Enable);
+        }
+
+        void WaitClosed()
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (hid.isOpen && sw.ElapsedMilliseconds < 3000)
+                Thread.Sleep(10);
+            Assert.False(hid.isOpen);
+        }
+
+        /// <summary>
+        /// The packet loop of FormRemotrFileP400/FormFwUpdate.DownDataToDev: header, 64-byte reports,
+        /// waitForResp; a checksum error resends the packet. Returns the number of resends.
+        /// </summary>
+        int SendPackets(byte[] data, Func<uint, uint, uint, ApplicationStatus> header)
+        {
+            int resent = 0, count = (data.Length + 4095) / 4096;
+            for (int i = 0; i < count;)
+            {
+                CMDFIlePackInfo info = new CMDFIlePackInfo();
+                info.Packet_Num = (uint)(i + 1);
+                info.Package_Size = (uint)Math.Min(4096, data.Length - 4096 * i);
+                for (int j = 0; j < info.Package_Size; j++)
+                    info.Package_CheckSum += data[4096 * i + j];
+                Assert.Equal(OK, header(info.Package_Size, info.Package_CheckSum, info.Packet_Num));
+                for (int off = 0; off < info.Package_Size; off += 64)
+                {
+                    byte[] report = new byte[64];
+                    Buffer.BlockCopy(data, 4096 * i + off, report, 0, Math.Min(64, (int)info.Package_Size - off));
+                    Assert.Equal(OK, hid.sendUsbDataByBytesofFile(report, 64));
+                }
+                ApplicationStatus status = hid.waitForResp(2000);
+                if (status == OK)
+                    i++;
+                else
+                {
+                    Assert.Equal(ApplicationStatus.CMD_SENDFILE_CHECK_ERROR, status);
+                    Assert.True(++resent <= 5);
+                }
+            }
+            return resent;
+        }
+
+        /// <summary>
+        /// SendBELMEZAFile: encrypt in place, start, packets, end; returns the device's saved copy.
+        /// </summary>
+        byte[] SendImage(byte[] image, string name, out int resent)
+        {
+            byte[] sent = (byte[])image.Clone();
+            CMDEncryptDecode.dataPkgEncriptionWithFrameSizeAlign(sent);
+            Assert.Equal(OK, cmd.StartSendBelmeza((uint)sent.Length, name));
+            resent = SendPackets(sent, cmd.SendBelmezaPkg);
+            Assert.Equal(OK, cmd.EndSendBelmeza());
+            string saved = Path.Combine(StubsDir(), "received", name + ".apgf");
+            byte[] result = File.ReadAllBytes(saved);
+            File.Delete(saved);
+            return result;
+        }
+        #endregion
+
+        [Fact]
+        public void Connect_ReadsDeviceInfo_AndDisconnects()
+        {
+            bool? lastEvent = null;
+            hid.IsOpenChange += (s, e) => lastEvent = e.isOpen;
+            OpenInApp();
+            Assert.True(lastEvent);
+
+            Assert.Equal(OK, cmd.GetFirmWareVersion());
+            string[] fw = DeviceValue("fw_version").Split('.');
+            Assert.Equal("V" + string.Join(".", fw.Select(int.Parse)), par._fwVer.GetFwVer());
+            Assert.Equal(Convert.ToByte(DeviceValue("hw_version"), 16), par._fwVer.hardVer);
+            Assert.Equal(OK, cmd.GetProductSN());
+            Assert.Equal(DeviceValue("product_sn").ToUpper(), par._productSN.ToString());
+            Assert.Equal(OK, cmd.GetLience());
+            Assert.Equal(DeviceValue("licence").ToUpper(), BitConverter.ToString(par._lienceData.licenceData).Replace("-", ""));
+
+            hid.OpenOrCloseDev();
+            Assert.False(hid.isOpen);
+            Assert.False(lastEvent);
+            Assert.Equal(ApplicationStatus.CMD_DEV_CLOSE, cmd.GetDeviceStatus());
+        }
+
+        [Fact]
+        public void ToBootloaderAndBack_ReconnectsInEachMode_WithNewRandomSN()
+        {
+            OpenInApp();
+            Assert.Equal(OK, cmd.GetRandonSeriesNumber());
+            string before = par._deviceRadonSeriesNumber.ToString();
+            Assert.Matches("^[0-9A-F]{48}$", before);
+            Assert.Equal(OK, cmd.GetRandonSeriesNumber());
+            Assert.Equal(before, par._deviceRadonSeriesNumber.ToString());
+
+            SwitchMode(cmd.SetDeviceStatusInBootLoader, 1);
+            Assert.Equal(OK, cmd.GetFirmWareVersion());
+            Assert.Equal(ApplicationStatus.CMD_DEV_BootLoader, cmd.GetProductSN());
+
+            SwitchMode(cmd.SetDeviceStatusInAPP, 0);
+            Assert.Equal(OK, cmd.GetRandonSeriesNumber());
+            Assert.NotEqual(before, par._deviceRadonSeriesNumber.ToString());
+        }
+
+        [Fact]
+        public void SendImageFile_DeviceSavesWhatWasSent()
+        {
+            OpenInApp();
+            byte[] image = RandomBytes(10000, 1);   // packets of 4096, 4096 and 1808 bytes
+            int resent;
+            Assert.Equal(image, SendImage(image, "device_test_image", out resent));
+            Assert.Equal(0, resent);
+        }
+
+        [Fact]
+        public void ChecksumError_PacketIsResent()
+        {
+            OpenInApp();
+            Environment.SetEnvironmentVariable("P400_SIM_NOISE", "2");
+            try
+            {
+                byte[] image = RandomBytes(9000, 2);
+                int resent;
+                Assert.Equal(image, SendImage(image, "device_test_noise", out resent));
+                Assert.Equal(1, resent);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("P400_SIM_NOISE", null);
+            }
+        }
+
+        [Fact]
+        public void PasswordState_IsReadForPasswordMode1()
+        {
+            OpenInApp();
+            Assert.Equal(OK, cmd.GetDevPasswardState());
+            Assert.Equal(byte.Parse(DeviceValue("password_mode")), par._devPasswardState.PasswardModel);
+            Assert.Equal(DeviceValue("password").ToUpper(), BitConverter.ToString(par._devPasswardState.PasswardStateInfo).Replace("-", ""));
+        }
+
+        [Fact]
+        public void FirmwareUpdate_FromLocalFile_RestartsInApp()
+        {
+            OpenInApp();
+            byte[] fw = RandomBytes(9000, 3);
+            string file = Path.Combine(Path.GetTempPath(), "device_test.p400fw");
+            File.WriteAllBytes(file, fw);
+            byte[] data = File.ReadAllBytes(file);
+            File.Delete(file);
+
+            SwitchMode(cmd.SetDeviceStatusInBootLoader, 1);
+            Assert.Equal(OK, cmd.EnterDeviceUpgradeMode());
+            Assert.Equal(OK, cmd.StartDeviceUpgradeTransFirmware());
+            Assert.Equal(OK, cmd.SendDeviceUpdgradeFirewareSize((uint)data.Length));
+            SendPackets(data, cmd.SendDeviceUpgradeFirmwareDataPkgInfo);
+            Assert.Equal(OK, cmd.EndDeviceUpgradeTransFirmware());
+            WaitClosed();
+
+            Assert.True(hid.ScanningHIDDev());
+            Assert.Equal(OK, cmd.GetDeviceStatus());
+            Assert.Equal(0, par._deviceInBootLoader.Enable);
+            string saved = Path.Combine(StubsDir(), "received", "firmware.p400fw");
+            Assert.Equal(fw, File.ReadAllBytes(saved));
+            File.Delete(saved);
+        }
+
+        [Fact]
+        public void Licence_IsRefusedByTheDevice()
+        {
+            OpenInApp();
+            Assert.Equal(ApplicationStatus.CMD_STAUS_ERROR, cmd.SendLicence(RandomBytes(200, 4)));
+            Assert.Equal(OK, cmd.GetDeviceStatus());
+        }
+
+        [Fact]
+        public void UpgradeCommand_InAppMode_IsRejected()
+        {
+            OpenInApp();
+            Assert.Equal(ApplicationStatus.CMD_DEV_APP, cmd.EnterDeviceUpgradeMode());
+        }
+
+        [Fact]
+        public void NoDevice_ScanFails_AndCommandsReturnAtOnce()
+        {
+            Environment.SetEnvironmentVariable("P400_SIM_ABSENT", "1");
+            try
+            {
+                Assert.False(hid.ScanningHIDDev());
+                Stopwatch sw = Stopwatch.StartNew();
+                Assert.Equal(ApplicationStatus.CMD_DEV_CLOSE, cmd.GetDeviceStatus());
+                Assert.Equal(ApplicationStatus.CMD_DEV_CLOSE, hid.waitForResp(2000));
+                Assert.True(sw.ElapsedMilliseconds < 1000);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("P400_SIM_ABSENT", null);
+            }
+        }
+
+        [Fact]
+        public void StalledPacket_TimesOut_AndTheResendIsAccepted()
+        {
+            OpenInApp();
+            byte[] image = RandomBytes(4096, 5);
+            Assert.Equal(OK, cmd.StartSendBelmeza((uint)image.Length, "device_test_stall"));
+            uint sum = 0;
+            foreach (byte b in image)
+                sum += b;
+            Assert.Equal(OK, cmd.SendBelmezaPkg(4096, sum, 1));
+            for (int i = 0; i < 10; i++)
+                hid.sendUsbDataByBytesofFile(new byte[64], 64);
+            Assert.Equal(ApplicationStatus.CMD_STATUS_TIMEOUT, hid.waitForResp(800));
+            Assert.Equal(0, SendPackets(image, cmd.SendBelmezaPkg));
+            Assert.Equal(OK, cmd.EndSendBelmeza());
+            File.Delete(Path.Combine(StubsDir(), "received", "device_test_stall.apgf"));
+        }
+    }
+}
