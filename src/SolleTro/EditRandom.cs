@@ -344,10 +344,12 @@ namespace MIROZA.SolleTro
             {
 
                 // Setting Text fires txb_RandomLenOrStart_TextChanged, which writes the row back
-                // into randomNums[i]. After both fields are set, the entry matches the field
+                // into randomNums[i], taking the length box's old text when the start is set; so
+                // the range is read first. After both fields are set, the entry matches the field
                 // texts.
-                txb_RandomNumStartAddList[i].Text = Convert.ToString(randomNums[i].StartAddr, 16).ToUpper().PadLeft(8, '0');
-                txb_RandomLenList[i].Text = Convert.ToString(randomNums[i].Lenght);
+                RandomNumModel num = randomNums[i];
+                txb_RandomNumStartAddList[i].Text = Convert.ToString(num.StartAddr, 16).ToUpper().PadLeft(8, '0');
+                txb_RandomLenList[i].Text = Convert.ToString(num.Lenght);
 
             }
         }

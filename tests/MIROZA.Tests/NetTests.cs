@@ -124,19 +124,19 @@ namespace MIROZA.Tests
         public void PackManager_ListsServerPacksOnce_AndDownloadsOneWithProgress()
         {
             GlobalInfo g = new GlobalInfo();
-            g.LocalPackFileVer = new List<PackFileVerInfo> { new PackFileVerInfo { Name = "DEMO_PACK_A", Ver = 1 } };
+            g.LocalPackFileVer = new List<PackFileVerInfo> { new PackFileVerInfo { Name = "NovaChip", Ver = 1 } };
             using (FormPackVerManagement form = new FormPackVerManagement(g, null))
             {
                 Call(form, "GetNetInfo");
                 // pack A has two UpdateInfo lines on the server and is listed once
-                Assert.Equal(new[] { "DEMO_PACK_A 1 3", "DEMO_PACK_B 0 2" }, g.NetPackFileVer.Select(p => p.Name + " " + p.Ver + " " + p.NewVer));
+                Assert.Equal(new[] { "NovaChip 1 3", "HC32 0 3" }, g.NetPackFileVer.Select(p => p.Name + " " + p.Ver + " " + p.NewVer));
                 Assert.Equal(new[] { "新增型号", "修正烧录算法" }, g.NetPackFileVer[0].UpdateInfo);
 
                 IntPtr handle = form.Handle;
                 UpdateBar bar = (UpdateBar)typeof(FormPackVerManagement).GetField("updateBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 byte[] data = RemoteFileAPI.GetUrlFileToBytes(g.NetPackFileVer[1].Url, null, bar);
                 Application.DoEvents();
-                Assert.Equal(server.Bytes(P400 + "IcPack/DEMO_PACK_B.apkg"), data);
+                Assert.Equal(server.Bytes(P400 + "IcPack/HC32.apkg"), data);
                 Assert.Equal(100, Ctl<ProgressBar>(form, "deviceUpgradeProgressBar").Value);
             }
         }

@@ -71,7 +71,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             // lab_OpType
             // 
             this.lab_OpType.AutoSize = true;
-            this.lab_OpType.Location = new System.Drawing.Point(230, 14);
+            this.lab_OpType.Location = new System.Drawing.Point(250, 14);
             this.lab_OpType.Name = "lab_OpType";
             this.lab_OpType.Size = new System.Drawing.Size(0, 12);
             this.lab_OpType.TabIndex = 2;
