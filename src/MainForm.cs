@@ -573,6 +573,7 @@ namespace MIROZA
             string _path = "MIROZA.Image." + CurrentBtn.Tag?.ToString() + ".png";
             CurrentBtn.BackgroundImage = GetImage(_path);
             FormLincense formLincense = new FormLincense(globalInfo, manageHid, getOrSetParameter, parameterConfigObj);
+            formLincense.LicenseInfos = licenseInfos;
             lab_Tilte.Text = ControlShowValue.AddChipSupport;
             OpenForm(formLincense);
         }
@@ -1037,7 +1038,6 @@ namespace MIROZA
                 ApplicationConstant.language = (LanguageType)Settings.Default.LanguageType;
             else
                 ApplicationConstant.language = LanguageType.Language_Chinese;
-            ApplicationConstant.language = LanguageType.Language_Chinese;
             switch (ApplicationConstant.language)
             {
                 case LanguageType.Language_Chinese:
@@ -1220,12 +1220,18 @@ namespace MIROZA
         /// <summary>
         /// The downloaded list is parsed first and then cached encrypted under IcPack, so that
         /// GetLicenseOfLocal can rebuild the list when the next start has no network. Lines are
-        /// rejoined with "\r\n".
+        /// rejoined with "\r\n". A failed download (empty result) reads the cache instead of
+        /// overwriting it with an empty list.
         /// </summary>
         private void GetLicestStr()
         {
             GetFileApi getFileApi = new GetFileApi();
             string[] content = getFileApi.getUrlFileToStringArrayThread("http://www.downloads.example/ZenraRio/IxsaZa/P400/LicenseStr.txt");
+            if (content.Length == 0)
+            {
+                GetLicenseOfLocal();
+                return;
+            }
             ParsLicense(content);
             string strContent = "";
             for (int i = 0; i < content.Length; i++)

@@ -55,7 +55,7 @@ namespace MIROZA.SubForm.OtherForm
             this.txb_ProductSN.Location = new System.Drawing.Point(140, 27);
             this.txb_ProductSN.ReadOnly = true;
             this.txb_ProductSN.Name = "txb_ProductSN";
-            this.txb_ProductSN.Size = new System.Drawing.Size(420, 23);
+            this.txb_ProductSN.Size = new System.Drawing.Size(350, 23);
             // 
             // lab_RandonSN
             // 
@@ -70,13 +70,13 @@ namespace MIROZA.SubForm.OtherForm
             this.txb_RandonSN.Location = new System.Drawing.Point(140, 67);
             this.txb_RandonSN.ReadOnly = true;
             this.txb_RandonSN.Name = "txb_RandonSN";
-            this.txb_RandonSN.Size = new System.Drawing.Size(420, 23);
+            this.txb_RandonSN.Size = new System.Drawing.Size(350, 23);
             // 
             // btn_Refresh
             // 
-            this.btn_Refresh.Location = new System.Drawing.Point(580, 66);
+            this.btn_Refresh.Location = new System.Drawing.Point(500, 66);
             this.btn_Refresh.Name = "btn_Refresh";
-            this.btn_Refresh.Size = new System.Drawing.Size(100, 27);
+            this.btn_Refresh.Size = new System.Drawing.Size(90, 27);
             this.btn_Refresh.Text = "刷新";
             this.btn_Refresh.UseVisualStyleBackColor = true;
             this.btn_Refresh.Click += new System.EventHandler(this.btn_Refresh_Click);
@@ -95,7 +95,7 @@ namespace MIROZA.SubForm.OtherForm
             this.txb_Chips.Multiline = true;
             this.txb_Chips.ReadOnly = true;
             this.txb_Chips.Name = "txb_Chips";
-            this.txb_Chips.Size = new System.Drawing.Size(540, 90);
+            this.txb_Chips.Size = new System.Drawing.Size(450, 90);
             // 
             // lab_LicenseFile
             // 
@@ -109,22 +109,22 @@ namespace MIROZA.SubForm.OtherForm
             // 
             this.txb_LicenseFile.Location = new System.Drawing.Point(140, 217);
             this.txb_LicenseFile.Name = "txb_LicenseFile";
-            this.txb_LicenseFile.Size = new System.Drawing.Size(420, 23);
+            this.txb_LicenseFile.Size = new System.Drawing.Size(350, 23);
             // 
             // btn_SelectFile
             // 
-            this.btn_SelectFile.Location = new System.Drawing.Point(580, 216);
+            this.btn_SelectFile.Location = new System.Drawing.Point(500, 216);
             this.btn_SelectFile.Name = "btn_SelectFile";
-            this.btn_SelectFile.Size = new System.Drawing.Size(100, 27);
+            this.btn_SelectFile.Size = new System.Drawing.Size(90, 27);
             this.btn_SelectFile.Text = "选择文件";
             this.btn_SelectFile.UseVisualStyleBackColor = true;
             this.btn_SelectFile.Click += new System.EventHandler(this.btn_SelectFile_Click);
             // 
             // btn_SendLicense
             // 
-            this.btn_SendLicense.Location = new System.Drawing.Point(580, 256);
+            this.btn_SendLicense.Location = new System.Drawing.Point(500, 256);
             this.btn_SendLicense.Name = "btn_SendLicense";
-            this.btn_SendLicense.Size = new System.Drawing.Size(100, 27);
+            this.btn_SendLicense.Size = new System.Drawing.Size(90, 27);
             this.btn_SendLicense.Text = "发送授权";
             this.btn_SendLicense.UseVisualStyleBackColor = true;
             this.btn_SendLicense.Click += new System.EventHandler(this.btn_SendLicense_Click);
@@ -134,13 +134,13 @@ namespace MIROZA.SubForm.OtherForm
             this.lab_Result.AutoSize = false;
             this.lab_Result.Location = new System.Drawing.Point(140, 260);
             this.lab_Result.Name = "lab_Result";
-            this.lab_Result.Size = new System.Drawing.Size(420, 23);
+            this.lab_Result.Size = new System.Drawing.Size(350, 23);
             // 
             // FormLincense
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(720, 320);
+            this.ClientSize = new System.Drawing.Size(610, 320);
             this.Controls.Add(this.lab_ProductSN);
             this.Controls.Add(this.txb_ProductSN);
             this.Controls.Add(this.lab_RandonSN);

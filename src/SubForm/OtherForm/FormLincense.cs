@@ -1,6 +1,7 @@
-using MIROZA.SolleTro;
+using MIROZA.EntityClass;
 using MIROZA.USBHID.USBOperat;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -17,6 +18,11 @@ namespace MIROZA.SubForm.OtherForm
         ManageHid manageHid;
         GetOrSetParameter getOrSetParameter;
         ParameterConfigObj parameterConfigObj;
+
+        /// <summary>
+        /// MainForm 启动时解析的授权名称列表
+        /// </summary>
+        public List<LicenseInfo> LicenseInfos { get; set; }
 
         public FormLincense(GlobalInfo globalInfo, ManageHid manageHid, GetOrSetParameter getOrSetParameter, ParameterConfigObj parameterConfigObj)
         {
@@ -63,31 +69,17 @@ namespace MIROZA.SubForm.OtherForm
         }
 
         /// <summary>
-        /// 授权位图中置位的ID（每ID两位，取低位），名称取自 MainForm 缓存的授权列表 IcPack//LicenseInfo.bin
+        /// 授权位图中置位的ID（每ID两位，取低位），名称取自 MainForm 解析的授权列表
         /// </summary>
-        private static string SupportedChips(byte[] licence)
+        private string SupportedChips(byte[] licence)
         {
-            string[] lines = new string[0];
-            try
-            {
-                byte[] cache = AESCryptUtils.Decrypt(File.ReadAllBytes(ApplicationConstant.LocalLicenseData), MD5Utils.CreateMD5Hash("LICENSE_CACHE_KEY_PLACEHOLDER"));
-                lines = Encoding.Default.GetString(cache).Split('\n');
-            }
-            catch
-            {
-            }
             StringBuilder text = new StringBuilder();
             for (int id = 0; id < licence.Length * 4; id++)
             {
                 if (((licence[id / 4] >> ((id % 4) * 2)) & 0x01) == 0)
                     continue;
-                string name = "ID " + id;
-                foreach (string line in lines)
-                {
-                    if (line.Split('=')[0].Trim() == id.ToString())
-                        name = Utils.SplitStr("=", ";", line).Trim();
-                }
-                text.Append(name).Append("  ");
+                LicenseInfo info = LicenseInfos?.Find(l => l.LicenseID == id);
+                text.Append(info == null ? "ID " + id : info.LicenseStr.Trim()).Append("  ");
             }
             return text.ToString();
         }
