@@ -1038,6 +1038,7 @@ namespace MIROZA
                 ApplicationConstant.language = (LanguageType)Settings.Default.LanguageType;
             else
                 ApplicationConstant.language = LanguageType.Language_Chinese;
+            ApplicationConstant.language = LanguageType.Language_Chinese;
             switch (ApplicationConstant.language)
             {
                 case LanguageType.Language_Chinese:

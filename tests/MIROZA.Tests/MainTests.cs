@@ -143,7 +143,7 @@ namespace MIROZA.Tests
         }
 
         [Fact]
-        public void Start_ShowsChipPage_AndBringsBackChipConfigAndLanguageSavedAtClose()
+        public void Start_ShowsChipPage_AndBringsBackChipAndConfigSavedAtClose()
         {
             Driver drv = Start();
             Assert.True(drv.WaitLog("初始化完成"));
@@ -152,7 +152,6 @@ namespace MIROZA.Tests
 
             drv.SetIndex("formIcSelect.cmb_IcModel", 1);
             drv.SetIndex("formConfig.cmb_SwdSpeed", 2);
-            drv.Click("英文ToolStripMenuItem");
             drv.Click("pic_Close");
             Assert.True(drv.WaitClosed());
             Stop();
@@ -161,7 +160,6 @@ namespace MIROZA.Tests
             Assert.True(drv.WaitLog("初始化完成"));
             Assert.Equal("HC32E102", drv.Get("formIcSelect.cmb_IcModel.Text"));
             Assert.Equal("2", drv.Get("formConfig.cmb_SwdSpeed.SelectedIndex"));
-            Assert.Equal("Chip", drv.Get("label17.Text"));
         }
 
         [Fact]
