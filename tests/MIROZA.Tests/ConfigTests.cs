@@ -362,6 +362,29 @@ namespace MIROZA.Tests
         }
 
         [Fact]
+        public void SyncedOptionBytesOfAnotherModelRebuildThePage()
+        {
+            // An image file's option bytes are shown after its chip was selected (MainForm.RefreshConfig)
+            GlobalInfo g = NewGlobal();
+            IcModel withOb = g.CurrentIcModel;
+            OptionByte ob = NewOb().GetOptionByte();
+            ob.Enable = 1;
+            ob.OptionBytes[1].Value = 0x1234;
+            IcModel plain = new IcModel();
+            plain.SetIcModelName("PLAIN");
+            g.CurrentIcModel = plain;
+            FormConfigOptionByte f = NewOb();
+
+            g.CurrentIcModel = withOb;
+            f.ShowOptionByte(ob);
+            Assert.Equal(Bytes(ob), Bytes(f.GetOptionByte()));
+
+            g.CurrentIcModel = plain;
+            f.ShowOptionByte(ob);
+            Assert.Equal(0, f.GetOptionByte().Count);
+        }
+
+        [Fact]
         public void ModelWithoutOptionBytesGivesAnEmptyFullSizeBlock()
         {
             GlobalInfo g = NewGlobal();

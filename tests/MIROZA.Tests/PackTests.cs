@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -220,27 +221,56 @@ namespace MIROZA.Tests
         }
 
         /// <summary>
-        /// Job 3 on the algorithm page: a user FLM with the model's flash range joins that range's
-        /// group and is picked first; the option-byte algorithm keeps its own group.
+        /// Answers the next file dialog (Mono's own dialog form) with a path, as a user typing it
+        /// into the file name box and pressing Open.
+        /// </summary>
+        private static void AnswerFileDialog(string path)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
+                if (f == null) return;
+                timer.Stop();
+                timer.Dispose();
+                BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+                object dlg = f.GetType().GetField("owner", bf).GetValue(f);
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg)).Text = path;
+                typeof(Control).GetMethod("OnClick", bf).Invoke(typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg), new object[] { EventArgs.Empty });
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Job 3 on the algorithm page: "add FLM" with a user FLM of the model's flash range puts it
+        /// in that range's group, picked first, with its data kept under the same name; the
+        /// option-byte algorithm keeps its own group. A file without FlashDevice adds nothing.
         /// </summary>
         [Fact]
-        public void FlmPage_UserFlmGroupedWithSameRange()
+        public void FlmPage_AddFlmButton_UserFlmGroupedWithSameRange()
         {
             PackFile pack = ParseShipped();
             GlobalInfo g = NewGlobal(pack);
             g.CurrentIcModel = FindModel(pack, "NV32F103C8");
-            FLM flm = new FLM(DataFile("TEST32F1_64.FLM"));
-            Assert.Equal(ApplicationStatus.CMD_STATUS_OK, flm.Parse());
-            g.UserAddElfFileList.Add(new ElfFileInFo
-            {
-                Start = flm.flm_info.support_addr,
-                Size = flm.flm_info.support_size,
-                Path = MIROZA.SolleTro.Utils.PackStr("TEST32F1_64.FLM", 50),
-                Type = flm.fWType
-            });
             FormFlmConfig page = new FormFlmConfig(g);
+            // The page is not shown, so the click goes through OnClick as the button raises it.
+            Control add = page.Controls.Find("btn_addFlmFile", true)[0];
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
 
+            AnswerFileDialog(DataFile("TEST32F1_64.FLM"));
+            click.Invoke(add, new object[] { EventArgs.Empty });
+            Assert.Equal(new[] { "TEST32F1_64.FLM", "NV32F1xx_64.FLM", "NV32F1xx_OPT.FLM" },
+                page.Controls.Find("panel_AddrGroup", true)[0].Controls.Cast<Control>().SelectMany(b => b.Controls.Cast<Control>()).Select(r => ((ElfFileInFo)r.Tag).ToString()));
             Assert.Equal(new[] { "TEST32F1_64.FLM", "NV32F1xx_OPT.FLM" }, page.GetAllElfFileInfo().Select(e => e.ToString()));
+            ElfFileInFo user = g.UserAddElfFileList.Single();
+            Assert.Equal(0x08000000u, user.Start);
+            Assert.Equal(0x10000u, user.Size);
+            Assert.Equal(File.ReadAllBytes(DataFile("TEST32F1_64.FLM")), g.UserAddElfList.Single(f => f.ToString() == user.ToString()).Data);
+
+            AnswerFileDialog(DataFile("NoDevice.FLM"));
+            click.Invoke(add, new object[] { EventArgs.Empty });
+            Assert.Single(g.UserAddElfFileList);
+            Assert.Single(g.UserAddElfList);
             page.Dispose();
         }
 

@@ -27,6 +27,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
         private MainForm main;
         private GlobalInfo globalInfo;
         private OP_IC_Type opType;
+        private IcModel shownModel;
         //每个选项字节：地址和默认值、值文本框、位段编辑
         private List<OptionByteModel> defaults = new List<OptionByteModel>();
         private List<TextBox> txbList = new List<TextBox>();
@@ -54,6 +55,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
             opType = null;
             IcModel model = globalInfo.CurrentIcModel;
+            shownModel = model;
             if (model != null && !string.IsNullOrEmpty(model.OpType) && globalInfo.OpInfo != null)
                 opType = globalInfo.OpInfo.Find(o => o.Name == model.OpType);
 
@@ -173,6 +175,9 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// </summary>
         internal void ShowOptionByte(OptionByte o)
         {
+            // 同步镜像文件配置时型号可能已换，先按当前型号重建页面
+            if (shownModel != globalInfo.CurrentIcModel)
+                IcModelChange();
             cb_OptionByte.Checked = ConvertValue.ByteFlagToBool(o.Enable) && txbList.Count > 0;
             if (o.OptionBytes == null) return;
             for (int i = 0; i < o.Count && i < o.OptionBytes.Length; i++)
