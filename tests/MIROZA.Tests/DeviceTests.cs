@@ -1,10 +1,15 @@
+using MIROZA.EntityClass;
+using MIROZA.SubForm.OtherForm;
 using MIROZA.USBHID.P400;
 using MIROZA.USBHID.USBOperat;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MIROZA.Tests
@@ -241,10 +246,26 @@ namespace MIROZA.Tests
         }
 
         [Fact]
-        public void Licence_IsRefusedByTheDevice()
+        public void LicencePage_ShowsNamedChips_AndTheDeviceRefusesTheLicence()
         {
             OpenInApp();
-            Assert.Equal(ApplicationStatus.CMD_STAUS_ERROR, cmd.SendLicence(RandomBytes(200, 4)));
+            string file = Path.Combine(Path.GetTempPath(), "device_test.lic");
+            File.WriteAllBytes(file, RandomBytes(200, 4));
+            GlobalInfo g = new GlobalInfo();
+            using (FormLincense form = new FormLincense(g, hid, cmd, par))
+            {
+                g.LogInfo = new UpdateLogInfo(form, new RichTextBox());
+                // as MainForm.btn_License_Click hands over its parsed licence names
+                form.LicenseInfos = new List<LicenseInfo> { new LicenseInfo { LicenseID = 1, LicenseStr = "DEMO-M3" } };
+                IntPtr handle = form.Handle;
+                form.GetType().GetMethod("RefreshDevInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Assert.Equal("ID 0  DEMO-M3  ", form.Controls.Find("txb_Chips", true)[0].Text);
+
+                form.Controls.Find("txb_LicenseFile", true)[0].Text = file;
+                form.GetType().GetMethod("btn_SendLicense_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("设备拒绝了该授权文件", form.Controls.Find("lab_Result", true)[0].Text);
+            }
+            File.Delete(file);
             Assert.Equal(OK, cmd.GetDeviceStatus());
         }
 

@@ -84,6 +84,15 @@ namespace MIROZA.Tests
             return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, null);
         }
 
+        private static int ClosedPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         private static T Ctl<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
@@ -113,10 +122,18 @@ namespace MIROZA.Tests
                 list.Clear();
                 Call(main, "GetLicenseOfLocal");
                 Assert.Equal(expected, list.Select(l => l.LicenseID + "=" + l.LicenseStr));
+
+                // online but the list cannot be fetched: the cache is read, not overwritten
+                list.Clear();
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ClosedPort());
+                Call(main, "GetLicestStr");
+                Assert.Equal(expected, list.Select(l => l.LicenseID + "=" + l.LicenseStr));
+                Assert.Equal(cache, File.ReadAllBytes(Path.Combine(dir, "IcPack", "LicenseInfo.bin")));
             }
             finally
             {
                 Environment.CurrentDirectory = cwd;
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", server.Port);
             }
         }
 
@@ -235,10 +252,7 @@ namespace MIROZA.Tests
         [Fact]
         public void NoNetwork_IsReportedNotThrown()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int closedPort = ClosedPort();
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             try
             {
