@@ -84,8 +84,9 @@ namespace MIROZA
             InitMenuEvent();
 
             // Started last, after the HID manager and the parameter object are wired up, because
-            // the worker reads globalInfo and logs through globalInfo.LogInfo.
-            bg_ParsIcFile.RunWorkerAsync();
+            // the worker reads globalInfo and logs through globalInfo.LogInfo. It starts once the form
+            // is shown: under Mono, a form disabled and re-enabled before its first showing stays dead.
+            this.Shown += delegate { bg_ParsIcFile.RunWorkerAsync(); };
         }
         /// <summary>
         /// A diagonal gradient from light grey to darker grey covers the whole form before the base

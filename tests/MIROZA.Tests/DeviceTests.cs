@@ -1,4 +1,6 @@
 using MIROZA.EntityClass;
+using MIROZA.FileUtils.P400;
+using MIROZA.SubForm.FunctionConfigForm;
 using MIROZA.SubForm.OtherForm;
 using MIROZA.USBHID.P400;
 using MIROZA.USBHID.USBOperat;
@@ -8,6 +10,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -310,6 +313,69 @@ namespace MIROZA.Tests
             Assert.Equal(0, SendPackets(image, cmd.SendBelmezaPkg));
             Assert.Equal(OK, cmd.EndSendBelmeza());
             File.Delete(Path.Combine(StubsDir(), "received", "device_test_stall.apgf"));
+        }
+        static object Priv(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void FwUpdatePage_FromLocalFile_FindsTheBootloaderWhileMainIsDisabled_AndRestartsInApp()
+        {
+            OpenInApp();
+            byte[] fw = RandomBytes(6000, 7);
+            string file = Path.Combine(Path.GetTempPath(), "device_page_test.p400fw");
+            File.WriteAllBytes(file, fw);
+            using (MainForm main = new MainForm())
+            using (FormFwUpdate page = new FormFwUpdate { ManageHid = hid, GetOrSetParameter = cmd, ParameterConfigObj = par, Global = new GlobalInfo() })
+            {
+                IntPtr h = main.Handle;
+                h = page.Handle;
+                page.Main = main;
+                page.Global.LogInfo = new UpdateLogInfo(page, new RichTextBox());
+                page.GetType().GetField("updateBar", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page,
+                    new UpdateBar(page, (ProgressBar)Priv(page, "deviceUpgradeProgressBar"), (Label)Priv(page, "upgradeProgressLabel")));
+                ((CheckBox)Priv(page, "cb_UpdateLocal")).Checked = true;
+                page.GetType().GetField("fwPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, file);
+                // as bg_UpdateFw_DoWork: the main window is disabled while the page re-finds the device
+                main.Enabled = false;
+                Assert.Equal(OK, page.processDeviceUpgrade());
+            }
+            File.Delete(file);
+            Thread.Sleep(200);
+            Assert.True(hid.ScanningHIDDev());
+            Assert.Equal(OK, cmd.GetDeviceStatus());
+            Assert.Equal(0, par._deviceInBootLoader.Enable);
+            string saved = Path.Combine(StubsDir(), "received", "firmware.p400fw");
+            Assert.Equal(fw, File.ReadAllBytes(saved));
+            File.Delete(saved);
+        }
+
+        [Fact]
+        public void ImagePage_BindingAndPasswordMode1_TakeTheDevicesRandomSNAndPassword()
+        {
+            OpenInApp();
+            GlobalInfo g = new GlobalInfo { ParameterConfigObj = par };
+            g.BasicConfig = (BasicConfig)MIROZA.SolleTro.Utils.BytesToStuct(new byte[Marshal.SizeOf(typeof(BasicConfig))], typeof(BasicConfig));
+            g.AdviceConfig = (AdviceConfig)MIROZA.SolleTro.Utils.BytesToStuct(new byte[Marshal.SizeOf(typeof(AdviceConfig))], typeof(AdviceConfig));
+            using (MainForm main = new MainForm())
+            using (FormRemotrFileP400 page = new FormRemotrFileP400(main, g, cmd, hid))
+            {
+                IntPtr h = page.Handle;
+                page.GetType().GetField("snList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new string[0]);
+                ((CheckBox)Priv(page, "cb_BindDev")).Checked = true;
+                ((ComboBox)Priv(page, "cmb_PasswordModel")).SelectedIndex = 1;
+                ApplicationStatus status = OK;
+                FileLimitInfo info = page.GetFileLimitInfo(ref status);
+                Assert.Equal(OK, status);
+                Assert.Equal(1, info.BindMark);
+                byte[] rsn = (byte[])par._deviceRadonSeriesNumber.deviceRandomSeriesNumber.Clone();
+                Assert.Equal(OK, cmd.GetRandonSeriesNumber());
+                Assert.Equal(par._deviceRadonSeriesNumber.deviceRandomSeriesNumber, rsn);
+                Assert.Equal(rsn, info.RemotlSerialNumList.Take(24));
+                Assert.Equal(byte.Parse(DeviceValue("password_mode")), info.FileEncryptionEnable);
+                Assert.Equal(DeviceValue("password").ToUpper(), BitConverter.ToString(info.FilePassWord).Replace("-", ""));
+            }
         }
     }
 }

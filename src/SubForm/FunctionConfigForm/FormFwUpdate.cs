@@ -201,7 +201,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 while (iCount < 10)
                 {
                     iCount+=1;
-                    main.Invoke(new Action(() => { main.btn_Refresh.PerformClick(); }));
+                    //重新扫描设备(同 btn_Refresh 的后台扫描；升级中主窗体已禁用，PerformClick 不会触发)
+                    ManageHid.ScanningHIDDev();
                     Thread.Sleep(500);
                     if (!ManageHid.isOpen)
                     {

@@ -139,8 +139,12 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     {
                         manageHid.OpenOrCloseDev();
                     }
-                    Application.Exit();
-                    System.Diagnostics.Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                    //退出与重启放到界面线程(工作线程里退出会在界面线程绘制时释放窗体)
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        Application.Exit();
+                        System.Diagnostics.Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                    });
                 }
                 else
                 {
