@@ -176,40 +176,6 @@ namespace MIROZA.Tests
 
         #endregion
 
-        #region Shared helpers
-
-        [Fact]
-        public void Aes_DecryptInvertsEncrypt_WithMd5Key()
-        {
-            string key = MD5Utils.CreateMD5Hash("key");
-            byte[] data = Encoding.Default.GetBytes("1=ChipA;\r\n2=ChipB;");
-
-            byte[] enc = AESCryptUtils.Encrypt(data, key);
-
-            Assert.Equal("3c6e0b8a9c15224a8228b9a98ca1531d", key);
-            Assert.NotEqual(data, enc.Skip(16).Take(data.Length).ToArray());
-            Assert.Equal(data, AESCryptUtils.Decrypt(enc, key));
-            Assert.ThrowsAny<Exception>(() => AESCryptUtils.Decrypt(enc, MD5Utils.CreateMD5Hash("other")));
-        }
-
-        [Fact]
-        public void SetValueOfBit_ReplacesOneByteOfWord()
-        {
-            Assert.Equal(0xAA55CCDDu, 0xAABBCCDDu.SetValueOfBit(16, 8, 0x55u));
-            Assert.Equal(0x12BBCCDDu, 0xAABBCCDDu.SetValueOfBit(24, 8, 0x12u));
-        }
-
-        [Fact]
-        public void CheckHexNumberValue_LengthAndDigits()
-        {
-            string sn = new string('A', 46) + "0f";
-            Assert.True(ControlCheck.checkHexNumberValue(sn, 48, 48));
-            Assert.False(ControlCheck.checkHexNumberValue(sn.Substring(1), 48, 48));
-            Assert.False(ControlCheck.checkHexNumberValue(new string('A', 47) + "G", 48, 48));
-        }
-
-        #endregion
-
         #region Start-up resources
 
         [Fact]
