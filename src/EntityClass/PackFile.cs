@@ -43,7 +43,7 @@ namespace MIROZA.EntityClass
                 {
                     xml = ZipHelper.Decompress(File.ReadAllBytes(file));
                 }
-                catch (IOException e)
+                catch (Exception e) when (e is IOException || e is InvalidDataException)
                 {
                     Console.WriteLine("PackFile " + file + " " + e.Message);
                     continue;
