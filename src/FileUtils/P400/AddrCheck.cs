@@ -71,7 +71,7 @@ namespace MIROZA.FileUtils.P400
                 AddrRanage range = new AddrRanage();
                 range.id = i;
                 range.minAddr = elfs[i].Start;
-                range.maxAddr = elfs[i].Start + elfs[i].Size - 1;
+                range.maxAddr = elfs[i].MaxAddr;
                 range.addrInfo = elfs[i].GetPath();
                 list.Add(range);
             }
@@ -140,7 +140,10 @@ namespace MIROZA.FileUtils.P400
             return CheckAddrOverlap(LoadROMRange(globalInfo), ref result);
         }
 
-        private static string RangeText(AddrRanage range)
+        /// <summary>
+        /// 范围文本，如 0x08000000-0x0800ffff
+        /// </summary>
+        internal static string RangeText(AddrRanage range)
         {
             return "0x" + Convert.ToString(range.minAddr, 16).PadLeft(8, '0') + "-0x" + Convert.ToString(range.maxAddr, 16).PadLeft(8, '0');
         }

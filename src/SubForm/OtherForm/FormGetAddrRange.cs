@@ -10,7 +10,7 @@ namespace MIROZA.SubForm.OtherForm
     /// </summary>
     public partial class FormGetAddrRange : Form
     {
-        private List<AddrRanage> ranges = new List<AddrRanage>();
+        private List<AddrRanage> ranges;
 
         /// <summary>
         /// 选择的地址范围
@@ -21,15 +21,10 @@ namespace MIROZA.SubForm.OtherForm
         {
             InitializeComponent();
             LanguageSet.SetFormLanguage(this);
-            // 范围列表与 FileAddOrDel.GetAddrRangeOfN76E 检查的相同：型号范围，无则 ROM 范围
-            ranges.AddRange(AddrCheck.LoadIcmodelFwRange(globalInfo));
-            if (ranges.Count == 0)
-                ranges.AddRange(AddrCheck.LoadROMRange(globalInfo));
+            // 只在不支持 ELF 的芯片上打开，范围即 FileAddOrDel.GetAddrRangeOfN76E 检查的：型号范围，无则 ROM 范围
+            ranges = AddrCheck.GetAddrRanges(globalInfo);
             foreach (AddrRanage range in ranges)
-            {
-                cmb_Range.Items.Add(range.addrInfo + " 0x" + Convert.ToString(range.minAddr, 16).PadLeft(8, '0') +
-                                    "-0x" + Convert.ToString(range.maxAddr, 16).PadLeft(8, '0'));
-            }
+                cmb_Range.Items.Add(range.addrInfo + " " + AddrCheck.RangeText(range));
             if (cmb_Range.Items.Count > 0)
                 cmb_Range.SelectedIndex = 0;
         }

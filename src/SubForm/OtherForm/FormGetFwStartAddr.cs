@@ -32,10 +32,7 @@ namespace MIROZA.SubForm.OtherForm
             // 可用范围与 HEX/S19 查找范围时相同
             ranges = AddrCheck.GetAddrRanges(globalInfo);
             foreach (AddrRanage range in ranges)
-            {
-                cmb_Range.Items.Add(range.addrInfo + " 0x" + Convert.ToString(range.minAddr, 16).PadLeft(8, '0') +
-                                    "-0x" + Convert.ToString(range.maxAddr, 16).PadLeft(8, '0'));
-            }
+                cmb_Range.Items.Add(range.addrInfo + " " + AddrCheck.RangeText(range));
             if (cmb_Range.Items.Count > 0)
                 cmb_Range.SelectedIndex = 0;
         }
