@@ -65,14 +65,7 @@ namespace MIROZA.SolleTro
         /// </summary>
         public static bool checkHexNumberValue(string s, int minLen, int maxLen)
         {
-            if (s == null || s.Length < minLen || s.Length > maxLen)
-                return false;
-            foreach (char ch in s)
-            {
-                if (!IsHex(ch))
-                    return false;
-            }
-            return true;
+            return CheckChars(s, minLen, maxLen, IsHex);
         }
 
         /// <summary>
@@ -88,21 +81,30 @@ namespace MIROZA.SolleTro
         /// </summary>
         public static bool HandlerDecNumberValue(TextBox t, int minLen, int maxLen, int min, int max)
         {
-            string s = t.Text;
-            bool ok = s != null && s.Length >= minLen && s.Length <= maxLen;
-            foreach (char ch in s ?? "")
-            {
-                if (!IsDec(ch))
-                    ok = false;
-            }
+            bool ok = CheckChars(t.Text, minLen, maxLen, IsDec);
             if (ok)
             {
-                long v = Convert.ToInt64(s);
+                long v = Convert.ToInt64(t.Text);
                 ok = v >= min && v <= max;
             }
             return Mark(t, ok);
         }
         #endregion
+
+        /// <summary>
+        /// 长度在 [minLen, maxLen] 内且每个字符都满足 isValid
+        /// </summary>
+        private static bool CheckChars(string s, int minLen, int maxLen, Func<char, bool> isValid)
+        {
+            if (s == null || s.Length < minLen || s.Length > maxLen)
+                return false;
+            foreach (char ch in s)
+            {
+                if (!isValid(ch))
+                    return false;
+            }
+            return true;
+        }
 
         private static bool IsDec(char ch)
         {
