@@ -15,7 +15,6 @@ namespace MIROZA.SubForm.OtherForm
     {
         //服务器最新版本，与 dtVer 同格式 yyyyMMdd
         internal string NewestVersion = string.Empty;
-        internal List<string> UpdateInfo = new List<string>();
 
         public FormSoftworeUpdate()
         {
@@ -34,19 +33,19 @@ namespace MIROZA.SubForm.OtherForm
         internal void GetNetInfo()
         {
             NewestVersion = string.Empty;
-            UpdateInfo.Clear();
+            List<string> updateInfo = new List<string>();
             string[] strArray = new GetFileApi().getUrlFileToStringArrayThread(ApplicationConstant.SoftwareVerInfo);
             foreach (string str in strArray)
             {
                 if (str.StartsWith("NewestVersion"))
                     NewestVersion = str.Substring(str.IndexOf("=") + 1).Trim();
                 else if (str.StartsWith("UpdateInfo"))
-                    UpdateInfo.Add(Utils.SplitStr("=", ";", str));
+                    updateInfo.Add(Utils.SplitStr("=", ";", str));
             }
             string curVer = ApplicationConstant.dtVer.ToString("yyyyMMdd");
             lab_CurVer.Text = curVer;
             lab_NewVer.Text = NewestVersion;
-            txb_UpdateLog.Text = string.Join("\r\n", UpdateInfo);
+            txb_UpdateLog.Text = string.Join("\r\n", updateInfo);
             if (NewestVersion == string.Empty)
             {
                 lab_State.Text = "网络异常";

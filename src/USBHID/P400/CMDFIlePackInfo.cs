@@ -42,7 +42,6 @@ namespace MIROZA.USBHID.P400
         public const int AnswerStatus = 2;
         public const int AnswerLength = 3;
         public const int AnswerPayload = 4;
-        public const int PackageSize = 4096;
         #endregion
 
         #region 命令码

@@ -11,13 +11,14 @@ namespace MIROZA.USBHID.USBOperat
     {
         private readonly ManageHid manageHid;
         private readonly ParameterConfigObj parameterConfigObj;
-        private readonly UpdateLogInfo logInfo;
 
+        /// <summary>
+        /// logInfo 未使用（命令结果由调用方输出），保留参数与调用方一致
+        /// </summary>
         public GetOrSetParameter(ManageHid manageHid, ParameterConfigObj parameterConfigObj, UpdateLogInfo logInfo)
         {
             this.manageHid = manageHid;
             this.parameterConfigObj = parameterConfigObj;
-            this.logInfo = logInfo;
         }
 
         #region 读设备信息

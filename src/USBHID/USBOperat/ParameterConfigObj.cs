@@ -1,4 +1,4 @@
-using System;
+using MIROZA.SolleTro;
 
 namespace MIROZA.USBHID.USBOperat
 {
@@ -51,7 +51,7 @@ namespace MIROZA.USBHID.USBOperat
 
         public override string ToString()
         {
-            return BitConverter.ToString(productSN).Replace("-", "");
+            return Utils.byteArrayHexToStrWithoutSpace(productSN);
         }
     }
 
@@ -67,7 +67,7 @@ namespace MIROZA.USBHID.USBOperat
         /// </summary>
         public override string ToString()
         {
-            return BitConverter.ToString(deviceRandomSeriesNumber).Replace("-", "");
+            return Utils.byteArrayHexToStrWithoutSpace(deviceRandomSeriesNumber);
         }
     }
 
