@@ -17,21 +17,8 @@ namespace MIROZA.Tests
     /// Base pieces (issue 2): HEX/S19 parsing, struct and string packing, gzip and XML helpers,
     /// the shared helpers, and the resources the program reads at start-up.
     /// </summary>
-    public class BaseTests : IDisposable
+    public class BaseTests : TestForms
     {
-        private readonly string dir;
-
-        public BaseTests()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "base_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            try { Directory.Delete(dir, true); } catch { }
-        }
-
         private string Write(string name, string text)
         {
             string path = Path.Combine(dir, name);

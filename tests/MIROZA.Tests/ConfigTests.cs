@@ -24,24 +24,9 @@ namespace MIROZA.Tests
     /// FormConfigOptionByte come back from their Get methods, bad entries are refused, and the
     /// basic config survives the Settings.BasicData round trip.
     /// </summary>
-    public class ConfigTests : IDisposable
+    public class ConfigTests : TestForms
     {
         private const uint ObAddr = 0x1FFFF800;
-        private readonly string dir;
-        private MainForm main;
-        private RichTextBox log;
-
-        public ConfigTests()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "cfg_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            main?.Dispose();
-            try { Directory.Delete(dir, true); } catch { }
-        }
 
         #region helpers
 
@@ -52,13 +37,7 @@ namespace MIROZA.Tests
         /// </summary>
         private GlobalInfo NewGlobal()
         {
-            main = new MainForm();
-            IntPtr h = main.Handle;
-            log = new RichTextBox();
-            main.Controls.Add(log);
-            h = log.Handle;
-            GlobalInfo g = new GlobalInfo();
-            g.LogInfo = new UpdateLogInfo(main, log);
+            GlobalInfo g = NewMain();
             g.ConfigInfo = g.LogInfo;
 
             IcModel model = new IcModel();
@@ -79,7 +58,6 @@ namespace MIROZA.Tests
             t.Registers.Add(new OP_Register { Name = "USER", Addr = ObAddr.ToString("X"), Value = "0000", BitBands = { rdp, wdg } });
             t.Registers.Add(new OP_Register { Name = "DATA", Addr = (ObAddr + 2).ToString("X"), Value = "00FF" });
             g.OpInfo = new List<OP_IC_Type> { t };
-            main.GlobalInfo = g;
             return g;
         }
 
@@ -140,25 +118,6 @@ namespace MIROZA.Tests
             string path = Path.Combine(dir, name);
             File.WriteAllBytes(path, data);
             return path;
-        }
-
-        /// <summary>Intel HEX with one type-04 record and one data record at addr.</summary>
-        private string Hex(string name, uint addr, byte[] data)
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendLine(HexLine(0, 4, new byte[] { (byte)(addr >> 24), (byte)(addr >> 16) }));
-            sb.AppendLine(HexLine((ushort)addr, 0, data));
-            sb.AppendLine(":00000001FF");
-            string path = Path.Combine(dir, name);
-            File.WriteAllText(path, sb.ToString());
-            return path;
-        }
-
-        private static string HexLine(ushort addr, byte type, byte[] data)
-        {
-            byte[] rec = new byte[] { (byte)data.Length, (byte)(addr >> 8), (byte)addr, type }.Concat(data).ToArray();
-            byte sum = (byte)(0x100 - rec.Sum(x => x) & 0xFF);
-            return ":" + string.Concat(rec.Select(x => x.ToString("X2"))) + sum.ToString("X2");
         }
 
         #endregion
@@ -350,7 +309,7 @@ namespace MIROZA.Tests
             GlobalInfo g = NewGlobal();
             FormConfigOptionByte f = NewOb();
             List<FirmWareInfoObj> list = new List<FirmWareInfoObj>();
-            string hex = Hex("ob.hex", ObAddr, new byte[] { 0x03, 0x00, 0x34, 0x12 });
+            string hex = Hex("ob.hex", At(ObAddr, new byte[] { 0x03, 0x00, 0x34, 0x12 }));
             Assert.Equal(ApplicationStatus.CMD_STATUS_OK, FileAddOrDel.AddFile(g, ref list, g.CurrentIcModel, new[] { hex }));
 
             f.ApplyOptionByte(list[0].UserAddOptionByte);

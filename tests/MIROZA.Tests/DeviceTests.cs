@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -223,32 +222,6 @@ namespace MIROZA.Tests
         }
 
         [Fact]
-        public void FirmwareUpdate_FromLocalFile_RestartsInApp()
-        {
-            OpenInApp();
-            byte[] fw = RandomBytes(9000, 3);
-            string file = Path.Combine(Path.GetTempPath(), "device_test.p400fw");
-            File.WriteAllBytes(file, fw);
-            byte[] data = File.ReadAllBytes(file);
-            File.Delete(file);
-
-            SwitchMode(cmd.SetDeviceStatusInBootLoader, 1);
-            Assert.Equal(OK, cmd.EnterDeviceUpgradeMode());
-            Assert.Equal(OK, cmd.StartDeviceUpgradeTransFirmware());
-            Assert.Equal(OK, cmd.SendDeviceUpdgradeFirewareSize((uint)data.Length));
-            SendPackets(data, cmd.SendDeviceUpgradeFirmwareDataPkgInfo);
-            Assert.Equal(OK, cmd.EndDeviceUpgradeTransFirmware());
-            WaitClosed();
-
-            Assert.True(hid.ScanningHIDDev());
-            Assert.Equal(OK, cmd.GetDeviceStatus());
-            Assert.Equal(0, par._deviceInBootLoader.Enable);
-            string saved = Path.Combine(StubsDir(), "received", "firmware.p400fw");
-            Assert.Equal(fw, File.ReadAllBytes(saved));
-            File.Delete(saved);
-        }
-
-        [Fact]
         public void LicencePage_ShowsNamedChips_AndTheDeviceRefusesTheLicence()
         {
             OpenInApp();
@@ -314,11 +287,6 @@ namespace MIROZA.Tests
             Assert.Equal(OK, cmd.EndSendBelmeza());
             File.Delete(Path.Combine(StubsDir(), "received", "device_test_stall.apgf"));
         }
-        static object Priv(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void FwUpdatePage_FromLocalFile_FindsTheBootloaderWhileMainIsDisabled_AndRestartsInApp()
         {
@@ -334,8 +302,8 @@ namespace MIROZA.Tests
                 page.Main = main;
                 page.Global.LogInfo = new UpdateLogInfo(page, new RichTextBox());
                 page.GetType().GetField("updateBar", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page,
-                    new UpdateBar(page, (ProgressBar)Priv(page, "deviceUpgradeProgressBar"), (Label)Priv(page, "upgradeProgressLabel")));
-                ((CheckBox)Priv(page, "cb_UpdateLocal")).Checked = true;
+                    new UpdateBar(page, (ProgressBar)TestForms.Priv(page, "deviceUpgradeProgressBar"), (Label)TestForms.Priv(page, "upgradeProgressLabel")));
+                ((CheckBox)TestForms.Priv(page, "cb_UpdateLocal")).Checked = true;
                 page.GetType().GetField("fwPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, file);
                 // as bg_UpdateFw_DoWork: the main window is disabled while the page re-finds the device
                 main.Enabled = false;
@@ -356,15 +324,15 @@ namespace MIROZA.Tests
         {
             OpenInApp();
             GlobalInfo g = new GlobalInfo { ParameterConfigObj = par };
-            g.BasicConfig = (BasicConfig)MIROZA.SolleTro.Utils.BytesToStuct(new byte[Marshal.SizeOf(typeof(BasicConfig))], typeof(BasicConfig));
-            g.AdviceConfig = (AdviceConfig)MIROZA.SolleTro.Utils.BytesToStuct(new byte[Marshal.SizeOf(typeof(AdviceConfig))], typeof(AdviceConfig));
+            g.BasicConfig = TestForms.Blank<BasicConfig>();
+            g.AdviceConfig = TestForms.Blank<AdviceConfig>();
             using (MainForm main = new MainForm())
             using (FormRemotrFileP400 page = new FormRemotrFileP400(main, g, cmd, hid))
             {
                 IntPtr h = page.Handle;
                 page.GetType().GetField("snList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new string[0]);
-                ((CheckBox)Priv(page, "cb_BindDev")).Checked = true;
-                ((ComboBox)Priv(page, "cmb_PasswordModel")).SelectedIndex = 1;
+                ((CheckBox)TestForms.Priv(page, "cb_BindDev")).Checked = true;
+                ((ComboBox)TestForms.Priv(page, "cmb_PasswordModel")).SelectedIndex = 1;
                 ApplicationStatus status = OK;
                 FileLimitInfo info = page.GetFileLimitInfo(ref status);
                 Assert.Equal(OK, status);

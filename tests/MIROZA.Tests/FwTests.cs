@@ -22,43 +22,22 @@ namespace MIROZA.Tests
     /// Firmware page (issue 5): BIN, HEX and S19 files are added through FileAddOrDel and
     /// FormFileSelect; the modal dialogs are answered by a timer, as a user would.
     /// </summary>
-    public class FwTests : IDisposable
+    public class FwTests : TestForms
     {
         private const uint Rom1 = 0x08000000, Rom2 = 0x08100000;
-        private readonly string dir;
-        private MainForm main;
-
-        public FwTests()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "fw_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            main?.Dispose();
-            try { Directory.Delete(dir, true); } catch { }
-        }
 
         #region helpers
 
         /// <summary>A chip with ROM ranges (start, size pairs) and no algorithms, as the chip page leaves it.</summary>
         private GlobalInfo NewGlobal(params uint[] roms)
         {
-            main = new MainForm();
-            IntPtr h = main.Handle;
-            RichTextBox log = new RichTextBox();
-            main.Controls.Add(log);
-            h = log.Handle;
-            GlobalInfo g = new GlobalInfo();
-            g.LogInfo = new UpdateLogInfo(main, log);
+            GlobalInfo g = NewMain();
             g.CurrentIcManuf = new IcManufactor();
             IcModel model = new IcModel();
             model.SetIcModelName("FW32F100");
             for (int i = 0; i < roms.Length; i += 2)
                 model.IRomList.Add(new IROM { Id = Utils.PackStr((i == 0 ? "IROM1" : "IROM2"), 14), StartAddr = roms[i], Size = roms[i + 1] });
             g.CurrentIcModel = model;
-            main.GlobalInfo = g;
             return g;
         }
 
@@ -70,28 +49,6 @@ namespace MIROZA.Tests
         private static string Hx(byte[] b)
         {
             return string.Concat(b.Select(x => x.ToString("X2")));
-        }
-
-        /// <summary>Intel HEX: one type-04 record per 64K page, one data record per block.</summary>
-        private string Hex(string name, params KeyValuePair<uint, byte[]>[] blocks)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (var blk in blocks)
-            {
-                sb.AppendLine(HexLine(0, 4, new byte[] { (byte)(blk.Key >> 24), (byte)(blk.Key >> 16) }));
-                sb.AppendLine(HexLine((ushort)blk.Key, 0, blk.Value));
-            }
-            sb.AppendLine(":00000001FF");
-            string path = Path.Combine(dir, name);
-            File.WriteAllText(path, sb.ToString());
-            return path;
-        }
-
-        private static string HexLine(ushort addr, byte type, byte[] data)
-        {
-            byte[] rec = new byte[] { (byte)data.Length, (byte)(addr >> 8), (byte)addr, type }.Concat(data).ToArray();
-            byte sum = (byte)(0x100 - rec.Sum(x => x) & 0xFF);
-            return ":" + Hx(rec) + sum.ToString("X2");
         }
 
         /// <summary>Motorola S-record file of S3 records (4 address bytes), in the order given.</summary>
@@ -113,11 +70,6 @@ namespace MIROZA.Tests
         private static KeyValuePair<uint, byte[]> At(uint addr, string ascii)
         {
             return new KeyValuePair<uint, byte[]>(addr, Encoding.ASCII.GetBytes(ascii));
-        }
-
-        private static KeyValuePair<uint, byte[]> At(uint addr, byte[] data)
-        {
-            return new KeyValuePair<uint, byte[]>(addr, data);
         }
 
         private static T Ctl<T>(Control parent, string name) where T : Control
@@ -340,26 +292,6 @@ namespace MIROZA.Tests
             FirmWareInfoObj fw = Add(g, Hex("ld.hex", At(0x0, "1234"))).Single();
             Assert.Equal(1, fw.AddrRanage.id);
             Assert.Equal(0x0FFFu, fw.AddrRanage.maxAddr);
-        }
-
-        [Fact]
-        public void ImageCheck_RefusesOverlappingFirmwareAndBinPastRangeEnd()
-        {
-            GlobalInfo g = NewGlobal();
-            g.FwList = Add(g, Hex("a.hex", At(Rom1, "0123456789ABCDEF")));
-            g.FwList.AddRange(Add(g, S19("b.s19", At(Rom1 + 8, "01234567"))));
-            Assert.Equal(ApplicationStatus.CMD_SENDFILE_ADDR_OVERLAP_ERROR, new P400RemoteFile(g).CheckInfo());
-
-            // The start-address dialog only sees the start; the image check sees the end.
-            File.WriteAllText(Path.Combine(dir, "big.bin"), "123456789");
-            Answer<FormGetFwStartAddr>(f =>
-            {
-                Ctl<ComboBox>(f, "cmb_Range").SelectedIndex = 1;
-                Ctl<TextBox>(f, "txb_StartAddr").Text = "08100FFC";
-                Ctl<Button>(f, "btn_OK").PerformClick();
-            });
-            g.FwList = Add(g, Path.Combine(dir, "big.bin"));
-            Assert.Equal(ApplicationStatus.CMD_SENDFILE_ADDR_RANGE_ERROR, new P400RemoteFile(g).CheckInfo());
         }
 
         #endregion

@@ -24,25 +24,10 @@ namespace MIROZA.Tests
     /// Image file page (issue 6): an .apgf is generated through the page and P400RemoteFile.Pack,
     /// and read back with P400RemoteFile.Pars.
     /// </summary>
-    public class ImageFileTests : IDisposable
+    public class ImageFileTests : TestForms
     {
         private const string GoodSn = "0102030405060708090A0B0C0D0E0F101112131415161718";
-        private readonly string dir;
         private readonly Random rnd = new Random(6);
-        private MainForm main;
-        private RichTextBox log;
-
-        public ImageFileTests()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "apgf_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            main?.Dispose();
-            try { Directory.Delete(dir, true); } catch { }
-        }
 
         #region helpers
 
@@ -63,22 +48,10 @@ namespace MIROZA.Tests
             return b;
         }
 
-        /// <summary>A marshalled struct with every array at its declared length, all zero.</summary>
-        private static T Blank<T>()
-        {
-            return (T)Utils.BytesToStuct(new byte[Marshal.SizeOf(typeof(T))], typeof(T));
-        }
-
         private GlobalInfo NewGlobal()
         {
-            main = new MainForm();
-            IntPtr h = main.Handle;
-            log = new RichTextBox();
-            main.Controls.Add(log);
-            h = log.Handle;
-            GlobalInfo g = new GlobalInfo();
+            GlobalInfo g = NewMain();
             g.ParameterConfigObj = new ParameterConfigObj();
-            g.LogInfo = new UpdateLogInfo(main, log);
             g.ConfigInfo = g.LogInfo;
             g.IcManufList = new List<IcManufactor>();
             g.FwList = new List<FirmWareInfoObj>();
@@ -142,11 +115,6 @@ namespace MIROZA.Tests
             };
             g.FwList.Add(fw);
             return fw;
-        }
-
-        private static object Priv(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         private static void Pump(Func<bool> done)
@@ -374,7 +342,7 @@ namespace MIROZA.Tests
             SelectChip(g, ChipB);
             AddFw(g, ChipB.RomStart + ChipB.RomSize - 16, Rnd(64), ChipB);
             ApplicationStatus status = new P400RemoteFile(g).Pack(dir, "o");
-            Assert.NotEqual(ApplicationStatus.CMD_STATUS_OK, status);
+            Assert.Equal(ApplicationStatus.CMD_SENDFILE_ADDR_RANGE_ERROR, status);
             AssertLogged(status.ToString());
             Assert.False(File.Exists(Path.Combine(dir, "o.apgf")));
         }
@@ -387,7 +355,7 @@ namespace MIROZA.Tests
             AddFw(g, ChipA.RomStart, Rnd(256), ChipA);
             AddFw(g, ChipA.RomStart + 0x80, Rnd(256), ChipA);
             ApplicationStatus status = new P400RemoteFile(g).Pack(dir, "v");
-            Assert.NotEqual(ApplicationStatus.CMD_STATUS_OK, status);
+            Assert.Equal(ApplicationStatus.CMD_SENDFILE_ADDR_OVERLAP_ERROR, status);
             AssertLogged(status.ToString());
             Assert.False(File.Exists(Path.Combine(dir, "v.apgf")));
         }

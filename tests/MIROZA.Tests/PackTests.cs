@@ -16,23 +16,8 @@ namespace MIROZA.Tests
     /// Chip packs (issue 3): the shipped IcPack is loaded by PackFile, a chip is chosen on
     /// FormIcSelect, and FLM files are parsed and grouped on the algorithm page.
     /// </summary>
-    public class PackTests : IDisposable
+    public class PackTests : TestForms
     {
-        private readonly string dir;
-        private MainForm main;
-
-        public PackTests()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "pack_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            main?.Dispose();
-            try { Directory.Delete(dir, true); } catch { }
-        }
-
         #region helpers
 
         /// <summary>The shipped packs: copied beside the test binaries by the project reference, else the source folder.</summary>
@@ -60,20 +45,13 @@ namespace MIROZA.Tests
         /// <summary>GlobalInfo filled the way MainForm's pack worker fills it.</summary>
         private GlobalInfo NewGlobal(PackFile pack)
         {
-            main = new MainForm();
-            IntPtr h = main.Handle;
-            RichTextBox log = new RichTextBox();
-            main.Controls.Add(log);
-            h = log.Handle;
-            GlobalInfo g = new GlobalInfo();
-            g.LogInfo = new UpdateLogInfo(main, log);
+            GlobalInfo g = NewMain();
             g.IcManufList = pack.IcManufactors;
             g.OpInfo = pack.OpList;
             g.PackFileElfList = pack.ElfFileList;
             g.DeaFileList = pack.DeaFileList;
             g.LocalPackFileVer = pack.PackFileVerInfos;
             g.Hc32RamCodeFileList = pack.Hc32RamCodeFileList;
-            main.GlobalInfo = g;
             return g;
         }
 
