@@ -20,6 +20,7 @@ namespace MIROZA.Tests
         private readonly string work = Path.Combine(Path.GetTempPath(), "main_" + Guid.NewGuid().ToString("N"));
         private readonly string oldDir = Directory.GetCurrentDirectory();
         private AppDomain domain;
+        private Driver driver;
 
         public MainTests(NetServer server)
         {
@@ -42,12 +43,25 @@ namespace MIROZA.Tests
         {
             private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+            private static Thread ui;
+
             public void Start(string exe)
             {
-                Thread t = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe));
-                t.SetApartmentState(ApartmentState.STA);
-                t.IsBackground = true;
-                t.Start();
+                ui = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe));
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.IsBackground = true;
+                ui.Start();
+            }
+
+            /// <summary>
+            /// Ends the program's message loop, so that the domain unloads with no UI thread left in
+            /// a native call.
+            /// </summary>
+            public void Exit()
+            {
+                Form f = Main();
+                if (f != null && f.IsHandleCreated) f.BeginInvoke(new Action(Application.Exit));
+                ui.Join(20000);
             }
 
             private static Form Main()
@@ -131,14 +145,18 @@ namespace MIROZA.Tests
                     File.Copy(f, Path.Combine(work, "IcPack", Path.GetFileName(f)), true);
             Directory.SetCurrentDirectory(work);
             domain = AppDomain.CreateDomain("MIROZA", null, new AppDomainSetup { ApplicationBase = bin });
-            Driver drv = (Driver)domain.CreateInstanceAndUnwrap(typeof(Driver).Assembly.FullName, typeof(Driver).FullName);
-            drv.Start(Path.Combine(bin, "MIROZA.exe"));
-            return drv;
+            driver = (Driver)domain.CreateInstanceAndUnwrap(typeof(Driver).Assembly.FullName, typeof(Driver).FullName);
+            driver.Start(Path.Combine(bin, "MIROZA.exe"));
+            return driver;
         }
 
         private void Stop()
         {
-            if (domain != null) AppDomain.Unload(domain);
+            if (domain != null)
+            {
+                driver.Exit();
+                AppDomain.Unload(domain);
+            }
             domain = null;
         }
 
