@@ -7,9 +7,14 @@ export LD_LIBRARY_PATH="$PWD/stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export MONO_IOMAP=all
 xvfb-run -a dotnet test tests/MIROZA.Tests --filter 'FullyQualifiedName!~MainTests' "$@"
 # The main-window tests run the program in AppDomains of their own; Mono now and then hangs in
-# them, so a hung run is stopped and run again, up to three times.
+# them, so a hung run is stopped and run again, up to three times. Each try runs in a process
+# group of its own, and only that group is ended when the try takes over 240 s.
 for i in 1 2 3; do
-    timeout 240 xvfb-run -a dotnet test tests/MIROZA.Tests --no-build --filter 'FullyQualifiedName~MainTests' "$@" && exit 0
-    pkill -f testhost.net48 || true
+    setsid xvfb-run -a dotnet test tests/MIROZA.Tests --no-build --filter 'FullyQualifiedName~MainTests' "$@" &
+    run=$!
+    (sleep 240 && kill -KILL -- -$run) >/dev/null 2>&1 &
+    watch=$!
+    if wait $run; then kill $watch; exit 0; fi
+    kill $watch 2>/dev/null || true
 done
 exit 1

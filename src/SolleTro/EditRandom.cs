@@ -188,9 +188,9 @@ namespace MIROZA.SolleTro
             TextBox txb_RandomLen = (TextBox)panel_Random.Controls.Find("txb_RandomLen" + i.ToString(), false)[0];
 
             GetAddressEnd(txb_RandomNumStartAdd, txb_RandomLen, txb_End);
-            // With an empty length the end address is still revalidated, but the stored range
-            // keeps its previous values.
-            if (txb_RandomLen.Text == null || txb_RandomLen.Text.Length == 0)
+            // With an empty length or start address the end address is still revalidated, but
+            // the stored range keeps its previous values.
+            if (txb_RandomLen.Text == null || txb_RandomLen.Text.Length == 0 || txb_RandomNumStartAdd.Text.Length == 0)
             {
                 return;
             }

@@ -259,6 +259,24 @@ namespace MIROZA.Tests
             }
         }
 
+        /// <summary>
+        /// Emptying a random row's start address (its last character deleted) keeps the row's
+        /// range; a valid address typed again is taken.
+        /// </summary>
+        [Fact]
+        public void RandomRowWithEmptiedStartKeepsItsRangeUntilRetyped()
+        {
+            FormConfig f = NewConfig(NewGlobal());
+            f.editRandom_function.SetRandomNums(new List<RandomNumModel> { new RandomNumModel { StartAddr = 0x100, Lenght = 8 } });
+            TextBox start = (TextBox)Ctl<Panel>(f.editRandom_function, "panel_Random").Controls.Find("txb_RandomNumStartAdd0", false)[0];
+
+            start.Text = "";
+            Assert.Equal(0x100u, f.editRandom_function.GetRandomNums()[0].StartAddr);
+            start.Text = "200";
+            Assert.Equal(0x200u, f.editRandom_function.GetRandomNums()[0].StartAddr);
+            Assert.Equal(8u, f.editRandom_function.GetRandomNums()[0].Lenght);
+        }
+
         #endregion
 
         #region job 2: option-byte page

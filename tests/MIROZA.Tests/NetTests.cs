@@ -97,6 +97,26 @@ namespace MIROZA.Tests
         {
             return (T)form.Controls.Find(name, true)[0];
         }
+
+        /// <summary>
+        /// Picks dir in the next folder dialog (Mono's own dialog form) and presses OK, then closes
+        /// the message box that follows.
+        /// </summary>
+        private static void AnswerFolderDialog(string dir)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+                FolderBrowserDialog dlg = f.GetType().GetField("owner", bf)?.GetValue(f) as FolderBrowserDialog;
+                if (dlg == null) { timer.Dispose(); f.Close(); return; }
+                dlg.SelectedPath = dir;
+                ((Button)typeof(FolderBrowserDialog).GetField("okButton", bf).GetValue(dlg)).PerformClick();
+            };
+            timer.Start();
+        }
         #endregion
 
         #region jobs
@@ -182,6 +202,27 @@ namespace MIROZA.Tests
                 Ctl<CheckBox>(form, "cb_IshistoryVer").Checked = true;
                 Assert.Equal(ApplicationStatus.CMD_STATUS_OK, form.GetFwData(ref buffer));
                 Assert.Equal(server.Bytes(P400 + "P400HistoryVer/2.0.5/FW01.p400fw"), buffer.ToArray());
+            }
+        }
+
+        /// <summary>下载固件 with 版本回滚 unchecked saves the newest version under its own name.</summary>
+        [Fact]
+        public void FwUpdate_DownloadButton_SavesFetchedVersionUnderItsName()
+        {
+            ParameterConfigObj device = new ParameterConfigObj();
+            device._fwVer.hardVer = 1;
+            using (FormFwUpdate form = new FormFwUpdate { ParameterConfigObj = device, Global = new GlobalInfo() })
+            {
+                form.GetNetInfo();
+                ComboBox cmb = Ctl<ComboBox>(form, "cmb_VerInfo");
+                cmb.Items.AddRange(form.FWVerInfo.ToArray());
+                cmb.SelectedIndex = 2;
+
+                string dir = TempDir();
+                AnswerFolderDialog(dir);
+                typeof(FormFwUpdate).GetMethod("btn_DownLoadFw_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "FW01_2.1.0.p400fw" }, Directory.GetFiles(dir).Select(Path.GetFileName));
+                Assert.Equal(server.Bytes(P400 + "P400HistoryVer/2.1.0/FW01.p400fw"), File.ReadAllBytes(Path.Combine(dir, "FW01_2.1.0.p400fw")));
             }
         }
 

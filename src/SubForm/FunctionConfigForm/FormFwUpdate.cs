@@ -406,7 +406,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 {
                     return;
                 }
-                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + cmb_VerInfo.Text + ".p400fw";
+                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + (cb_IshistoryVer.Checked ? cmb_VerInfo.Text : cmb_VerInfo.Items[0].ToString()) + ".p400fw";
                 File.WriteAllBytes(newFile, fwData);
                 MessageBox.Show("下载完 保存路径" + newFile);
             }
