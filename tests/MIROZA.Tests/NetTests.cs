@@ -99,6 +99,20 @@ namespace MIROZA.Tests
         }
 
         /// <summary>
+        /// The firmware update page of a hardware-01 device, its version list filled from the
+        /// server as FormFwUpdate_Load fills it when online.
+        /// </summary>
+        private static FormFwUpdate NewFwUpdate()
+        {
+            ParameterConfigObj device = new ParameterConfigObj();
+            device._fwVer.hardVer = 1;
+            FormFwUpdate form = new FormFwUpdate { ParameterConfigObj = device, Global = new GlobalInfo() };
+            form.GetNetInfo();
+            Ctl<ComboBox>(form, "cmb_VerInfo").Items.AddRange(form.FWVerInfo.ToArray());
+            return form;
+        }
+
+        /// <summary>
         /// Picks dir in the next folder dialog (Mono's own dialog form) and presses OK, then closes
         /// the message box that follows.
         /// </summary>
@@ -181,18 +195,11 @@ namespace MIROZA.Tests
         [Fact]
         public void FwUpdate_ListsVersions_AndFetchesNewestOrChosenHistoryVersion()
         {
-            ParameterConfigObj device = new ParameterConfigObj();
-            device._fwVer.hardVer = 1;
-            using (FormFwUpdate form = new FormFwUpdate { ParameterConfigObj = device, Global = new GlobalInfo() })
+            using (FormFwUpdate form = NewFwUpdate())
             {
-                form.GetNetInfo();
                 Assert.Equal(new[] { "2.1.0", "2.0.5", "1.9.8" }, form.FWVerInfo);
                 Assert.Equal(2, form.FWUpdateInfo.Count);
-
-                // as FormFwUpdate_Load fills the list when online
-                ComboBox cmb = Ctl<ComboBox>(form, "cmb_VerInfo");
-                cmb.Items.AddRange(form.FWVerInfo.ToArray());
-                cmb.SelectedIndex = 1;
+                Ctl<ComboBox>(form, "cmb_VerInfo").SelectedIndex = 1;
                 IntPtr handle = form.Handle;
 
                 List<byte> buffer = new List<byte>();
@@ -209,14 +216,9 @@ namespace MIROZA.Tests
         [Fact]
         public void FwUpdate_DownloadButton_SavesFetchedVersionUnderItsName()
         {
-            ParameterConfigObj device = new ParameterConfigObj();
-            device._fwVer.hardVer = 1;
-            using (FormFwUpdate form = new FormFwUpdate { ParameterConfigObj = device, Global = new GlobalInfo() })
+            using (FormFwUpdate form = NewFwUpdate())
             {
-                form.GetNetInfo();
-                ComboBox cmb = Ctl<ComboBox>(form, "cmb_VerInfo");
-                cmb.Items.AddRange(form.FWVerInfo.ToArray());
-                cmb.SelectedIndex = 2;
+                Ctl<ComboBox>(form, "cmb_VerInfo").SelectedIndex = 2;
 
                 string dir = TempDir();
                 AnswerFolderDialog(dir);
