@@ -14,7 +14,8 @@ for i in 1 2 3; do
     run=$!
     (sleep 240 && kill -KILL -- -$run) >/dev/null 2>&1 &
     watch=$!
-    if wait $run; then kill $watch; exit 0; fi
+    wait $run && passed=1 || passed=
     kill $watch 2>/dev/null || true
+    [ -n "$passed" ] && exit 0
 done
 exit 1

@@ -385,12 +385,9 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private void btn_DownLoadFw_Click(object sender, EventArgs e)
         {
-            string urlFw = string.Empty;
             if (cmb_VerInfo.Items.Count == 0) { global.LogInfo.LogInfo("网络异常", Color.Red); return; }
-              if (cb_IshistoryVer.Checked)
-                    urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
-                else
-                    urlFw= "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
+            string ver = cb_IshistoryVer.Checked ? cmb_VerInfo.Text : cmb_VerInfo.Items[0].ToString();
+            string urlFw = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + ver + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
             string errorMsg = string.Empty;
             byte[] fwData = RemoteFileAPI.GetUrlFileToBytes(urlFw, ref errorMsg);
             if (fwData == null)
@@ -406,7 +403,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 {
                     return;
                 }
-                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + (cb_IshistoryVer.Checked ? cmb_VerInfo.Text : cmb_VerInfo.Items[0].ToString()) + ".p400fw";
+                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + ver + ".p400fw";
                 File.WriteAllBytes(newFile, fwData);
                 MessageBox.Show("下载完 保存路径" + newFile);
             }
