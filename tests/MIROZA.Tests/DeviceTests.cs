@@ -319,6 +319,38 @@ namespace MIROZA.Tests
             File.Delete(saved);
         }
 
+        /// <summary>
+        /// 开始升级 with no version list (offline at load): the worker's failure is shown in a
+        /// message box and the main window is enabled again.
+        /// </summary>
+        [Fact]
+        public void FwUpdatePage_UpgradeWithoutVersionList_ShowsTheFailure()
+        {
+            string shown = null;
+            using (MainForm main = new MainForm())
+            using (FormFwUpdate page = new FormFwUpdate { ParameterConfigObj = par, Global = new GlobalInfo(), Main = main })
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                IntPtr h = main.Handle;
+                h = page.Handle;
+                page.Global.LogInfo = new UpdateLogInfo(page, new RichTextBox());
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                };
+                timer.Start();
+                page.GetType().GetMethod("startDeviceFwUpgradeBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Stopwatch sw = Stopwatch.StartNew();
+                while ((shown == null || !main.Enabled) && sw.ElapsedMilliseconds < 10000)
+                    Application.DoEvents();
+                Assert.True(main.Enabled);
+            }
+            Assert.Equal("下载器固件传输失败 CMD_SW_GETFWDATA_NET_ERR", shown);
+        }
+
         [Fact]
         public void ImagePage_BindingAndPasswordMode1_TakeTheDevicesRandomSNAndPassword()
         {

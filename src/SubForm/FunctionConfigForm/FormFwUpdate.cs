@@ -104,7 +104,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
         private void bg_UpdateFw_DoWork(object sender, DoWorkEventArgs e)
         {
             main.Enabled = false;
-            processDeviceUpgrade();
+            e.Result = processDeviceUpgrade();
         }
 
         /// <summary>
@@ -124,7 +124,11 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// <param name="e"></param>
         private void bg_UpdateFw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if(deviceUpgradeProgressBar.Value == 100)
+            if (e.Error != null)
+                MessageBox.Show("下载器固件传输失败 " + e.Error.Message);
+            else if ((ApplicationStatus)e.Result != ApplicationStatus.CMD_STATUS_OK)
+                MessageBox.Show("下载器固件传输失败 " + e.Result.ToString());
+            else if(deviceUpgradeProgressBar.Value == 100)
             {
                 MessageBox.Show("下载器固件传输完毕，等待设备更新完成再使用");
                 updateBar.UpdateProgressBar(0);
