@@ -103,7 +103,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// <param name="e"></param>
         private void bg_UpdateFw_DoWork(object sender, DoWorkEventArgs e)
         {
-            main.Enabled = false;
+            main.Invoke(new Action(() => { main.Enabled = false; }));
             e.Result = processDeviceUpgrade();
         }
 
