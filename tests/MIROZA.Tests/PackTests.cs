@@ -1,5 +1,6 @@
 using MIROZA.EntityClass;
 using MIROZA.FileUtils.P400;
+using MIROZA.FileUtils.XMLFile;
 using MIROZA.SubForm.FunctionConfigForm;
 using MIROZA.USBHID.USBOperat;
 using System;
@@ -196,6 +197,25 @@ namespace MIROZA.Tests
             if (name == null)
                 File.WriteAllText(path, new string('x', 400));
             Assert.Equal(ApplicationStatus.CMD_SENDFILE_LOAD_ELF_ERROR, new FLM(path).Parse());
+        }
+
+        /// <summary>A .pdsc read with its FLM and .dea beside it: an algorithm without "default" counts as 0.</summary>
+        [Fact]
+        public void Pdsc_AlgorithmWithoutDefault_IsRead()
+        {
+            string folder = Path.Combine(dir, "TEST", "TEST32F1");
+            Directory.CreateDirectory(folder);
+            File.Copy(DataFile("TEST32F1_64.FLM"), Path.Combine(folder, "TEST32F1_64.FLM"));
+            File.WriteAllText(Path.Combine(folder, "TEST32F1.dea"), "");
+            File.WriteAllText(Path.Combine(folder, "TEST32F1.pdsc"), "<package><devices><family Dfamily=\"TEST32F1\"><processor Dcore=\"Cortex-M3\"/>"
+                + "<memory id=\"IROM1\" start=\"0x08000000\" size=\"0x10000\"/><algorithm name=\"Flash/TEST32F1_64.FLM\" start=\"0x08000000\" size=\"0x10000\"/>"
+                + "<device Dname=\"TEST32F103C8\"/></family></devices></package>");
+            IcModel model = new XMLFileResolve().GetIcInfo(dir).Single().IcSerials.Single().IcModels.Single();
+            Assert.Equal("TEST32F103C8", model.ToString());
+            ElfFileInFo elf = model.ElfList.Single();
+            Assert.Equal("TEST32F1_64.FLM", elf.ToString());
+            Assert.Equal(0, elf.Id);
+            Assert.Equal(FlmFwType.Flash, elf.Type);
         }
 
         /// <summary>

@@ -425,9 +425,8 @@ namespace MIROZA.FileUtils.XMLFile
                 ele.Path = Utils.PackStr(str_algName, 50);
                 ele.Start = Utils.StrHexToUint32(xe_algorithm.GetAttribute("start"));
                 ele.Size = Utils.StrHexToUint32(xe_algorithm.GetAttribute("size"));
-                // Convert.ToInt32 on an empty "default" returns 0 rather than throwing;
-                // non-numeric text throws FormatException.
-                ele.Id = Convert.ToInt32(xe_algorithm.GetAttribute("default"));
+                // Missing "default" counts as 0; non-numeric text throws FormatException.
+                ele.Id = (xe_algorithm.GetAttribute("default") != "") ? Convert.ToInt32(xe_algorithm.GetAttribute("default")) : 0;
 
                 //分析FLM内容
                 FLM flmFile = new FLM(str_algFile);
