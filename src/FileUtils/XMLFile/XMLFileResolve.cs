@@ -95,8 +95,8 @@ namespace MIROZA.FileUtils.XMLFile
             //忽略xml文件中的注释
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.IgnoreComments = true;//忽略文档里面的注释
-            XmlReader reader = XmlReader.Create(path, settings);
-            xmlDoc.Load(reader);
+            using (XmlReader reader = XmlReader.Create(path, settings))
+                xmlDoc.Load(reader);
 
             //开始解析devices节点
             XmlNode xmlNDevices = xmlDoc.SelectSingleNode("package").SelectSingleNode("devices");
