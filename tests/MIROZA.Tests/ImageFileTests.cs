@@ -402,6 +402,27 @@ namespace MIROZA.Tests
         }
 
         [Fact]
+        public void Page_Reports_A_Failed_Send_And_An_Unreadable_File()
+        {
+            GlobalInfo g = NewGlobal();
+            // No device is connected, so the send fails at its start command.
+            ManageHid hid = new ManageHid();
+            FormRemotrFileP400 page = new FormRemotrFileP400(main, g, new GetOrSetParameter(hid, g.ParameterConfigObj, null), hid);
+            IntPtr h = page.Handle;
+            BackgroundWorker bg = (BackgroundWorker)Priv(page, "bgWork_SendFile");
+            File.WriteAllBytes(Path.Combine(dir, "s.apgf"), Rnd(100));
+            foreach (string name in new[] { "s.apgf", "gone.apgf" })
+            {
+                ((TextBox)Priv(page, "txb_BELMEZAFilePath")).Text = Path.Combine(dir, name);
+                typeof(FormRemotrFileP400).GetMethod("btn_SendFile_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(page, new object[] { null, EventArgs.Empty });
+                Pump(() => !bg.IsBusy);
+            }
+            AssertLogged(ControlShowValue.CMD_DEV_CLOSE);
+            AssertLogged("gone.apgf");
+        }
+
+        [Fact]
         public unsafe void Cipher_Decrypt_Inverts_Encrypt_For_A_Longer_Suffix_And_The_Key_Matters()
         {
             byte[] key = Rnd(256);

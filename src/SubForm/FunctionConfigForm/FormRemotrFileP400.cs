@@ -504,12 +504,18 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private void bgWork_SendFile_DoWork(object sender, DoWorkEventArgs e)
         {
-            SendBELMEZAFile();
+            e.Result = SendBELMEZAFile();
             
         }
 
         private void bgWork_SendFile_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A file that cannot be read ends the worker with its exception; a failed send
+            // returns its status, which is logged like the generate step's.
+            if (e.Error != null)
+                globalInfo.LogInfo.LogInfo(e.Error.Message, false);
+            else
+                ApplicationConstant.TipInfo((ApplicationStatus)e.Result, globalInfo);
             Debug.WriteLine("执行完了");
         }
 
