@@ -66,7 +66,7 @@ namespace MIROZA.FileUtils.P400
              List<byte> fileBuffer = new List<byte>();
              fileBuffer.AddRange(Utils.StructToBytes(fileModel));
              fileBuffer.AddRange(PackAllFileInfo());
-             globalInfo.LogInfo.DebugInfo("PackAllFileInfo  ：" + fileBuffer.Count.ToString() + 512.ToString(), Color.Red);
+             globalInfo.LogInfo.DebugInfo("PackAllFileInfo  ：" + (fileBuffer.Count + 512).ToString(), Color.Red);
              fileBuffer.AddRange(PackAllFileData());
              
              // Everything after the header is encrypted in place as one block: the model, the info
