@@ -102,6 +102,9 @@ namespace MIROZA.SubForm.FunctionConfigForm
             // rtbList is emptied along with the panel so GetAllElfFileInfo only sees buttons that
             // are currently drawn.
             rtbList.Clear();
+            // Clear does not dispose; the old boxes, with their buttons, are disposed here.
+            for (int i = panel_AddrGroup.Controls.Count - 1; i >= 0; i--)
+                panel_AddrGroup.Controls[i].Dispose();
             panel_AddrGroup.Controls.Clear();
 
             alreadyElfList.Clear();
