@@ -88,15 +88,17 @@ namespace MIROZA.FWInfo
         /// </summary>
         public static ApplicationStatus getStartAddr(GlobalInfo globalInfo, ref UInt32 startAddr, ref AddrRanage range)
         {
-            FormGetFwStartAddr fwStartAddr = new FormGetFwStartAddr(globalInfo);
-            if (fwStartAddr.ShowDialog() == DialogResult.OK)
+            using (FormGetFwStartAddr fwStartAddr = new FormGetFwStartAddr(globalInfo))
             {
-                startAddr = fwStartAddr.StartAddr;
-                range = fwStartAddr.Ranage;
-                return ApplicationStatus.CMD_STATUS_OK;
+                if (fwStartAddr.ShowDialog() == DialogResult.OK)
+                {
+                    startAddr = fwStartAddr.StartAddr;
+                    range = fwStartAddr.Ranage;
+                    return ApplicationStatus.CMD_STATUS_OK;
+                }
+                else
+                    return ApplicationStatus.CMD_STATUS_CANCEL;
             }
-            else
-                return ApplicationStatus.CMD_STATUS_CANCEL;
         }
 
         /// <summary>
@@ -201,10 +203,13 @@ namespace MIROZA.FWInfo
                 globalInfo.LogInfo.LogInfo("获取可用的地址范围信息错误，无可用地址范围信息", Color.Red);
                 return ApplicationStatus.CMD_LEGAL_RANAGE_NULL;
             }
-            FormGetAddrRange fw = new FormGetAddrRange(globalInfo);
-            // The dialog result is ignored, so OK is returned even if the user closes the window.
-            fw.ShowDialog();
-            range = fw.Ranage;
+            using (FormGetAddrRange fw = new FormGetAddrRange(globalInfo))
+            {
+                // Closing the window without OK cancels the add; range is then left untouched.
+                if (fw.ShowDialog() != DialogResult.OK)
+                    return ApplicationStatus.CMD_STATUS_CANCEL;
+                range = fw.Ranage;
+            }
             return ApplicationStatus.CMD_STATUS_OK;
         }
 
@@ -317,9 +322,9 @@ namespace MIROZA.FWInfo
         public static ApplicationStatus AddOptionByte(GlobalInfo globalInfo, ref List<FirmWareInfoObj> fwObjList, IcModel icModel)
         {
             string filePath = "";
-            // This opens the firmware dialog, not GetOpFilePath, so BIN files can be picked as
-            // well; any type other than HEX is parsed as S19.
-            if (!GetFirewarePath(ref filePath))
+            // The option-byte dialog offers only HEX and S19; any type other than HEX is parsed as
+            // S19.
+            if (!GetOpFilePath(ref filePath))
                 return ApplicationStatus.CMD_STATUS_CANCEL;
             FwFileType fwFileType = getExtension(filePath);
             ApplicationStatus sta = AddFileOfHexOfS19_Op(icModel, filePath, fwFileType, globalInfo, ref fwObjList);
@@ -329,9 +334,6 @@ namespace MIROZA.FWInfo
         private static ApplicationStatus AddFileOfBin(GlobalInfo globalInfo,IcModel icModel, string filePath, FwFileType fwFileType, ref List<FirmWareInfoObj> fwObjList)
         {
             ApplicationStatus sta = ApplicationStatus.CMD_ERROR_UNKNOW;
-            // The caller's list is replaced, so adding a BIN file drops every entry added before
-            // it.
-            fwObjList = new List<FirmWareInfoObj>();
             FileInfo fileInfo = new FileInfo(filePath);
             FirmWareInfoObj fwObj = new FirmWareInfoObj();
             fwObj.FileType = fwFileType;	
