@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MIROZA.SolleTro;
 using MIROZA;
+using MIROZA.SubForm.ControlAbout;
 
 namespace MyUSB_HID
 {
@@ -43,7 +44,16 @@ namespace MyUSB_HID
             else if (rb_0xFF.Checked)
                 globalInfo.FillByte = 0xFF;
             else if (rb_Fillcus.Checked)
+            {
+                // The custom value must be one byte of hex; otherwise it is reported and the dialog
+                // stays open.
+                if (!ControlCheck.checkHexNumberValue(txb_FillByte.Text, 1, 2))
+                {
+                    MessageBox.Show(ControlShowValue.CMD_PARAMETER_ERROR + "：" + rb_Fillcus.Text + "  1 Byte HEX");
+                    return;
+                }
                 globalInfo.FillByte = Convert.ToByte(txb_FillByte.Text, 16);
+            }
             else if (rb_FillRandom.Checked)
                 globalInfo.FillByte = Utils.getRnadNum(1)[0];
             // Setting DialogResult closes the modal form, which runs the closing animation.
@@ -89,7 +99,6 @@ namespace MyUSB_HID
             this.dSkinLabel9.Size = new Size(444, 109);
             this.dSkinLabel9.TabIndex = 9;
             this.dSkinLabel9.Text = "检测到该固件内包含多段不连续的数据，您可以：\r\n\r\n1.选择拆分固件，脱机下载器后续只会烧录固件中的数据到目标芯片中；\r\n\r\n2.也可以选择填充固件，然后选择相应的填充方式对固件中不连续处进行填充，\r\n\r\n脱机下载器后续会将固件数据和填充数据一并烧录到目标芯片中。";
-            this.dSkinLabel9.Click += new EventHandler(this.btn_OK_Click);
             // 
             // btn_OK
             // 
