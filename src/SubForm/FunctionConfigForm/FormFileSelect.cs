@@ -187,6 +187,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             for (int i = 0; i < dgv_FileList.Rows.Count; i++)
             {
+                // A blanked row holds no file, so a later delete on it removes nothing.
+                dgv_FileList.Rows[i].Tag = null;
                 for (int j = 0; j < dgv_FileList.ColumnCount; j++)
                 {
                     dgv_FileList.Rows[i].Cells[j].Value = "";
@@ -225,8 +227,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             if (dgv_FileList.Rows.Count == 0) return;
             for (int i = 0; i < dgv_FileList.Rows.Count; i++)
             {
-                // Rows past the list hold null or earlier Tags; List.Remove just returns false for
-                // those.
+                // Rows past the list hold a null Tag; List.Remove just returns false for those.
                 FwObjList.Remove((FirmWareInfoObj)dgv_FileList.Rows[i].Tag);
                 for (int j = 0; j < dgv_FileList.ColumnCount; j++)
                 {
