@@ -43,12 +43,13 @@ namespace MIROZA.FWInfo
         {
            
             // Any parse error returns null, which callers treat the same as no data.
+            StreamReader sr = null;
             try
             {
                 List<FileDataStruct> fileDataList = new List<FileDataStruct>();
                 FileDataStruct fileData = new FileDataStruct();
                 FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(fileStream);
+                sr = new StreamReader(fileStream);
                 string str_line = null;
                 uint dataLenght = 0;
                 uint start_addr = 0;
@@ -164,7 +165,9 @@ namespace MIROZA.FWInfo
             }
             catch (Exception e)
             {
-
+                // Closing the reader also closes the file.
+                if (sr != null)
+                    sr.Close();
                 return null;
             }
         }
@@ -175,12 +178,13 @@ namespace MIROZA.FWInfo
         /// <param name="filePath"></param>
         public static List<FileDataStruct> GetDataOfS19(string filePath)
         {
+            StreamReader sr = null;
             try
             {
                 List<FileDataStruct> fileDataList = new List<FileDataStruct>();
                 FileDataStruct fileData = new FileDataStruct();
                 FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(fileStream);
+                sr = new StreamReader(fileStream);
                 string str_line = null;
                 uint dataLenght = 0;
                 uint addrFlag = 0;
@@ -228,6 +232,11 @@ namespace MIROZA.FWInfo
                     {
                         break;
                     }
+                    else
+                    {
+                        // S4, S6 and lines that are no S-record carry no data.
+                        continue;
+                    }
                     str_line = str_line.Substring(2, str_line.Length - 2);
                     byte[] strArray = Utils.StrHexArrToBytes(str_line);
                     // The count byte includes address and checksum, e.g. S1 count 0x13 gives 0x13
@@ -248,6 +257,9 @@ namespace MIROZA.FWInfo
             }
             catch 
             {
+                // Closing the reader also closes the file.
+                if (sr != null)
+                    sr.Close();
                 return null;
             }
         }
@@ -255,7 +267,8 @@ namespace MIROZA.FWInfo
 
         /// <summary>
         /// Like SplitFile in FileAddOrDel, but with fixed windows 0x4800-0x4900 and 0x0-0x4 where
-        /// gaps do not split a block. Empties addrList.
+        /// gaps do not split a block; such a gap is filled with 0xFF, so each byte stays at its
+        /// offset from minAddr. Empties addrList.
         /// </summary>
         public static List<FwData> SplitFile(List<FileDataStruct> addrList)
         {
@@ -270,6 +283,8 @@ namespace MIROZA.FWInfo
                     {
                         fd.minAddr = addrList[i].addr;
                     }
+                    if (i > 0 && addrList[i].addr > addrList[i - 1].addr + addrList[i - 1].dataLenght)
+                        fd.fwDataBuffer.AddRange(Enumerable.Repeat((byte)0xFF, (int)(addrList[i].addr - addrList[i - 1].addr - addrList[i - 1].dataLenght)));
                     fd.fwDataBuffer.AddRange(addrList[i].dataBuffer);
                     i++;
                     if (i == addrList.Count)
