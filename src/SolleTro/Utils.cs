@@ -465,9 +465,10 @@ namespace MIROZA.SolleTro
             // 31 the sign bits are kept in the result.
             value = value >> offset;
             int mask = -1;
-            // -1 shifted left by width leaves zeros in the low width bits; width 32 is taken mod
-            // 32, so no bits are masked out.
-            value = value & ~(mask << width);
+            // -1 shifted left by width leaves zeros in the low width bits. A shift of 32 would be
+            // taken mod 32 and mask out every bit, so width 32 keeps the whole value.
+            if (width < 32)
+                value = value & ~(mask << width);
             return value;
         }
 
@@ -477,7 +478,8 @@ namespace MIROZA.SolleTro
             // 7.
             value = value >> offset;
             int mask = -1;
-            value = value & (UInt32)(~(mask << width));
+            if (width < 32)
+                value = value & (UInt32)(~(mask << width));
             return value;
         }
 
@@ -647,10 +649,10 @@ namespace MIROZA.SolleTro
             try
             {
                 string tem = "";
-                // Takes the text after the first character of the first s1 match up to the first
-                // s2 match, so only single-character s1 works as a delimiter; a missing delimiter
-                // or s2 before s1 throws, and the catch returns "".
-                tem = data.Substring(data.IndexOf(s1) + 1, data.IndexOf(s2) - data.IndexOf(s1) - 1).Trim();
+                // Takes the text after the first s1 match up to the first s2 after it; a missing
+                // s2 throws, and the catch returns "".
+                int start = data.IndexOf(s1) + s1.Length;
+                tem = data.Substring(start, data.IndexOf(s2, start) - start).Trim();
                 return tem;
             }
             catch
@@ -667,9 +669,9 @@ namespace MIROZA.SolleTro
         /// <returns></returns>
         public static byte[] getRnadNum(int lenght)
         {
-            System.Security.Cryptography.RNGCryptoServiceProvider Gen = new System.Security.Cryptography.RNGCryptoServiceProvider();
             byte[] data = new byte[lenght];
-            Gen.GetBytes(data);
+            using (System.Security.Cryptography.RNGCryptoServiceProvider Gen = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                Gen.GetBytes(data);
             // Every call writes the random bytes to the console.
             Console.WriteLine(BitConverter.ToString(data));
             return data;
