@@ -83,6 +83,20 @@ namespace MIROZA.Tests
             Assert.Null(FileParsing.GetDataOfS19(Path.Combine(dir, "none.s19")));
         }
 
+        [Fact]
+        public void SplitFile_GapInsideWindow_BytesKeepTheirOffsets()
+        {
+            List<FileDataStruct> recs = new List<FileDataStruct>
+            {
+                new FileDataStruct { addr = 0x4800, dataLenght = 2, data = "1122" },
+                new FileDataStruct { addr = 0x4810, dataLenght = 1, data = "33" },
+            };
+            FwData block = FileParsing.SplitFile(recs).Single();
+            Assert.Equal(0x4810u, block.maxAddr);
+            Assert.Equal(0x11, block.fwDataBuffer.Count);
+            Assert.Equal(0x33, block.fwDataBuffer[0x10]);
+        }
+
         #endregion
 
         #region Utils packing

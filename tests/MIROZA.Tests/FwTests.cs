@@ -99,6 +99,24 @@ namespace MIROZA.Tests
             timer.Start();
         }
 
+        private int messages;
+
+        /// <summary>Closes the next message box (Mono's MessageBoxForm) once it is shown and counts it in messages.</summary>
+        private void AnswerMessage()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (f == null) return;
+                timer.Stop();
+                timer.Dispose();
+                messages++;
+                f.Close();
+            };
+            timer.Start();
+        }
+
         private List<FirmWareInfoObj> Add(GlobalInfo g, string path, ApplicationStatus expect = ApplicationStatus.CMD_STATUS_OK)
         {
             List<FirmWareInfoObj> list = new List<FirmWareInfoObj>();
@@ -170,6 +188,21 @@ namespace MIROZA.Tests
         }
 
         [Fact]
+        public void Bin_StartAddressCancelled_KeepsEarlierEntries()
+        {
+            GlobalInfo g = NewGlobal();
+            string bin = Path.Combine(dir, "app.bin");
+            File.WriteAllText(bin, "123456789");
+            List<FirmWareInfoObj> list = Add(g, Hex("a.hex", At(Rom1, "12")));
+            Answer<FormGetFwStartAddr>(f => Ctl<Button>(f, "btn_Cancel").PerformClick());
+            Assert.Equal(ApplicationStatus.CMD_STATUS_CANCEL, FileAddOrDel.AddFile(g, ref list, g.CurrentIcModel, bin));
+            Assert.Equal("a.hex", list.Single().FwFileName);
+            Answer<FormGetFwStartAddr>(f => Ctl<Button>(f, "btn_OK").PerformClick());
+            Assert.Equal(ApplicationStatus.CMD_STATUS_OK, FileAddOrDel.AddFile(g, ref list, g.CurrentIcModel, bin));
+            Assert.Equal(new[] { "a.hex", "app.bin" }, list.Select(x => x.FwFileName).ToArray());
+        }
+
+        [Fact]
         public void Hex_TwoBlocks_SplitWhenUserChoosesSplit()
         {
             GlobalInfo g = NewGlobal();
@@ -199,6 +232,25 @@ namespace MIROZA.Tests
             Assert.Equal(Rom1, fw.FwStartAddr);
             Assert.Equal(new byte[] { 1, 2, 0xFF, 0xFF, 3 }, fw.FwDataBuffer);
             Assert.Equal("IROM1", fw.AddrRanage.addrInfo);
+        }
+
+        [Fact]
+        public void Hex_TwoBlocks_InvalidCustomFillReportedAndDialogStays()
+        {
+            GlobalInfo g = NewGlobal();
+            string hex = Hex("gap.hex", At(Rom1, new byte[] { 1 }), At(Rom1 + 2, new byte[] { 3 }));
+            Answer<FormFileSplitTip>(f =>
+            {
+                Ctl<RadioButton>(f, "rb_Fillcus").Checked = true;
+                Ctl<TextBox>(f, "txb_FillByte").Text = "1FF";
+                AnswerMessage();
+                Ctl<Button>(f, "btn_Cancel").PerformClick();
+                Assert.Equal(1, messages);
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Ctl<TextBox>(f, "txb_FillByte").Text = "5a";
+                Ctl<Button>(f, "btn_Cancel").PerformClick();
+            });
+            Assert.Equal(new byte[] { 1, 0x5A, 3 }, Add(g, hex).Single().FwDataBuffer);
         }
 
         [Fact]
@@ -241,6 +293,11 @@ namespace MIROZA.Tests
             Assert.Equal(new[] { "1", "b.hex", "0x08000010", "0x08000014", "5", "IROM1" }, Row(page, 0));
             Assert.All(Row(page, 1), c => Assert.Equal("", c));
             Assert.Equal("SUM:0x" + Convert.ToString("56789".Sum(x => x), 16), Ctl<Label>(page, "lab_CheckValue").Text.Split('\n').Last());
+            // Deleting on the now blank second row removes nothing.
+            dgv.ClearSelection();
+            dgv.Rows[1].Selected = true;
+            Menu(page, "删除固件ToolStripMenuItem");
+            Assert.Equal("b.hex", page.FwObjList.Single().FwFileName);
         }
 
         [Fact]
@@ -292,6 +349,14 @@ namespace MIROZA.Tests
             FirmWareInfoObj fw = Add(g, Hex("ld.hex", At(0x0, "1234"))).Single();
             Assert.Equal(1, fw.AddrRanage.id);
             Assert.Equal(0x0FFFu, fw.AddrRanage.maxAddr);
+        }
+
+        [Fact]
+        public void OverlappingRomRanges_DialogClosedWithoutOk_Cancels()
+        {
+            GlobalInfo g = NewGlobal(0x0, 0x4800, 0x0, 0x1000);
+            Answer<FormGetAddrRange>(f => f.Close());
+            Assert.Empty(Add(g, Hex("ld.hex", At(0x0, "1234")), ApplicationStatus.CMD_STATUS_CANCEL));
         }
 
         #endregion
