@@ -6,7 +6,7 @@ using MIROZA.FileUtils.P400;
 namespace MIROZA.SubForm.OtherForm
 {
     /// <summary>
-    /// 芯片 ROM 范围重叠时由用户选择固件所属的地址范围；直接关闭时保留第一个范围
+    /// 芯片 ROM 范围重叠时由用户选择固件所属的地址范围；直接关闭时取消添加
     /// </summary>
     public partial class FormGetAddrRange : Form
     {
