@@ -396,6 +396,7 @@ namespace MIROZA.Tests
             Pick(Ctl<ComboBox>(f, "cmb_VoltageLevel"), 3);
             Pick(Ctl<ComboBox>(f, "cmb_AutoRunAfterPrograme"), 4);
             Ctl<CheckBox>(f, "cb_BurnDataEncryption").Checked = true;
+            Ctl<ComboBox>(f, "cmb_MachineSignal").SelectedIndex = 2;                          // GPIO3
             ApplicationStatus status = ApplicationStatus.CMD_STATUS_OK;
             BasicConfig saved = f.GetBasicConfig(null, ref status);
 
@@ -407,6 +408,7 @@ namespace MIROZA.Tests
 
             Assert.Equal(settings, Bytes(next.GetBasicConfig(null, ref status)));
             Assert.Equal(ApplicationStatus.CMD_STATUS_OK, status);
+            Assert.Equal(2, Ctl<ComboBox>(next, "cmb_MachineSignal").SelectedIndex);
         }
 
         [Fact]

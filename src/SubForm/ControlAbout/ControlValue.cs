@@ -158,12 +158,12 @@ namespace MIROZA.SubForm.ControlAbout
         //机端信号同步
         static MachineSignalModel msm0 = new MachineSignalModel("GPIO1", (byte)0);
         /// <summary>
-        /// The value passed here is the stored code, and it does not always equal the position. The
-        /// list holds four entries, but the codes only run from 0 to 2.
+        /// The value passed here is the stored code. Each of the four entries has a code of its
+        /// own, 0 to 3.
         /// </summary>
         static MachineSignalModel msm1 = new MachineSignalModel("GPIO2", (byte)1);
-        static MachineSignalModel msm2 = new MachineSignalModel("GPIO3", (byte)1);
-        static MachineSignalModel msm3 = new MachineSignalModel("GPIO4", (byte)2);
+        static MachineSignalModel msm2 = new MachineSignalModel("GPIO3", (byte)2);
+        static MachineSignalModel msm3 = new MachineSignalModel("GPIO4", (byte)3);
         /// <summary>
         /// The list order here sets the order shown on screen.
         /// </summary>
