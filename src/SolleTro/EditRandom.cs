@@ -189,8 +189,9 @@ namespace MIROZA.SolleTro
 
             GetAddressEnd(txb_RandomNumStartAdd, txb_RandomLen, txb_End);
             // With an empty length or start address the end address is still revalidated, but
-            // the stored range keeps its previous values.
-            if (txb_RandomLen.Text == null || txb_RandomLen.Text.Length == 0 || txb_RandomNumStartAdd.Text.Length == 0)
+            // the stored range keeps its previous values. A clipped row past the ranges (reached
+            // with Tab) has no range to store.
+            if (txb_RandomLen.Text == null || txb_RandomLen.Text.Length == 0 || txb_RandomNumStartAdd.Text.Length == 0 || i >= randomNums.Count)
             {
                 return;
             }
@@ -220,6 +221,9 @@ namespace MIROZA.SolleTro
             // Tag is the fixed row position. Because rows are never rebuilt, it equals the range's
             // index in randomNums.
             int currentIndex = Convert.ToInt32((sender as Button).Tag);
+            // A clipped row past the ranges (reached with Tab) has no range to delete.
+            if (currentIndex >= randomNums.Count)
+                return;
             randomNums.RemoveAt(currentIndex);
             RefreshValue();
         }

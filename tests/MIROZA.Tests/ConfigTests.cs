@@ -275,6 +275,10 @@ namespace MIROZA.Tests
             start.Text = "200";
             Assert.Equal(0x200u, f.editRandom_function.GetRandomNums()[0].StartAddr);
             Assert.Equal(8u, f.editRandom_function.GetRandomNums()[0].Lenght);
+
+            // typing into the clipped row past the range (reached with Tab) stores nothing
+            ((TextBox)Ctl<Panel>(f.editRandom_function, "panel_Random").Controls.Find("txb_RandomNumStartAdd1", false)[0]).Text = "300";
+            Assert.Single(f.editRandom_function.GetRandomNums());
         }
 
         #endregion
