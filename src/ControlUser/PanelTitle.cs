@@ -129,8 +129,11 @@ namespace MIROZA.ControlUser
                     path.AddLine(21, 5, 12, 19);
                     path.AddLine(12, 19, 3, 5);
 
-                    g.FillPath(new SolidBrush(this.ForeColor), path);
+                    SolidBrush brush = new SolidBrush(this.ForeColor);
+                    g.FillPath(brush, path);
 
+                    brush.Dispose();
+                    path.Dispose();
                     g.Dispose();
 
                 }
@@ -154,8 +157,11 @@ namespace MIROZA.ControlUser
                     path.AddLine(21, 19, 12, 5);
                     path.AddLine(12, 5, 3, 19);
 
-                    g.FillPath(new SolidBrush(this.ForeColor), path);
+                    SolidBrush brush = new SolidBrush(this.ForeColor);
+                    g.FillPath(brush, path);
 
+                    brush.Dispose();
+                    path.Dispose();
                     g.Dispose();
 
                 }
@@ -176,7 +182,7 @@ namespace MIROZA.ControlUser
         {
 
             Point p = new Point(e.X, e.Y);
-            p.Offset(this.Location.X, this.Location.Y);
+            p = panel_Control.PointToScreen(p);
 
             if (panel_Control.RectangleToScreen(panel_Control.DisplayRectangle).Contains(p))
             {
@@ -202,6 +208,12 @@ namespace MIROZA.ControlUser
                 components.Dispose();
             }
             base.Dispose(disposing);
+            // The arrows are released after pic_Arrow, which shows one of them, is disposed.
+            if (disposing)
+            {
+                bitDown?.Dispose();
+                bitUp?.Dispose();
+            }
         }
 
         #region Component Designer generated code

@@ -323,6 +323,27 @@ namespace MIROZA.Tests
             Controls(f).OfType<RadioButton>().Single(r => r.Text == "1").Checked = true;       // RDP = 1
 
             Assert.Equal(0x00A1u, f.GetOptionByte().OptionBytes[0].Value);
+            wdg.Text = "1b";                                                                     // too wide: cut to 1
+            Assert.Equal(0x0011u, f.GetOptionByte().OptionBytes[0].Value);
+            wdg.Text = "g";                                                                      // not hex: kept
+            Assert.Equal(0x0011u, f.GetOptionByte().OptionBytes[0].Value);
+        }
+
+        [Fact]
+        public void WheelOverTheContentOfATitlePanelAwayFromTheScreenOriginScrollsIt()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(300, 200) })
+            {
+                PanelTitle p = new PanelTitle { Location = new System.Drawing.Point(20, 30) };
+                p.Panel_Control.AutoScroll = true;
+                p.Panel_Control.Controls.Add(new Label { Height = 2000 });
+                host.Controls.Add(p);
+                host.Show();
+                // the panel's MouseWheel handler alone (Mono's panel also scrolls a page of its own)
+                typeof(PanelTitle).GetMethod("FormSample_MouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(p, new object[] { p.Panel_Control, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
+                Assert.Equal(120, p.Panel_Control.VerticalScroll.Value);
+            }
         }
 
         [Fact]

@@ -127,7 +127,10 @@ namespace MIROZA.SubForm.FunctionConfigForm
             string rbtagstr = Convert.ToString(((TextBox)s).Text);
             if (rbtagstr == null || rbtagstr.Trim().Length == 0)
                 return;
-            UInt32 text = Convert.ToUInt32(rbtagstr, 16);
+            UInt32 text;
+            // A non-hex character or more than eight hex digits leaves the option byte as it is.
+            if (!UInt32.TryParse(rbtagstr, System.Globalization.NumberStyles.HexNumber, null, out text))
+                return;
             // The typed value must fit in width bits; for width 3 the limit is 2^3 - 1 = 7. An
             // oversized entry loses its last hex digit, or becomes "0" if only one digit is left.
             if (text > (Math.Pow(2, width) - 1))
@@ -140,10 +143,11 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 {
                     tx.Text = "0";
                 }
+                // The trimmed text raises Text_Changed again, and that nested call writes the
+                // shortened value; text still holds the oversized one, so it is not written here.
+                return;
             }
 
-            // text still holds the value parsed before the trim above; the trimmed text raises
-            // Text_Changed again, and that nested call writes the shortened value.
             obm.Value = Utils.SetValueOfBit(obm.Value, offset, width, (int)text);
             // Shows the whole option byte in upper-case hex, padded on the left with '0' to the
             // length got from tb.Tag; for value 0x1A and a length of 4 this gives "001A".
