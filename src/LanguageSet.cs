@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
@@ -61,12 +62,11 @@ namespace MIROZA
             MenuStrip ms = (MenuStrip)controls;
             if (ms.Items.Count > 0)
             {
-                foreach (ToolStripMenuItem tsi in ms.Items)
+                foreach (ToolStripMenuItem tsi in ms.Items.OfType<ToolStripMenuItem>())
                 {
-                    // Menu items are assigned without checking the table, so an item with no entry
-                    // gets null text. The foreach cast also throws on any item that is not a
-                    // ToolStripMenuItem, such as a separator.
-                    tsi.Text = (string)table[tsi.Name.ToLower()];
+                    // Only menu items are translated; separators and other items are skipped, and
+                    // an item with no entry keeps its design-time text.
+                    if (table.Contains(tsi.Name.ToLower())) tsi.Text = (string)table[tsi.Name.ToLower()];
                     GetMenStripItem(tsi, table);
                 }
             }
@@ -74,9 +74,9 @@ namespace MIROZA
 
         private static void GetMenStripItem(ToolStripMenuItem item, Hashtable table)
         {
-            foreach (ToolStripMenuItem tmsi in item.DropDownItems)
+            foreach (ToolStripMenuItem tmsi in item.DropDownItems.OfType<ToolStripMenuItem>())
             {
-                tmsi.Text = (string)table[tmsi.Name.ToLower()];
+                if (table.Contains(tmsi.Name.ToLower())) tmsi.Text = (string)table[tmsi.Name.ToLower()];
                 GetMenStripItem(tmsi, table);
             }
         }
@@ -89,6 +89,9 @@ namespace MIROZA
                 if (control.GetType() == typeof(FlowLayoutPanel)) GetSubControls(control.Controls, table);
                 if (control.GetType() == typeof(GroupBox)) GetSubControls(control.Controls, table);
                 if (control.GetType() == typeof(TabPage)) GetSubControls(control.Controls, table);
+                if (control.GetType() == typeof(TabControl)) GetSubControls(control.Controls, table);
+                if (control.GetType() == typeof(MenuStrip)) GetMenuStrip(control, table);
+                if (control.GetType() == typeof(DataGridView)) GetDataGridView(control as DataGridView, table);
                 if (control.GetType() == typeof(ListView)) GetListView((ListView)control, table);
                 if (control.GetType() == typeof(ContextMenuStrip)) GetContextMenuStrip(control as ContextMenuStrip, table);
                 if (table.Contains(control.Name.ToLower())) control.Text = (string)table[control.Name.ToLower()];
@@ -101,7 +104,7 @@ namespace MIROZA
             {
                 // Column keys are the list name plus column index, for example "lvfiles0" for the
                 // first column of "lvFiles".
-                lv.Columns[i].Text = (string)table[(lv.Name + i.ToString()).ToLower()];
+                if (table.Contains((lv.Name + i.ToString()).ToLower())) lv.Columns[i].Text = (string)table[(lv.Name + i.ToString()).ToLower()];
             }
         }
 
@@ -109,15 +112,15 @@ namespace MIROZA
         {
             for (int i = 0; i < dg.Columns.Count; i++)
             {
-                dg.Columns[i].HeaderText = (string)table[(dg.Name + i.ToString()).ToLower()];
+                if (table.Contains((dg.Name + i.ToString()).ToLower())) dg.Columns[i].HeaderText = (string)table[(dg.Name + i.ToString()).ToLower()];
             }
         }
 
         private static void GetContextMenuStrip(ContextMenuStrip c, Hashtable table)
         {
-            foreach (ToolStripMenuItem tsi in c.Items)
+            foreach (ToolStripMenuItem tsi in c.Items.OfType<ToolStripMenuItem>())
             {
-                tsi.Text = (string)table[tsi.Name.ToLower()];
+                if (table.Contains(tsi.Name.ToLower())) tsi.Text = (string)table[tsi.Name.ToLower()];
                 GetMenStripItem(tsi, table);
             }
         }

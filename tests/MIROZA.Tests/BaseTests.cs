@@ -192,6 +192,32 @@ namespace MIROZA.Tests
             Assert.Equal(sets[0], sets[2]);
         }
 
+        /// <summary>Menus with separators, and a tab control and menu inside a panel, are translated, and so is what follows them.</summary>
+        [Fact]
+        public void LanguageSet_MenusWithSeparators_AndNestedContainers_AreTranslated()
+        {
+            using (var f = new System.Windows.Forms.Form { Name = "MainForm" })
+            {
+                var zh = new System.Windows.Forms.ToolStripMenuItem { Name = "中文ToolStripMenuItem" };
+                var en = new System.Windows.Forms.ToolStripMenuItem { Name = "英文ToolStripMenuItem" };
+                var lang = new System.Windows.Forms.ToolStripMenuItem { Name = "语言ToolStripMenuItem" };
+                lang.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { new System.Windows.Forms.ToolStripSeparator(), en });
+                var top = new System.Windows.Forms.MenuStrip();
+                top.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { new System.Windows.Forms.ToolStripSeparator(), zh });
+                var nested = new System.Windows.Forms.MenuStrip();
+                nested.Items.Add(lang);
+                var tabs = new System.Windows.Forms.TabControl();
+                tabs.TabPages.Add(new System.Windows.Forms.TabPage { Name = "tabPage1" });
+                var panel = new System.Windows.Forms.Panel();
+                panel.Controls.AddRange(new System.Windows.Forms.Control[] { tabs, nested });
+                var label = new System.Windows.Forms.Label { Name = "label17" };
+                f.Controls.AddRange(new System.Windows.Forms.Control[] { top, panel, label });
+
+                LanguageSet.SetFormLanguage(f, 1);
+                Assert.Equal(new[] { "Chinese (Simplified)", "Chip", "Config", "English" }, new[] { zh.Text, label.Text, tabs.TabPages[0].Text, en.Text });
+            }
+        }
+
         [Fact]
         public void StartupImages_AllLoad()
         {
