@@ -373,10 +373,13 @@ namespace MIROZA
                 _path = "MIROZA.Image.关闭.ico";
             }
             Assembly asm = Assembly.GetEntryAssembly();
-            using (Stream stream = asm.GetManifestResourceStream(_path))
+            // Image.FromStream needs the stream open while the image lives, so it is not closed
+            // here.
+            Stream stream = asm.GetManifestResourceStream(_path);
+            this.Invoke(new Action(() =>
             {
                 btn_ConnectDev.Image = Image.FromStream(stream);
-            }
+            }));
             Console.WriteLine("设备断连触发...");
             // The device info is refreshed on every state change. RefreshInfo returns at once
             // after a disconnect.
@@ -631,10 +634,10 @@ namespace MIROZA
                 _imgPath = "MIROZA.bin.x86.Debug.上.png";
             }
             Assembly asm = Assembly.GetEntryAssembly();
-            using (Stream stream = asm.GetManifestResourceStream(_imgPath))
-            {
-                btn_Flod.BackgroundImage = Image.FromStream(stream);
-            }
+            // Image.FromStream needs the stream open while the image lives, so it is not closed
+            // here.
+            Stream stream = asm.GetManifestResourceStream(_imgPath);
+            btn_Flod.BackgroundImage = Image.FromStream(stream);
 
         }
         /// <summary>
@@ -1039,7 +1042,6 @@ namespace MIROZA
                 ApplicationConstant.language = (LanguageType)Settings.Default.LanguageType;
             else
                 ApplicationConstant.language = LanguageType.Language_Chinese;
-            ApplicationConstant.language = LanguageType.Language_Chinese;
             switch (ApplicationConstant.language)
             {
                 case LanguageType.Language_Chinese:

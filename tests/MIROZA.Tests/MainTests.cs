@@ -131,6 +131,12 @@ namespace MIROZA.Tests
                 return false;
             }
 
+            /// <summary>Control access from a thread other than the UI thread throws, as under a debugger.</summary>
+            public void CheckCrossThreadCalls()
+            {
+                Control.CheckForIllegalCrossThreadCalls = true;
+            }
+
             public bool WaitClosed()
             {
                 for (int i = 0; i < 100 && Main() != null; i++) Thread.Sleep(100);
@@ -224,6 +230,21 @@ namespace MIROZA.Tests
             drv.Click("中文繁体ToolStripMenuItem");
             Assert.Equal("True", drv.Get("中文繁体ToolStripMenuItem.Checked"));
             Assert.Equal("False", drv.Get("英文ToolStripMenuItem.Checked"));
+        }
+
+        [Fact]
+        public void ConnectDevice_ButtonsFollowTheOpenState()
+        {
+            Driver drv = Start();
+            Assert.True(drv.WaitLog("初始化完成"));
+            drv.CheckCrossThreadCalls();
+            drv.Click("btn_ConnectDev");
+            bool refreshed = drv.WaitLog("唯一SN");
+            string text = drv.Get("btn_ConnectDev.Text");
+            drv.Click("btn_ConnectDev");   // closed again, so that its reader thread ends
+            Assert.True(refreshed);
+            Assert.Equal(ControlShowValue.DisDev, text);
+            Assert.Equal(ControlShowValue.ConnDev, drv.Get("btn_ConnectDev.Text"));
         }
 
         [Fact]
