@@ -275,6 +275,10 @@ namespace MIROZA.Tests
             start.Text = "200";
             Assert.Equal(0x200u, f.editRandom_function.GetRandomNums()[0].StartAddr);
             Assert.Equal(8u, f.editRandom_function.GetRandomNums()[0].Lenght);
+
+            // typing into the clipped row past the range (reached with Tab) stores nothing
+            ((TextBox)Ctl<Panel>(f.editRandom_function, "panel_Random").Controls.Find("txb_RandomNumStartAdd1", false)[0]).Text = "300";
+            Assert.Single(f.editRandom_function.GetRandomNums());
         }
 
         #endregion
@@ -319,6 +323,27 @@ namespace MIROZA.Tests
             Controls(f).OfType<RadioButton>().Single(r => r.Text == "1").Checked = true;       // RDP = 1
 
             Assert.Equal(0x00A1u, f.GetOptionByte().OptionBytes[0].Value);
+            wdg.Text = "1b";                                                                     // too wide: cut to 1
+            Assert.Equal(0x0011u, f.GetOptionByte().OptionBytes[0].Value);
+            wdg.Text = "g";                                                                      // not hex: kept
+            Assert.Equal(0x0011u, f.GetOptionByte().OptionBytes[0].Value);
+        }
+
+        [Fact]
+        public void WheelOverTheContentOfATitlePanelAwayFromTheScreenOriginScrollsIt()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(300, 200) })
+            {
+                PanelTitle p = new PanelTitle { Location = new System.Drawing.Point(20, 30) };
+                p.Panel_Control.AutoScroll = true;
+                p.Panel_Control.Controls.Add(new Label { Height = 2000 });
+                host.Controls.Add(p);
+                host.Show();
+                // the panel's MouseWheel handler alone (Mono's panel also scrolls a page of its own)
+                typeof(PanelTitle).GetMethod("FormSample_MouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(p, new object[] { p.Panel_Control, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
+                Assert.Equal(120, p.Panel_Control.VerticalScroll.Value);
+            }
         }
 
         [Fact]
@@ -396,6 +421,7 @@ namespace MIROZA.Tests
             Pick(Ctl<ComboBox>(f, "cmb_VoltageLevel"), 3);
             Pick(Ctl<ComboBox>(f, "cmb_AutoRunAfterPrograme"), 4);
             Ctl<CheckBox>(f, "cb_BurnDataEncryption").Checked = true;
+            Ctl<ComboBox>(f, "cmb_MachineSignal").SelectedIndex = 2;                          // GPIO3
             ApplicationStatus status = ApplicationStatus.CMD_STATUS_OK;
             BasicConfig saved = f.GetBasicConfig(null, ref status);
 
@@ -407,6 +433,7 @@ namespace MIROZA.Tests
 
             Assert.Equal(settings, Bytes(next.GetBasicConfig(null, ref status)));
             Assert.Equal(ApplicationStatus.CMD_STATUS_OK, status);
+            Assert.Equal(2, Ctl<ComboBox>(next, "cmb_MachineSignal").SelectedIndex);
         }
 
         [Fact]
