@@ -372,13 +372,9 @@ namespace MIROZA
                 }));
                 _path = "MIROZA.Image.关闭.ico";
             }
-            Assembly asm = Assembly.GetEntryAssembly();
-            // Image.FromStream needs the stream open while the image lives, so it is not closed
-            // here.
-            Stream stream = asm.GetManifestResourceStream(_path);
             this.Invoke(new Action(() =>
             {
-                btn_ConnectDev.Image = Image.FromStream(stream);
+                btn_ConnectDev.Image = GetImage(_path);
             }));
             Console.WriteLine("设备断连触发...");
             // The device info is refreshed on every state change. RefreshInfo returns at once
@@ -633,11 +629,7 @@ namespace MIROZA
                 panel_Dev.Height = 210;
                 _imgPath = "MIROZA.bin.x86.Debug.上.png";
             }
-            Assembly asm = Assembly.GetEntryAssembly();
-            // Image.FromStream needs the stream open while the image lives, so it is not closed
-            // here.
-            Stream stream = asm.GetManifestResourceStream(_imgPath);
-            btn_Flod.BackgroundImage = Image.FromStream(stream);
+            btn_Flod.BackgroundImage = GetImage(_imgPath);
 
         }
         /// <summary>
@@ -852,7 +844,8 @@ namespace MIROZA
         }
         /// <summary>
         /// A resource name with no matching embedded file makes GetManifestResourceStream return
-        /// null, and Image.FromStream then throws.
+        /// null, and Image.FromStream then throws. The stream stays open, as the image needs it
+        /// while it lives.
         /// </summary>
         private Image GetImage(string path)
         {
