@@ -329,19 +329,11 @@ namespace MIROZA.Tests
             string shown = null;
             using (MainForm main = new MainForm())
             using (FormFwUpdate page = new FormFwUpdate { ParameterConfigObj = par, Global = new GlobalInfo(), Main = main })
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 IntPtr h = main.Handle;
                 h = page.Handle;
                 page.Global.LogInfo = new UpdateLogInfo(page, new RichTextBox());
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
-                };
-                timer.Start();
+                TestForms.AnswerMessage(text => shown = text);
                 page.GetType().GetMethod("startDeviceFwUpgradeBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
                 Stopwatch sw = Stopwatch.StartNew();
                 while ((shown == null || !main.Enabled) && sw.ElapsedMilliseconds < 10000)

@@ -101,22 +101,6 @@ namespace MIROZA.Tests
 
         private int messages;
 
-        /// <summary>Closes the next message box (Mono's MessageBoxForm) once it is shown and counts it in messages.</summary>
-        private void AnswerMessage()
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
-                if (f == null) return;
-                timer.Stop();
-                timer.Dispose();
-                messages++;
-                f.Close();
-            };
-            timer.Start();
-        }
-
         private List<FirmWareInfoObj> Add(GlobalInfo g, string path, ApplicationStatus expect = ApplicationStatus.CMD_STATUS_OK)
         {
             List<FirmWareInfoObj> list = new List<FirmWareInfoObj>();
@@ -243,7 +227,7 @@ namespace MIROZA.Tests
             {
                 Ctl<RadioButton>(f, "rb_Fillcus").Checked = true;
                 Ctl<TextBox>(f, "txb_FillByte").Text = "1FF";
-                AnswerMessage();
+                AnswerMessage(text => messages++);
                 Ctl<Button>(f, "btn_Cancel").PerformClick();
                 Assert.Equal(1, messages);
                 Assert.Equal(DialogResult.None, f.DialogResult);

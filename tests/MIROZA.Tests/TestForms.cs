@@ -58,6 +58,22 @@ namespace MIROZA.Tests
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        /// <summary>Closes the next message box (Mono's MessageBoxForm) once it is shown and hands its text to shown.</summary>
+        internal static void AnswerMessage(Action<string> shown)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (f == null) return;
+                timer.Stop();
+                timer.Dispose();
+                shown((string)Priv(f, "msgbox_text"));
+                f.Close();
+            };
+            timer.Start();
+        }
+
         protected static KeyValuePair<uint, byte[]> At(uint addr, byte[] data)
         {
             return new KeyValuePair<uint, byte[]>(addr, data);
