@@ -1,2 +1,0 @@
-// Imported by FileParsing.cs; no type lives here.
-namespace ActionCmd { }
