@@ -12,11 +12,9 @@ using MIROZA.EntityClass;
 using MIROZA.SubForm.FunctionConfigForm;
 using MIROZA.USBHID.USBOperat;
 using MIROZA.EntityClass.PackFileIcInfo;
-using MIROZA.USBHID;
 using MIROZA.SolleTro;
 using System.Drawing.Drawing2D;
 using MIROZA.Properties;
-using MIROZA.SubForm;
 using MIROZA.SubForm.ControlAbout;
 using MIROZA.SubForm.OtherForm;
 

@@ -1,6 +1,5 @@
 using MIROZA.SolleTro;
 using MIROZA.EntityClass;
-using MIROZA.FileUtils;
 using MIROZA.FileUtils.P400;
 using System;
 using System.Collections.Generic;

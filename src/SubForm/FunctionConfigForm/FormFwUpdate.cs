@@ -1,5 +1,4 @@
 using MIROZA.SolleTro;
-using MIROZA.USBHID;
 using MIROZA.USBHID.P400;
 using MIROZA.USBHID.USBOperat;
 using System;
