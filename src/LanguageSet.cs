@@ -17,17 +17,16 @@ namespace MIROZA
     {
         private const string languageResPath = "MIROZA.LanguageUtil.Language_";
 
-        public static void SetFormLanguage(Form form, int LanguageType)
+        public static void SetFormLanguage(Form form, int languageType)
         {
             // Any type other than 1 or 2 uses ZH.
             string lang = "ZH";
-            if (LanguageType == 1) { lang = "EN"; }
-            else if (LanguageType == 2) { lang = "ZHS"; }
+            if (languageType == 1) { lang = "EN"; }
+            else if (languageType == 2) { lang = "ZHS"; }
             Hashtable table = ReadResource(form.Name, lang);
-            Control.ControlCollection Controls1 = form.Controls;
             try
             {
-                foreach (Control control in Controls1)
+                foreach (Control control in form.Controls)
                 {
                     // Only these exact types are searched; subclasses fail the GetType equality
                     // test and their children are not translated.
@@ -53,13 +52,12 @@ namespace MIROZA
 
         public static void SetFormLanguage(Form form)
         {
-            int LanguageType = (int)ApplicationConstant.language;
-            SetFormLanguage(form, LanguageType);
+            SetFormLanguage(form, (int)ApplicationConstant.language);
         }
 
-        private static void GetMenuStrip(Control controls, Hashtable table)
+        private static void GetMenuStrip(Control control, Hashtable table)
         {
-            MenuStrip ms = (MenuStrip)controls;
+            MenuStrip ms = (MenuStrip)control;
             if (ms.Items.Count > 0)
             {
                 foreach (ToolStripMenuItem tsi in ms.Items.OfType<ToolStripMenuItem>())
@@ -140,9 +138,9 @@ namespace MIROZA
             XmlDocument doc = new XmlDocument();
             doc.Load(reader);
             XmlNode root = doc.DocumentElement;
-            XmlNodeList nodes1 = root.SelectNodes("Form[Name='" + frmName + "']/Controls/Control");
+            XmlNodeList nodes = root.SelectNodes("Form[Name='" + frmName + "']/Controls/Control");
 
-            foreach (XmlNode node in nodes1)
+            foreach (XmlNode node in nodes)
             {
                 try
                 {
@@ -159,9 +157,9 @@ namespace MIROZA
                 {
                     Console.WriteLine(e.ToString());
                 }
-                catch (Exception txr)
+                catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(txr.ToString());
+                    System.Windows.Forms.MessageBox.Show(ex.ToString());
                 }
             }
             reader.Close();
