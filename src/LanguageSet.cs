@@ -21,8 +21,8 @@ namespace MIROZA
         {
             // Any type other than 1 or 2 uses ZH.
             string lang = "ZH";
-            if (languageType == 1) { lang = "EN"; }
-            else if (languageType == 2) { lang = "ZHS"; }
+            if (languageType == (int)LanguageType.Langeuage_English) { lang = "EN"; }
+            else if (languageType == (int)LanguageType.Langeuage_ChineseX) { lang = "ZHS"; }
             Hashtable table = ReadResource(form.Name, lang);
             try
             {
