@@ -473,13 +473,13 @@ namespace MIROZA
         {
             // The record holds ten RAM slots, so a model with more than ten entries in IRamList
             // throws IndexOutOfRangeException here. Unused slots stay zeroed.
-            RAM[] array = new RAM[10];
+            RAM[] rams = new RAM[10];
             for (int i = 0; i < currentIcModel.IRamList.Count; i++)
             {
                 // RAM is written through the array index; for a struct element this changes the
                 // element in place.
-                array[i].StartAddr = currentIcModel.IRamList[i].StartAddr;
-                array[i].Size = currentIcModel.IRamList[i].Size;
+                rams[i].StartAddr = currentIcModel.IRamList[i].StartAddr;
+                rams[i].Size = currentIcModel.IRamList[i].Size;
             }
             IcInfo icInfo = new IcInfo
             {
@@ -489,7 +489,7 @@ namespace MIROZA
                 IcModelName = Utils.PackStr(currentIcModel.ToString(), 40),
                 IcCore = Utils.PackStr(Encoding.Default.GetString(currentIcModel.IcModelPack.IcModelDcore), 30),
                 IcRamNum = (byte)currentIcModel.IRamList.Count,
-                Rams = array,
+                Rams = rams,
                 LincenGroup = Convert.ToUInt16(currentIcManuf.IcManufactorPack.License),
                 NA2 = Utils.getRnadNum(96)
             };
@@ -510,31 +510,31 @@ namespace MIROZA
         /// </summary>
         internal byte[] GetFLMFileInfo(ElfFileInFo elfInfo, ref uint offset)
         {
-            FLMFileInfo fLMFileInfo = default(FLMFileInfo);
-            fLMFileInfo.Offset = offset;
-            fLMFileInfo.FileName = Utils.PackStr(elfInfo.GetPath(), 42);
+            FLMFileInfo fileInfo = default(FLMFileInfo);
+            fileInfo.Offset = offset;
+            fileInfo.FileName = Utils.PackStr(elfInfo.GetPath(), 42);
             // When no match is found this returns an empty array, so the record gets size 0 and
             // offset does not move.
-            byte[] fLMOfPackFile = GetFLMOfPackFile(elfInfo);
-            fLMFileInfo.FileSize = Convert.ToUInt32(fLMOfPackFile.Length);
-            fLMFileInfo.SupportAddr = elfInfo.Start;
-            fLMFileInfo.SupportSize = elfInfo.Size;
-            offset += fLMFileInfo.FileSize;
-            logInfo.LogInfo(ControlShowValue.Log_FLM_Select + elfInfo.GetPath() + "  " + fLMOfPackFile.Length);
-            return Utils.StructToBytes(fLMFileInfo);
+            byte[] flmData = GetFLMOfPackFile(elfInfo);
+            fileInfo.FileSize = Convert.ToUInt32(flmData.Length);
+            fileInfo.SupportAddr = elfInfo.Start;
+            fileInfo.SupportSize = elfInfo.Size;
+            offset += fileInfo.FileSize;
+            logInfo.LogInfo(ControlShowValue.Log_FLM_Select + elfInfo.GetPath() + "  " + flmData.Length);
+            return Utils.StructToBytes(fileInfo);
         }
 
         /// <summary>
         /// Describes one RAM-code file from the model's Hc32RamCode settings. Unlike the other
         /// builders it never advances offset, so the caller must add the data length itself.
         /// </summary>
-        internal byte[] GetRamCodeInfo(HC32FileOperate.Hc32RamCodeFileInfo obj, ref uint offset)
+        internal byte[] GetRamCodeInfo(HC32FileOperate.Hc32RamCodeFileInfo ramCodeFile, ref uint offset)
         {
-            Hc32RamCodeInfo obj2 = new Hc32RamCodeInfo
+            Hc32RamCodeInfo ramCodeInfo = new Hc32RamCodeInfo
             {
                 Offset = offset,
-                FileName = Utils.PackStr(obj.ToString(), 44),
-                FileSize = Convert.ToUInt32(obj.Data.Length),
+                FileName = Utils.PackStr(ramCodeFile.ToString(), 44),
+                FileSize = Convert.ToUInt32(ramCodeFile.Data.Length),
                 Ramadd = currentIcModel.Hc32RamCode.RamAdd,
                 Attr = 0,
                 FlashAddr = currentIcModel.Hc32RamCode.FlashAddr,
@@ -545,7 +545,7 @@ namespace MIROZA
                 UidLenght = Convert.ToUInt16(currentIcModel.Hc32RamCode.UidLenght),
                 CheckValue = 0
             };
-            return Utils.StructToBytes(obj2);
+            return Utils.StructToBytes(ramCodeInfo);
         }
 
         /// <summary>
@@ -554,15 +554,15 @@ namespace MIROZA
         /// </summary>
         internal byte[] GetDEAFileInfo(ref uint offset)
         {
-            string str = currentIcModel.DEAName();
+            string deaName = currentIcModel.DEAName();
             DEAFileInfo fileInfo = default(DEAFileInfo);
             fileInfo.Offset = offset;
-            fileInfo.FileName = Utils.PackStr(str, 42);
-            byte[] deaOfPackFile = GetDeaOfPackFile();
-            fileInfo.FileSize = Convert.ToUInt32(deaOfPackFile.Length);
+            fileInfo.FileName = Utils.PackStr(deaName, 42);
+            byte[] deaData = GetDeaOfPackFile();
+            fileInfo.FileSize = Convert.ToUInt32(deaData.Length);
             offset += fileInfo.FileSize;
-            if (str.Trim().Length > 0)
-                logInfo.LogInfo(ControlShowValue.Log_DEA_Select + str + "  " + deaOfPackFile.Length);
+            if (deaName.Trim().Length > 0)
+                logInfo.LogInfo(ControlShowValue.Log_DEA_Select + deaName + "  " + deaData.Length);
             logInfo.DebugInfo("Dea offset" + fileInfo.Offset + " size" + fileInfo.FileSize, Color.Red);
             return Utils.StructToBytes(fileInfo);
         }
@@ -626,17 +626,17 @@ namespace MIROZA
         /// </summary>
         internal byte[] GetDeaOfPackFile()
         {
-            string text = currentIcModel.DEAName();
+            string deaName = currentIcModel.DEAName();
             for (int i = 0; i < deaFileList.Count; i++)
             {
-                if (text == deaFileList[i].ToString())
+                if (deaName == deaFileList[i].ToString())
                 {
                     return deaFileList[i].Data;
                 }
             }
-            if (text != null && text.Trim().Length > 0)
+            if (deaName != null && deaName.Trim().Length > 0)
             {
-                logInfo.LogInfo(text + ControlShowValue.Log_DEA_Select_Err, Color.Red);
+                logInfo.LogInfo(deaName + ControlShowValue.Log_DEA_Select_Err, Color.Red);
             }
             return new byte[0];
         }
@@ -649,20 +649,20 @@ namespace MIROZA
         public void FilterElfFileInfo()
         {
             userElfFileList.Clear();
-            List<ElfFileInFo> list = new List<ElfFileInFo>();
+            List<ElfFileInFo> matches = new List<ElfFileInFo>();
             for (int i = 0; i < fwList.Count; i++)
             {
                 ElfFileInFo toMatch = new ElfFileInFo(fwList[i].FwStartAddr, fwList[i].FwSize);
-                list = userSelectFileList.FindAll(toMatch.FindElfOfFw);
-                if (list.Count <= 0)
+                matches = userSelectFileList.FindAll(toMatch.FindElfOfFw);
+                if (matches.Count <= 0)
                 {
                     continue;
                 }
-                List<ElfFileInFo> list2 = userElfFileList.FindAll(list[0].FindElfOfFw);
-                if (list2.Count <= 0)
+                List<ElfFileInFo> chosen = userElfFileList.FindAll(matches[0].FindElfOfFw);
+                if (chosen.Count <= 0)
                 {
-                    logInfo.LogInfo(ControlShowValue.Log_Algorithm_Filter + list[0].ToString());
-                    userElfFileList.Add(list[0]);
+                    logInfo.LogInfo(ControlShowValue.Log_Algorithm_Filter + matches[0].ToString());
+                    userElfFileList.Add(matches[0]);
                 }
             }
         }
