@@ -481,7 +481,7 @@ namespace MIROZA
                 rams[i].StartAddr = currentIcModel.IRamList[i].StartAddr;
                 rams[i].Size = currentIcModel.IRamList[i].Size;
             }
-            IcInfo icInfo = new IcInfo
+            return new IcInfo
             {
                 IcManufacturer = currentIcManuf.IcManufactorPack.IcManufactorID,
                 IcSerial = currentIcSerial.IcSerialPack.IcSerialID,
@@ -493,8 +493,6 @@ namespace MIROZA
                 LincenGroup = Convert.ToUInt16(currentIcManuf.IcManufactorPack.License),
                 NA2 = Utils.getRnadNum(96)
             };
-            uint structSize_Uint = Utils.GetStructSize_Uint32(typeof(IcInfo));
-            return icInfo;
         }
 
         internal void SetOptionByte(OptionByte op)
