@@ -98,16 +98,16 @@ namespace MIROZA
             {
 
 
-                Color sc = Color.FromArgb(255, 240, 240, 240);
-                Color ec = Color.FromArgb(255, 204, 204, 204);
+                Color startColor = Color.FromArgb(255, 240, 240, 240);
+                Color endColor = Color.FromArgb(255, 204, 204, 204);
 
                 Graphics g = e.Graphics;
 
-                Rectangle rc = new Rectangle(0, 0, this.Width, this.Height);
+                Rectangle bounds = new Rectangle(0, 0, this.Width, this.Height);
 
-                using (LinearGradientBrush b = new LinearGradientBrush(rc, sc, ec, LinearGradientMode.ForwardDiagonal))
+                using (LinearGradientBrush brush = new LinearGradientBrush(bounds, startColor, endColor, LinearGradientMode.ForwardDiagonal))
                 {
-                    g.FillRectangle(b, rc);
+                    g.FillRectangle(brush, bounds);
                 }
             }
             catch (Exception ex) { }
@@ -151,9 +151,9 @@ namespace MIROZA
         }
         #endregion
         #region 事件处理 
-        private void OnIsOpenChangeEvent(bool b)
+        private void OnIsOpenChangeEvent(bool isOpen)
         {
-            Console.WriteLine(b.ToString());
+            Console.WriteLine(isOpen.ToString());
         }
         /// <summary>
         /// This runs on a worker thread, so the form is disabled through Invoke. It stays disabled
@@ -659,19 +659,19 @@ namespace MIROZA
         }
         private void btn_UpdateSoftware_Click(object sender, EventArgs e)
         {
-            FormSoftworeUpdate _FormSoftworeUpdate = new FormSoftworeUpdate();
+            FormSoftworeUpdate softwareUpdate = new FormSoftworeUpdate();
             lab_Tilte.Text = ControlShowValue.SoftwareUpdate;
             string path = "MIROZA.Image." + CurrentBtn.Tag?.ToString() + ".png";
             CurrentBtn.BackgroundImage = GetImage(path);
-            OpenForm(_FormSoftworeUpdate);
+            OpenForm(softwareUpdate);
         }
 
         private void btn_FwDataDownLoad_Click(object sender, EventArgs e)
         {
-            FormFwDownLoad _FormFwDownLoad = new FormFwDownLoad();
-            _FormFwDownLoad.Global = globalInfo;
+            FormFwDownLoad fwDownLoad = new FormFwDownLoad();
+            fwDownLoad.Global = globalInfo;
             lab_Tilte.Text = ControlShowValue.FwDataPcakDownLoad;
-            OpenForm(_FormFwDownLoad);
+            OpenForm(fwDownLoad);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -968,9 +968,9 @@ namespace MIROZA
 
             // The option bytes are read before IcModelChange resets that page, and are restored
             // after it.
-            OptionByte _ob = formConfigOptionByte.GetOptionByte();
+            OptionByte optionByte = formConfigOptionByte.GetOptionByte();
             formConfigOptionByte.IcModelChange();
-            formConfigOptionByte.ShowOptionByte(_ob);
+            formConfigOptionByte.ShowOptionByte(optionByte);
 
             SetTitleLanguage();
 
@@ -983,44 +983,44 @@ namespace MIROZA
 
             // OpenForm leaves exactly one page in the panel, so index 0 is the page being shown.
             // This throws if no page has been opened yet.
-            Control _form = Panel_Content.Controls[0];
-            if (_form is FormConfig)
+            Control page = Panel_Content.Controls[0];
+            if (page is FormConfig)
             {
                 lab_Tilte.Text = ControlShowValue.FunctionConfig;
             }
-            else if (_form is FormConfigOptionByte)
+            else if (page is FormConfigOptionByte)
             {
                 lab_Tilte.Text = ControlShowValue.Ob;
             }
-            else if (_form is FormFileSelect)
+            else if (page is FormFileSelect)
             {
                 lab_Tilte.Text = ControlShowValue.FwSelect;
             }
-            else if (_form is FormFlmConfig)
+            else if (page is FormFlmConfig)
             {
                 lab_Tilte.Text = ControlShowValue.ProAlgorithm;
             }
-            else if (_form is FormIcSelect)
+            else if (page is FormIcSelect)
             {
                 lab_Tilte.Text = ControlShowValue.ChipSelect;
             }
-            else if (_form is FormRemotrFileP400)
+            else if (page is FormRemotrFileP400)
             {
                 lab_Tilte.Text = ControlShowValue.MirrorFile;
             }
-            else if (_form is FormPackVerManagement)
+            else if (page is FormPackVerManagement)
             {
                 lab_Tilte.Text = ControlShowValue.ChipPackManagement;
             }
-            else if (_form is FormAboutUs)
+            else if (page is FormAboutUs)
             {
                 lab_Tilte.Text = ControlShowValue.AboutUs;
             }
-            else if (_form is FormLincense)
+            else if (page is FormLincense)
             {
                 lab_Tilte.Text = ControlShowValue.AddChipSupport;
             }
-            else if (_form is FormSoftworeUpdate)
+            else if (page is FormSoftworeUpdate)
             {
                 lab_Tilte.Text = ControlShowValue.SoftwareUpdate;
             }
@@ -1194,17 +1194,17 @@ namespace MIROZA
         #endregion
 
         /// <summary>
-        /// point is the grab position in client coordinates captured on MouseDown. Moving the form
-        /// by the difference keeps that spot under the cursor. For example, point (10,5) and a
-        /// cursor at (14,5) move the form 4 pixels right.
+        /// mouseDownPoint is the grab position in client coordinates captured on MouseDown. Moving
+        /// the form by the difference keeps that spot under the cursor. For example, mouseDownPoint
+        /// (10,5) and a cursor at (14,5) move the form 4 pixels right.
         /// </summary>
         private void Form_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (point != e.Location)
+                if (mouseDownPoint != e.Location)
                 {
-                    this.Location = new Point(this.Location.X + (e.Location.X - point.X), this.Location.Y + (e.Location.Y - point.Y));
+                    this.Location = new Point(this.Location.X + (e.Location.X - mouseDownPoint.X), this.Location.Y + (e.Location.Y - mouseDownPoint.Y));
                     Application.DoEvents();
                 }
             }
@@ -1212,7 +1212,7 @@ namespace MIROZA
 
         private void Form_MouseDown(object sender, MouseEventArgs e)
         {
-            point = e.Location;
+            mouseDownPoint = e.Location;
         }
         /// <summary>
         /// The downloaded list is parsed first and then cached encrypted under IcPack, so that
@@ -1292,7 +1292,7 @@ namespace MIROZA
         }
 
         #region 通过拖拽标题栏移动窗体
-        Point point = new Point(-10, -10);
+        Point mouseDownPoint = new Point(-10, -10);
         #endregion
     }
 }
