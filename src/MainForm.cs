@@ -67,7 +67,6 @@ namespace MIROZA
         {
             lab_Ad.Text = "<br>";
             TimeSpan _ts = DateTime.Now - new DateTime(2017, 10, 22);
-            uint _size = Utils.GetStructSize_Uint32(typeof(IcModelPackStruct));
 
             parameterConfigObj = new ParameterConfigObj();
             globalInfo = new GlobalInfo();
@@ -101,13 +100,11 @@ namespace MIROZA
                 Color startColor = Color.FromArgb(255, 240, 240, 240);
                 Color endColor = Color.FromArgb(255, 204, 204, 204);
 
-                Graphics g = e.Graphics;
-
                 Rectangle bounds = new Rectangle(0, 0, this.Width, this.Height);
 
                 using (LinearGradientBrush brush = new LinearGradientBrush(bounds, startColor, endColor, LinearGradientMode.ForwardDiagonal))
                 {
-                    g.FillRectangle(brush, bounds);
+                    e.Graphics.FillRectangle(brush, bounds);
                 }
             }
             catch (Exception ex) { }
@@ -866,7 +863,7 @@ namespace MIROZA
             if (!isActive) return;
             Button btn = sender as Button;
             contextMenuStrip_Other.Visible = true;
-            contextMenuStrip_Other.Show((Control)btn, new Point(btn.Width, -70));
+            contextMenuStrip_Other.Show(btn, new Point(btn.Width, -70));
 
         }
 
@@ -886,7 +883,7 @@ namespace MIROZA
         {
             Button btn = sender as Button;
             contextMenuStrip_Other.Visible = true;
-            contextMenuStrip_Other.Show((Control)btn, new Point(btn.Width, -70));
+            contextMenuStrip_Other.Show(btn, new Point(btn.Width, -70));
 
         }
         private void toolStripStatusLabel3_Click(object sender, EventArgs e)
