@@ -1028,7 +1028,7 @@ namespace MIROZA
         /// </summary>
         private void InitLanguage()
         {
-            if (Settings.Default.LanguageType >= 0 && Settings.Default.LanguageType <= 2)
+            if (Settings.Default.LanguageType >= (int)LanguageType.Language_Chinese && Settings.Default.LanguageType <= (int)LanguageType.Langeuage_ChineseX)
                 ApplicationConstant.language = (LanguageType)Settings.Default.LanguageType;
             else
                 ApplicationConstant.language = LanguageType.Language_Chinese;
