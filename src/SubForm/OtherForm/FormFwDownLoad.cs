@@ -35,13 +35,13 @@ namespace MIROZA.SubForm.OtherForm
         {
             cmb_VerInfo.Items.Clear();
             txb_UpdateLog.Text = string.Empty;
-            string[] strArray = new GetFileApi().getUrlFileToStringArrayThread(ApplicationConstant.InfoPath_P400);
-            foreach (string str in strArray)
+            string[] lines = new GetFileApi().getUrlFileToStringArrayThread(ApplicationConstant.InfoPath_P400);
+            foreach (string line in lines)
             {
-                if (str.StartsWith("FWUpdateInfo"))
-                    txb_UpdateLog.Text += Utils.SplitStr("=", ";", str) + "\r\n";
-                else if (str.StartsWith("HistoryVer"))
-                    cmb_VerInfo.Items.Add(str.Substring(str.IndexOf("=") + 1).Trim());
+                if (line.StartsWith("FWUpdateInfo"))
+                    txb_UpdateLog.Text += Utils.SplitStr("=", ";", line) + "\r\n";
+                else if (line.StartsWith("HistoryVer"))
+                    cmb_VerInfo.Items.Add(line.Substring(line.IndexOf("=") + 1).Trim());
             }
             if (cmb_VerInfo.Items.Count > 0)
                 cmb_VerInfo.SelectedIndex = 0;
@@ -51,12 +51,12 @@ namespace MIROZA.SubForm.OtherForm
 
         private void btn_DownLoad_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog o = new FolderBrowserDialog();
-            if (o.ShowDialog() != DialogResult.OK)
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            if (dialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            lab_State.Text = DownLoadFw(o.SelectedPath);
+            lab_State.Text = DownLoadFw(dialog.SelectedPath);
         }
 
         /// <summary>

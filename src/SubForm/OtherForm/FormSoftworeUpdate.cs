@@ -34,13 +34,13 @@ namespace MIROZA.SubForm.OtherForm
         {
             NewestVersion = string.Empty;
             List<string> updateInfo = new List<string>();
-            string[] strArray = new GetFileApi().getUrlFileToStringArrayThread(ApplicationConstant.SoftwareVerInfo);
-            foreach (string str in strArray)
+            string[] lines = new GetFileApi().getUrlFileToStringArrayThread(ApplicationConstant.SoftwareVerInfo);
+            foreach (string line in lines)
             {
-                if (str.StartsWith("NewestVersion"))
-                    NewestVersion = str.Substring(str.IndexOf("=") + 1).Trim();
-                else if (str.StartsWith("UpdateInfo"))
-                    updateInfo.Add(Utils.SplitStr("=", ";", str));
+                if (line.StartsWith("NewestVersion"))
+                    NewestVersion = line.Substring(line.IndexOf("=") + 1).Trim();
+                else if (line.StartsWith("UpdateInfo"))
+                    updateInfo.Add(Utils.SplitStr("=", ";", line));
             }
             string curVer = ApplicationConstant.dtVer.ToString("yyyyMMdd");
             lab_CurVer.Text = curVer;
@@ -70,12 +70,12 @@ namespace MIROZA.SubForm.OtherForm
         #region 下载
         private void btn_DownLoad_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog o = new FolderBrowserDialog();
-            if (o.ShowDialog() != DialogResult.OK)
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            if (dialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            lab_State.Text = DownLoadSoftware(o.SelectedPath);
+            lab_State.Text = DownLoadSoftware(dialog.SelectedPath);
         }
 
         /// <summary>
