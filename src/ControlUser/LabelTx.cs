@@ -36,8 +36,7 @@ namespace MIROZA.ControlUser
             if (AutoSize || Width <= 0) return;
             fitWidth = Width;
             Size size = TextRenderer.MeasureText(Text.Length == 0 ? " " : Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
-            int height = size.Height + Padding.Vertical + 2;
-            Height = height;
+            Height = size.Height + Padding.Vertical + 2;
         }
     }
 }

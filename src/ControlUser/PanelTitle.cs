@@ -64,8 +64,7 @@ namespace MIROZA.ControlUser
                     return;
                 }
                 this.AutoSize = false;
-                int height = ControlHeight();
-                this.Height = this.panel_Top.Height + height;
+                this.Height = this.panel_Top.Height + ControlHeight();
                 pic_Arrow.Image = GetImg();
             }
         }
