@@ -29,36 +29,36 @@ namespace MIROZA.SolleTro
 
         #region 参数列表
         /// <summary>
-        /// 取列表中 Value1 等于 value 的项的名称，找不到返回空串
+        /// 取列表中 Value 等于 value 的项的名称，找不到返回空串
         /// </summary>
         public static string GetControlParameterStrOfValue<T>(List<T> list, byte value) where T : ControlParameter
         {
             foreach (T item in list)
             {
-                if (item.Value1 == value)
+                if (item.Value == value)
                     return item.Name;
             }
             return "";
         }
 
         /// <summary>
-        /// 下拉框当前选中项的 Value1，未选中返回 0
+        /// 下拉框当前选中项的 Value，未选中返回 0
         /// </summary>
         public static byte GetComboBoxValue(ComboBox c)
         {
             ControlParameter item = c.SelectedItem as ControlParameter;
-            return item == null ? (byte)0 : item.Value1;
+            return item == null ? (byte)0 : item.Value;
         }
 
         /// <summary>
-        /// 选中 Value1 等于 value 的项，找不到不改变选择
+        /// 选中 Value 等于 value 的项，找不到不改变选择
         /// </summary>
         public static void SelectIndex(ComboBox c, byte value)
         {
             for (int i = 0; i < c.Items.Count; i++)
             {
                 ControlParameter item = c.Items[i] as ControlParameter;
-                if (item != null && item.Value1 == value)
+                if (item != null && item.Value == value)
                 {
                     c.SelectedIndex = i;
                     return;

@@ -82,7 +82,7 @@ namespace MIROZA.Tests
 
         private static void Pick(ComboBox c, byte value)
         {
-            c.SelectedItem = c.Items.Cast<ControlParameter>().Single(x => x.Value1 == value);
+            c.SelectedItem = c.Items.Cast<ControlParameter>().Single(x => x.Value == value);
         }
 
         private static byte[] Bytes(object s)

@@ -5,7 +5,7 @@ namespace MIROZA.FileUtils.P400
 {
     /// <summary>
     /// 基本配置（镜像文件和 Settings.BasicData 中保存，30 字节）
-    /// 选项值为 ControlValue 中对应列表项的 Value1，开关为 0/1
+    /// 选项值为 ControlValue 中对应列表项的 Value，开关为 0/1
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct BasicConfig

@@ -5,21 +5,17 @@ namespace MIROZA.SubForm.ControlAbout {
     /// </summary>
     class ControlParameter {
         public string Name { get => name; set => name = value; }
-        /// <summary>
-        /// Exposes the byte code under a different name than its backing field; both read and write
-        /// the same value.
-        /// </summary>
-        public byte Value1 { get => Value; set => Value = value; }
+        public byte Value { get => this.value; set => this.value = value; }
 
         private string name = "";
-        private byte Value = 0;
+        private byte value = 0;
 
         public ControlParameter() {
         }
 
         public ControlParameter(string name, byte value) {
             this.name = name;
-            this.Value = value;
+            this.value = value;
         }
         /// <summary>
         /// Drop-down lists show an item's ToString, so overriding it makes each entry appear by its
