@@ -94,12 +94,12 @@ namespace MIROZA.ControlUser
         private void txb_ConstantByte0_TextChanged(object sender, EventArgs e)
         {
             TextBox txb = (TextBox)sender;
-            int i = Convert.ToInt32(txb.Name.Substring(16));
+            int index = Convert.ToInt32(txb.Name.Substring(16));
             // A full box (MaxLength 2) hands focus to the next one, and box 11 has no next. Text
             // set from code also raises this, so SetUid moves focus along the row.
             if (txb.TextLength == txb.MaxLength)
             {
-                Control[] ctrls = this.Controls.Find("txb_ConstantByte" + (i + 1), false);
+                Control[] ctrls = this.Controls.Find("txb_ConstantByte" + (index + 1), false);
                 if (ctrls != null && ctrls.Length != 0)
                     ctrls[0].Focus();
             }
