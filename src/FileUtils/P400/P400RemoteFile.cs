@@ -1,11 +1,6 @@
 using MIROZA.SolleTro;
 using MIROZA.EntityClass;
 using MIROZA.EntityClass.HC32FileOperate;
-using MIROZA.IC;
-using MIROZA.IC.HC32;
-using MIROZA.P400Code;
-using MIROZA.P400Code.UpdateStatusCode;
-using MIROZA.P400Code.Utils;
 using System;
 using System.Diagnostics;
 using System.Collections.Generic;
@@ -14,7 +9,6 @@ using System.Text;
 using System.IO;
 using MIROZA.FWInfo;
 using System.Drawing;
-using MIROZA.CH55X;
 using MIROZA.FileUtils.P400;
 
 namespace MIROZA.FileUtils.P400 
