@@ -107,15 +107,15 @@ namespace MIROZA.FileUtils.P400
                  globalInfo.LogInfo.LogInfo("文件为空\r\n", Color.Red);
                  return ApplicationStatus.CMD_SENDFILE_NONE;
              }
-             List<AddrRanage> addrRanageTem = AddrCheck.GetAddrRanges(globalInfo);
-             if (addrRanageTem.Count == 0)
+             List<AddrRanage> legalRanges = AddrCheck.GetAddrRanges(globalInfo);
+             if (legalRanges.Count == 0)
              {
                  globalInfo.LogInfo.LogInfo("可用范围为空", Color.Red);
                  return ApplicationStatus.CMD_LEGAL_RANAGE_NULL;
              }
-             List<AddrRanage> addrRange = new List<AddrRanage>();
-             addrRange.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
-             applicationStatus = AddrCheck.CheckAddrRange(addrRange, addrRanageTem, ref result);
+             List<AddrRanage> fwRanges = new List<AddrRanage>();
+             fwRanges.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
+             applicationStatus = AddrCheck.CheckAddrRange(fwRanges, legalRanges, ref result);
              if (applicationStatus != ApplicationStatus.CMD_STATUS_OK)
              {
                  globalInfo.LogInfo.LogInfo(applicationStatus.ToString() + result, Color.Red);
@@ -123,7 +123,7 @@ namespace MIROZA.FileUtils.P400
              }
              globalInfo.LogInfo.LogInfo("地址范围正常");
 
-             applicationStatus = AddrCheck.CheckAddrOverlap(addrRange, ref result);
+             applicationStatus = AddrCheck.CheckAddrOverlap(fwRanges, ref result);
              if (applicationStatus != ApplicationStatus.CMD_STATUS_OK)
              {
                  globalInfo.LogInfo.LogInfo(applicationStatus.ToString() + " " + result, Color.Red);
@@ -137,50 +137,50 @@ namespace MIROZA.FileUtils.P400
          /// </summary>
          public void FilterElfFileInfo()
          {
-             List<AddrRanage> addrRanageTem = new List<AddrRanage>();
-             addrRanageTem.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
+             List<AddrRanage> fwRanges = new List<AddrRanage>();
+             fwRanges.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
              globalInfo.UserElfFileList.Clear();
-             List<ElfFileInFo> elf = new List<ElfFileInFo>();
-             ElfFileInFo temElf;
+             List<ElfFileInFo> matches = new List<ElfFileInFo>();
+             ElfFileInFo fwElf;
 
              // Each firmware address range needs one flash algorithm covering it. The user's
              // selected list is searched first, and the chip model's full algorithm list is
              // searched second.
-             for (int i = 0; i < addrRanageTem.Count; i++)
+             for (int i = 0; i < fwRanges.Count; i++)
              {
-                 temElf = new ElfFileInFo(addrRanageTem[i].minAddr, addrRanageTem[i].size());
-                 elf = globalInfo.UserSelectFileList.FindAll(temElf.FindElfOfFw);//在控件list中查找对应的flm算法
+                 fwElf = new ElfFileInFo(fwRanges[i].minAddr, fwRanges[i].size());
+                 matches = globalInfo.UserSelectFileList.FindAll(fwElf.FindElfOfFw);//在控件list中查找对应的flm算法
 
-                 if (elf.Count <= 0)
+                 if (matches.Count <= 0)
                  {
-                     AgainFilterElfFileInfo(temElf, ref elf); //若未在 添加的list中找到 再去 总数据 Elf中查找
+                     AgainFilterElfFileInfo(fwElf, ref matches); //若未在 添加的list中找到 再去 总数据 Elf中查找
                  }
-                 if (elf.Count == 0)
+                 if (matches.Count == 0)
                  {
-                     if (addrRanageTem[i].addrInfo != null && addrRanageTem[i].addrInfo.Length >0)
+                     if (fwRanges[i].addrInfo != null && fwRanges[i].addrInfo.Length >0)
                      {
-                         globalInfo.LogInfo.LogInfo("查找算法错误" + addrRanageTem[i].addrInfo, Color.Red);
+                         globalInfo.LogInfo.LogInfo("查找算法错误" + fwRanges[i].addrInfo, Color.Red);
                      }
                      continue;
                  }
                  // The algorithm is skipped if an equal match is already in UserElfFileList, so
                  // two ranges served by one algorithm add it only once.
-                 List<ElfFileInFo> filterList = globalInfo.UserElfFileList.FindAll(elf[0].FindElfOfFw);//数据的算法中是否找到的对应的算法
+                 List<ElfFileInFo> filterList = globalInfo.UserElfFileList.FindAll(matches[0].FindElfOfFw);//数据的算法中是否找到的对应的算法
 
                  if (filterList.Count > 0)
                  {
                      continue;
                  }
-                 globalInfo.LogInfo.LogInfo("筛选算法" + elf[0].ToString());
-                 globalInfo.UserElfFileList.Add(elf[0]);
+                 globalInfo.LogInfo.LogInfo("筛选算法" + matches[0].ToString());
+                 globalInfo.UserElfFileList.Add(matches[0]);
              }
              globalInfo.LogInfo.LogInfo("筛选算法完成");
          }
-         public void AgainFilterElfFileInfo(ElfFileInFo find, ref List<ElfFileInFo> elf)
+         public void AgainFilterElfFileInfo(ElfFileInFo find, ref List<ElfFileInFo> matches)
          {
-             List<ElfFileInFo> elfTem = new List<ElfFileInFo>();
-             elfTem.AddRange(globalInfo.CurrentIcModel.ElfList);
-             elf = elfTem.FindAll(find.FindElfOfFw);
+             List<ElfFileInFo> modelElfs = new List<ElfFileInFo>();
+             modelElfs.AddRange(globalInfo.CurrentIcModel.ElfList);
+             matches = modelElfs.FindAll(find.FindElfOfFw);
          
          }
          /// <summary>
