@@ -68,13 +68,13 @@ namespace MIROZA.FileUtils.P400
              byte[] fileDataSection = fileBuffer.ToArray();
              // The header's 256 random bytes feed the encryption and are written to the file
              // unencrypted, so the file can be decrypted using only its own header.
-             byte[] Randoms = fileTop.Randoms;
+             byte[] randoms = fileTop.Randoms;
             
              // Both arrays are pinned because the encryption routine takes raw pointers and
              // rewrites fileDataSection in place.
              fixed (byte* fileSection = fileDataSection)
              {
-                 fixed (byte* pRandoms = Randoms)
+                 fixed (byte* pRandoms = randoms)
                  {
                      P400Encryption.belmeza_prog_file_encryptt(pRandoms, fileSection, Convert.ToUInt32(fileDataSection.Length), 512u);//文件加密 
                  }
@@ -222,10 +222,10 @@ namespace MIROZA.FileUtils.P400
                 // The stored path is a fixed-width byte field, so the NUL padding is removed
                 // before the name is split.
                 string path = Encoding.Default.GetString(globalInfo.Hc32RamCodeFileList[j].Info.Path).Replace("\0", "");
-                string[] RamCodeFileName = path.Split('_');
+                string[] nameParts = path.Split('_');
                 // A RAM code file is chosen when the part of its name before the first underscore
                 // equals the chip's RamCodeVer.
-                if (RamCodeFileName[0] == globalInfo.CurrentIcModel.Hc32RamCode.RamCodeVer.ToString())
+                if (nameParts[0] == globalInfo.CurrentIcModel.Hc32RamCode.RamCodeVer.ToString())
                 {
                     globalInfo.Hc32RamCodeFileInfos.Add(globalInfo.Hc32RamCodeFileList[j]);
                     globalInfo.LogInfo.LogInfo("查找ramCode"+ globalInfo.Hc32RamCodeFileList[j].ToString());
@@ -343,22 +343,22 @@ namespace MIROZA.FileUtils.P400
              // Data starts right after the last info table, the end of the RAM code table. Each
              // Get...Info call writes the current data offset into its entry and then moves it
              // forward by its own data length; GetRamCodeInfo does not, so it is moved here.
-             uint fw_data_offset = fileModel.PackFileInfo.Hc32RamCode.FileInfoSize + fileModel.PackFileInfo.Hc32RamCode.FileOffset;
+             uint dataOffset = fileModel.PackFileInfo.Hc32RamCode.FileInfoSize + fileModel.PackFileInfo.Hc32RamCode.FileOffset;
 
 
               // The order of these tables must match the order of the data in PackAllFileData, or
               // the stored offsets point at the wrong bytes.
               for (int index = 0; index < globalInfo.FwList.Count; index++)//添加用户信息固件
               {
-                     fileInfoBinArray.AddRange(globalInfo.FwList[index].GetFwFileInfoBuffer(ref fw_data_offset));
+                     fileInfoBinArray.AddRange(globalInfo.FwList[index].GetFwFileInfoBuffer(ref dataOffset));
               }
              foreach (ElfFileInFo elfInfo in globalInfo.UserElfFileList)  //添加算法信息
              {
-                 fileInfoBinArray.AddRange(globalInfo.GetFLMFileInfo(elfInfo, ref fw_data_offset));
+                 fileInfoBinArray.AddRange(globalInfo.GetFLMFileInfo(elfInfo, ref dataOffset));
              }
-             fileInfoBinArray.AddRange(globalInfo.GetDEAFileInfo(ref fw_data_offset)); //添加DEA信息
+             fileInfoBinArray.AddRange(globalInfo.GetDEAFileInfo(ref dataOffset)); //添加DEA信息
              if(Convert.ToBoolean(fileModel.AdviceConfig.Cea.Enable))
-             fileInfoBinArray.AddRange(globalInfo.GetCeaBuffer(ref fw_data_offset));//cea信息
+             fileInfoBinArray.AddRange(globalInfo.GetCeaBuffer(ref dataOffset));//cea信息
              else
              {
                  // A disabled CEA still takes a 50-byte zero block, which keeps the BootCode and
@@ -367,7 +367,7 @@ namespace MIROZA.FileUtils.P400
              }
              if (Convert.ToBoolean(fileModel.AdviceConfig.BootCode.Enable))
              {
-                 fileInfoBinArray.AddRange(globalInfo.GetBootCodeFileInfoBuffer(ref fw_data_offset));//BootCode信息
+                 fileInfoBinArray.AddRange(globalInfo.GetBootCodeFileInfoBuffer(ref dataOffset));//BootCode信息
              }
              else
              {
@@ -377,8 +377,8 @@ namespace MIROZA.FileUtils.P400
 
              foreach (Hc32RamCodeFileInfo info in globalInfo.Hc32RamCodeFileInfos)
              {
-                 fileInfoBinArray.AddRange(globalInfo.GetRamCodeInfo(info, ref fw_data_offset));
-                 fw_data_offset += Convert.ToUInt32(info.Data.Length);
+                 fileInfoBinArray.AddRange(globalInfo.GetRamCodeInfo(info, ref dataOffset));
+                 dataOffset += Convert.ToUInt32(info.Data.Length);
              }
 
              return fileInfoBinArray.ToArray();
@@ -429,10 +429,10 @@ namespace MIROZA.FileUtils.P400
              // The first 512 bytes are taken as the unencrypted header. Everything after them,
              // including the trailing padding, is passed to decryption.
              byte[] fileDataSection = Utils.GetSubArray(fileBinData, 512, fileBinData.Length - 512);
-             byte[] Randoms = fileTop.Randoms;
+             byte[] randoms = fileTop.Randoms;
              fixed (byte* fileSection = fileDataSection)
              {
-                 fixed (byte* pRandoms = Randoms)
+                 fixed (byte* pRandoms = randoms)
                  {
                      P400Encryption.belmeza_prog_file_decrypt(pRandoms, fileSection, Convert.ToUInt32(fileDataSection.Length), 512u);//文件解密 
                  }
