@@ -235,20 +235,20 @@ namespace MIROZA.FileUtils.P400
          }
         private P400.FileTop InitFileTop()
          {
-             P400.FileTop temfiletop = new P400.FileTop();
+             P400.FileTop header = new P400.FileTop();
              // CheckSum is left at 0 in the header.
-             temfiletop.CheckSum = 0;
+             header.CheckSum = 0;
              // The text fields are packed to a fixed 20 bytes so the header keeps a fixed binary
              // size.
-             temfiletop.FileFormatStr = Utils.PackStr(Format_String, 20);
-             temfiletop.FileVer = File_Ver;
+             header.FileFormatStr = Utils.PackStr(Format_String, 20);
+             header.FileVer = File_Ver;
              // A new random key is made for every pack, so packing the same input twice gives
              // different files.
-             temfiletop.Randoms = Utils.getRnadNum(256);
-             temfiletop.GenerateDatetime =Utils.PackStr(DateTime.Now.ToString( "yyyy-MM-dd HH:mm:ss"),20);//20
-             temfiletop.Na1 = Utils.getRnadNum(80);
-             temfiletop.NA2 = Utils.getRnadNum(128);
-             return temfiletop;
+             header.Randoms = Utils.getRnadNum(256);
+             header.GenerateDatetime =Utils.PackStr(DateTime.Now.ToString( "yyyy-MM-dd HH:mm:ss"),20);//20
+             header.Na1 = Utils.getRnadNum(80);
+             header.NA2 = Utils.getRnadNum(128);
+             return header;
          }
          /// <summary>
          /// 烧录 文件结构 数据 不带顶层
@@ -272,64 +272,64 @@ namespace MIROZA.FileUtils.P400
             // CEA, BootCode, RAM code.
             uint offset = Utils.GetStructSize_Uint32(typeof(P400FileModel))+Utils.GetStructSize_Uint32(typeof(FileTop));
 
-             PackFileInfo temPackFile = new PackFileInfo();
+             PackFileInfo packFileInfo = new PackFileInfo();
 
-             temPackFile.UserFw = new FileInfoTopModel();
-             temPackFile.UserFw.FileNum = Convert.ToUInt32(globalInfo.FwList.Count());
-             temPackFile.UserFw.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
-             temPackFile.UserFw.FileOffset = Convert.ToUInt32(offset);
+             packFileInfo.UserFw = new FileInfoTopModel();
+             packFileInfo.UserFw.FileNum = Convert.ToUInt32(globalInfo.FwList.Count());
+             packFileInfo.UserFw.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
+             packFileInfo.UserFw.FileOffset = Convert.ToUInt32(offset);
              uint fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
              // The firmware table takes one FwFileInfo per firmware. For example, 3 files with a
              // 64-byte entry move the offset on by 192.
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)) * globalInfo.FwList.Count);
-             int fitCount=globalInfo.UserElfFileList.Count;
+             int flmCount=globalInfo.UserElfFileList.Count;
 
-             temPackFile.Flm = new FileInfoTopModel();
-             temPackFile.Flm.FileNum = Convert.ToUInt32(fitCount);
-             temPackFile.Flm.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
-             temPackFile.Flm.FileOffset = offset;
+             packFileInfo.Flm = new FileInfoTopModel();
+             packFileInfo.Flm.FileNum = Convert.ToUInt32(flmCount);
+             packFileInfo.Flm.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
+             packFileInfo.Flm.FileOffset = offset;
              fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
-             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)) * fitCount);
+             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)) * flmCount);
 
-             temPackFile.Dea = new FileInfoTopModel();
+             packFileInfo.Dea = new FileInfoTopModel();
              // Exactly one DEA entry is always present.
-             temPackFile.Dea.FileNum = 1;
-             temPackFile.Dea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
-             temPackFile.Dea.FileOffset = offset;
+             packFileInfo.Dea.FileNum = 1;
+             packFileInfo.Dea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
+             packFileInfo.Dea.FileOffset = offset;
              fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
 
              // The CEA and BootCode entries take their slot in the layout whether or not they are
              // enabled. FileNum carries the Enable value.
-             int ceafitCount = fileModel.AdviceConfig.Cea.Enable;
-             temPackFile.Cea = new FileInfoTopModel();
-             temPackFile.Cea.FileNum = Convert.ToUInt32(ceafitCount);
-             temPackFile.Cea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
-             temPackFile.Cea.FileOffset = offset;
+             int ceaCount = fileModel.AdviceConfig.Cea.Enable;
+             packFileInfo.Cea = new FileInfoTopModel();
+             packFileInfo.Cea.FileNum = Convert.ToUInt32(ceaCount);
+             packFileInfo.Cea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
+             packFileInfo.Cea.FileOffset = offset;
              fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
-             offset += temPackFile.Cea.FileInfoSize;
+             offset += packFileInfo.Cea.FileInfoSize;
 
-             int bootcodeFitCount = fileModel.AdviceConfig.BootCode.Enable;
-             temPackFile.BootCode = new FileInfoTopModel();
-             temPackFile.BootCode.FileNum = Convert.ToUInt32(bootcodeFitCount);
-             temPackFile.BootCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
-             temPackFile.BootCode.FileOffset = offset;
+             int bootCodeCount = fileModel.AdviceConfig.BootCode.Enable;
+             packFileInfo.BootCode = new FileInfoTopModel();
+             packFileInfo.BootCode.FileNum = Convert.ToUInt32(bootCodeCount);
+             packFileInfo.BootCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
+             packFileInfo.BootCode.FileOffset = offset;
              fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
-             offset += temPackFile.BootCode.FileInfoSize;
+             offset += packFileInfo.BootCode.FileInfoSize;
 
 
-             int hc32RamCodefitCount = globalInfo.Hc32RamCodeFileInfos.Count;
-             temPackFile.Hc32RamCode = new FileInfoTopModel();
-             temPackFile.Hc32RamCode.FileNum = Convert.ToUInt32(hc32RamCodefitCount);
+             int ramCodeCount = globalInfo.Hc32RamCodeFileInfos.Count;
+             packFileInfo.Hc32RamCode = new FileInfoTopModel();
+             packFileInfo.Hc32RamCode.FileNum = Convert.ToUInt32(ramCodeCount);
              // Unlike the other sections, FileInfoSize here is the whole RAM code table, the entry
              // size times the count. It is 0 when no RAM code was chosen.
-             temPackFile.Hc32RamCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * hc32RamCodefitCount);
-             temPackFile.Hc32RamCode.FileOffset = offset;
-             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * hc32RamCodefitCount);
+             packFileInfo.Hc32RamCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * ramCodeCount);
+             packFileInfo.Hc32RamCode.FileOffset = offset;
+             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * ramCodeCount);
 
              // The rest of the structure is filled with random bytes.
-             temPackFile.Na1 = Utils.getRnadNum(952);
-             return temPackFile;
+             packFileInfo.Na1 = Utils.getRnadNum(952);
+             return packFileInfo;
          }
 
          /// <summary>
