@@ -277,8 +277,7 @@ namespace MIROZA.FileUtils.P400
              packFileInfo.UserFw = new FileInfoTopModel();
              packFileInfo.UserFw.FileNum = Convert.ToUInt32(globalInfo.FwList.Count());
              packFileInfo.UserFw.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
-             packFileInfo.UserFw.FileOffset = Convert.ToUInt32(offset);
-             uint fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
+             packFileInfo.UserFw.FileOffset = offset;
              // The firmware table takes one FwFileInfo per firmware. For example, 3 files with a
              // 64-byte entry move the offset on by 192.
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)) * globalInfo.FwList.Count);
@@ -288,7 +287,6 @@ namespace MIROZA.FileUtils.P400
              packFileInfo.Flm.FileNum = Convert.ToUInt32(flmCount);
              packFileInfo.Flm.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
              packFileInfo.Flm.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)) * flmCount);
 
              packFileInfo.Dea = new FileInfoTopModel();
@@ -296,7 +294,6 @@ namespace MIROZA.FileUtils.P400
              packFileInfo.Dea.FileNum = 1;
              packFileInfo.Dea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
              packFileInfo.Dea.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
 
              // The CEA and BootCode entries take their slot in the layout whether or not they are
@@ -306,7 +303,6 @@ namespace MIROZA.FileUtils.P400
              packFileInfo.Cea.FileNum = Convert.ToUInt32(ceaCount);
              packFileInfo.Cea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
              packFileInfo.Cea.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
              offset += packFileInfo.Cea.FileInfoSize;
 
              int bootCodeCount = fileModel.AdviceConfig.BootCode.Enable;
@@ -314,7 +310,6 @@ namespace MIROZA.FileUtils.P400
              packFileInfo.BootCode.FileNum = Convert.ToUInt32(bootCodeCount);
              packFileInfo.BootCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
              packFileInfo.BootCode.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
              offset += packFileInfo.BootCode.FileInfoSize;
 
 
