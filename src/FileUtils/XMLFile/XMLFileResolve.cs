@@ -125,7 +125,7 @@ namespace MIROZA.FileUtils.XMLFile
                     icSerialStruct.IcSerialID = icSerialID++;
                     icSerialStruct.IcSerialFileName = Utils.PackStr(Path.GetFileName(Path.GetDirectoryName(path)), 30);
 
-                    string sdea = string.Empty;
+                    string deaName = string.Empty;
                     // A family with no .dea beside its .pdsc ends the application; the return
                     // stops parsing the rest of this file.
                     if (!resolveDea(path, ref deaList))//要求包含dea文件
@@ -136,12 +136,12 @@ namespace MIROZA.FileUtils.XMLFile
                     }
                     // The first .dea in directory order is the fallback when no name match is
                     // found.
-                    sdea = deaList[0];
-                    CheckDea(xe.GetAttribute("Dfamily"), ref sdea);
+                    deaName = deaList[0];
+                    CheckDea(xe.GetAttribute("Dfamily"), ref deaName);
                     icSerial.IcSerialPack = icSerialStruct;
                     // The family's .dea is passed down and each device may replace it with a
                     // closer name match.
-                    resolveFamily(xnode.ChildNodes, path, sdea, ref icSerial);
+                    resolveFamily(xnode.ChildNodes, path, deaName, ref icSerial);
 
                     icSerialList.Add(icSerial);
                     // Models are numbered per family, so a model ID is unique only together with
@@ -164,14 +164,14 @@ namespace MIROZA.FileUtils.XMLFile
             List<IRAM> iRamList = new List<IRAM>();
             List<IROM> iRomList = new List<IROM>();
             List<ElfFileInFo> elfList = new List<ElfFileInFo>();
-            string str_dcore = string.Empty;
+            string dcore = string.Empty;
             // Reset to the family-level .dea before each child, so one device's match never
             // carries over to the next sibling.
-            string sdea = dea;
+            string deaName = dea;
 
             foreach (XmlNode xnode in x_family)
             {
-                sdea = dea;
+                deaName = dea;
                 XmlElement xe = (XmlElement)xnode;
                 
                 switch(xe.Name)
@@ -186,7 +186,7 @@ namespace MIROZA.FileUtils.XMLFile
                             {
                                 if (core.Length > 0)
                                 {
-                                    str_dcore = core;
+                                    dcore = core;
                                 }
                             }
                         }
@@ -195,9 +195,9 @@ namespace MIROZA.FileUtils.XMLFile
                     // this subFamily in the family do not reach it.
                     case "subFamily":
                         {
-                            CheckDea(xe.GetAttribute("DsubFamily"), ref sdea);
+                            CheckDea(xe.GetAttribute("DsubFamily"), ref deaName);
                             //子系列芯片
-                            resolveSubFamily(xnode.ChildNodes, str_dcore, iRamList, iRomList, elfList, path, sdea, ref icModels);
+                            resolveSubFamily(xnode.ChildNodes, dcore, iRamList, iRomList, elfList, path, deaName, ref icModels);
                         } break;
                     case "algorithm":
                         //详细的device节点会包含多个同树状添加ElfFileInfo
@@ -211,13 +211,13 @@ namespace MIROZA.FileUtils.XMLFile
                         IcModel icModel = new IcModel();
                         // The core from the latest processor node above this device is used, so
                         // document order matters.
-                        icModel.SetDcore(str_dcore);
+                        icModel.SetDcore(dcore);
                         icModel.SetIcModelID(icModelID++);
                         icModel.SetIcModelName(xe.GetAttribute("Dname"));
                         // Matches against the model's ToString text; a longer, more specific file
                         // name containing it wins if listed first.
-                        CheckDea(icModel.ToString(), ref sdea);
-                        icModel.SetDeaNameStruct(sdea);
+                        CheckDea(icModel.ToString(), ref deaName);
+                        icModel.SetDeaNameStruct(deaName);
 
                         resolveDevice(xnode.ChildNodes, iRamList, iRomList, elfList, path, ref icModel);
                         icModels.Add(icModel);
@@ -270,10 +270,10 @@ namespace MIROZA.FileUtils.XMLFile
             iRomList.AddRange(iRoms);
             elfList.AddRange(elfs);
 
-            string sdea = dea;
+            string deaName = dea;
             foreach (XmlNode xnode in x_subFamily)
             {
-                sdea = dea;
+                deaName = dea;
                 XmlElement xe = (XmlElement)xnode;
                 switch(xe.Name)
                 {
@@ -299,8 +299,8 @@ namespace MIROZA.FileUtils.XMLFile
                             icModel.SetDcore(dcore);
                             icModel.SetIcModelID(icModelID++);
                             icModel.SetIcModelName(xe.GetAttribute("Dname"));
-                            CheckDea(icModel.ToString(), ref sdea);
-                            icModel.SetDeaNameStruct(sdea);
+                            CheckDea(icModel.ToString(), ref deaName);
+                            icModel.SetDeaNameStruct(deaName);
 
                             resolveDevice(xnode.ChildNodes, iRamList, iRomList, elfList, path, ref icModel);
                             icModels.Add(icModel);
@@ -338,7 +338,7 @@ namespace MIROZA.FileUtils.XMLFile
                     case "DsubFamily":
                         {
                             string s = xe.GetAttribute("Dname");
-                            CheckDea(s, ref sdea);
+                            CheckDea(s, ref deaName);
                         }
                         break;
                         
@@ -399,40 +399,40 @@ namespace MIROZA.FileUtils.XMLFile
         private void resolveAlgorithm(XmlElement xe_algorithm, string path, ref List<ElfFileInFo> elfList)
         {
 
-            string str_path = xe_algorithm.GetAttribute("name");
-            string str_algName= string.Empty;
+            string algPath = xe_algorithm.GetAttribute("name");
+            string algName= string.Empty;
             // Algorithm names may use either separator; only the last path segment is kept and
             // looked up beside the .pdsc.
-            if(str_path.IndexOf('/')>0)
-                str_algName = xe_algorithm.GetAttribute("name").Split('/').Last();
+            if(algPath.IndexOf('/')>0)
+                algName = xe_algorithm.GetAttribute("name").Split('/').Last();
             else
-                str_algName = xe_algorithm.GetAttribute("name").Split('\\').Last();
+                algName = xe_algorithm.GetAttribute("name").Split('\\').Last();
 
-            string str_algFile = Path.GetDirectoryName(path) + "\\" + str_algName;
+            string algFile = Path.GetDirectoryName(path) + "\\" + algName;
 
             // A missing algorithm file ends the application; nothing is added to the list.
-            if (!File.Exists(str_algFile))
+            if (!File.Exists(algFile))
             {
-                Console.WriteLine("未找到文件 " + str_algFile);
-                MessageBox.Show("未找到文件 " + str_algFile);
+                Console.WriteLine("未找到文件 " + algFile);
+                MessageBox.Show("未找到文件 " + algFile);
                 Application.Exit();
                 return;
             }
             else
             {
                 //芯片类型内核仅包含Flash、EEPROM类型
-                ElfFileInFo ele = new ElfFileInFo();
-                ele.Path = Utils.PackStr(str_algName, 50);
-                ele.Start = Utils.StrHexToUint32(xe_algorithm.GetAttribute("start"));
-                ele.Size = Utils.StrHexToUint32(xe_algorithm.GetAttribute("size"));
+                ElfFileInFo elf = new ElfFileInFo();
+                elf.Path = Utils.PackStr(algName, 50);
+                elf.Start = Utils.StrHexToUint32(xe_algorithm.GetAttribute("start"));
+                elf.Size = Utils.StrHexToUint32(xe_algorithm.GetAttribute("size"));
                 // Missing "default" counts as 0; non-numeric text throws FormatException.
-                ele.Id = (xe_algorithm.GetAttribute("default") != "") ? Convert.ToInt32(xe_algorithm.GetAttribute("default")) : 0;
+                elf.Id = (xe_algorithm.GetAttribute("default") != "") ? Convert.ToInt32(xe_algorithm.GetAttribute("default")) : 0;
 
                 //分析FLM内容
-                FLM flmFile = new FLM(str_algFile);
+                FLM flmFile = new FLM(algFile);
                 flmFile.Parse();
-                ele.Type = flmFile.fWType;
-                elfList.Add(ele);
+                elf.Type = flmFile.fWType;
+                elfList.Add(elf);
             }
         }
 
@@ -461,13 +461,13 @@ namespace MIROZA.FileUtils.XMLFile
         /// </summary>
         private bool CheckDea(string name, ref string dea)
         {
-            foreach (string s in deaList)
+            foreach (string deaFile in deaList)
             {
                 // Substring match: the .dea name must contain the given device or family name, so
                 // the shortest matching name in list order wins.
-                if (s.Contains(name)) //Dname内容比dea文件更加详细
+                if (deaFile.Contains(name)) //Dname内容比dea文件更加详细
                 {
-                    dea = s;
+                    dea = deaFile;
                     System.Diagnostics.Debug.WriteLine("++++++++++++++++++" + name + " dea" + dea);
                     return true;
                 }
