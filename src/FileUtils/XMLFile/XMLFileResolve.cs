@@ -337,8 +337,7 @@ namespace MIROZA.FileUtils.XMLFile
                     // iteration, so it reaches no device.
                     case "DsubFamily":
                         {
-                            string s = xe.GetAttribute("Dname");
-                            CheckDea(s, ref deaName);
+                            CheckDea(xe.GetAttribute("Dname"), ref deaName);
                         }
                         break;
                         
