@@ -100,51 +100,51 @@ namespace MIROZA.EntityClass
         /// <summary>
         /// 在 ELF 符号表中查找 FlashDevice，返回其在文件中的偏移，没有返回 -1
         /// </summary>
-        private static int FindFlashDevice(byte[] d)
+        private static int FindFlashDevice(byte[] data)
         {
             // ELF32、小端
-            if (d.Length < 52 || d[0] != 0x7F || d[1] != 'E' || d[2] != 'L' || d[3] != 'F' || d[4] != 1 || d[5] != 1)
+            if (data.Length < 52 || data[0] != 0x7F || data[1] != 'E' || data[2] != 'L' || data[3] != 'F' || data[4] != 1 || data[5] != 1)
                 return -1;
-            int shoff = (int)BitConverter.ToUInt32(d, 0x20);
-            int shentsize = BitConverter.ToUInt16(d, 0x2E);
-            int shnum = BitConverter.ToUInt16(d, 0x30);
+            int shoff = (int)BitConverter.ToUInt32(data, 0x20);
+            int shentsize = BitConverter.ToUInt16(data, 0x2E);
+            int shnum = BitConverter.ToUInt16(data, 0x30);
 
             for (int i = 0; i < shnum; i++)
             {
                 int sh = shoff + i * shentsize;
                 // SHT_SYMTAB
-                if (BitConverter.ToUInt32(d, sh + 4) != 2)
+                if (BitConverter.ToUInt32(data, sh + 4) != 2)
                     continue;
-                int symOff = (int)BitConverter.ToUInt32(d, sh + 16);
-                int symSize = (int)BitConverter.ToUInt32(d, sh + 20);
-                int strSh = shoff + (int)BitConverter.ToUInt32(d, sh + 24) * shentsize;
-                int strOff = (int)BitConverter.ToUInt32(d, strSh + 16);
+                int symOff = (int)BitConverter.ToUInt32(data, sh + 16);
+                int symSize = (int)BitConverter.ToUInt32(data, sh + 20);
+                int strSh = shoff + (int)BitConverter.ToUInt32(data, sh + 24) * shentsize;
+                int strOff = (int)BitConverter.ToUInt32(data, strSh + 16);
 
                 for (int s = symOff; s + 16 <= symOff + symSize; s += 16)
                 {
-                    int nameOff = strOff + (int)BitConverter.ToUInt32(d, s);
-                    if (ReadCStr(d, nameOff) != "FlashDevice")
+                    int nameOff = strOff + (int)BitConverter.ToUInt32(data, s);
+                    if (ReadCStr(data, nameOff) != "FlashDevice")
                         continue;
-                    UInt32 value = BitConverter.ToUInt32(d, s + 4);
-                    int shndx = BitConverter.ToUInt16(d, s + 14);
+                    UInt32 value = BitConverter.ToUInt32(data, s + 4);
+                    int shndx = BitConverter.ToUInt16(data, s + 14);
                     if (shndx == 0 || shndx >= shnum)
                         return -1;
                     // 符号地址换算成所在节的文件偏移
                     int secSh = shoff + shndx * shentsize;
-                    UInt32 secAddr = BitConverter.ToUInt32(d, secSh + 12);
-                    UInt32 secOff = BitConverter.ToUInt32(d, secSh + 16);
+                    UInt32 secAddr = BitConverter.ToUInt32(data, secSh + 12);
+                    UInt32 secOff = BitConverter.ToUInt32(data, secSh + 16);
                     return (int)(secOff + (value - secAddr));
                 }
             }
             return -1;
         }
 
-        private static string ReadCStr(byte[] d, int off)
+        private static string ReadCStr(byte[] data, int off)
         {
             int end = off;
-            while (end < d.Length && d[end] != 0)
+            while (end < data.Length && data[end] != 0)
                 end++;
-            return Encoding.ASCII.GetString(d, off, end - off);
+            return Encoding.ASCII.GetString(data, off, end - off);
         }
     }
 }
