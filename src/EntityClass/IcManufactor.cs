@@ -18,9 +18,9 @@ namespace MIROZA.EntityClass
         /// <summary>
         /// 设置厂商名称
         /// </summary>
-        public void SetName(string n)
+        public void SetName(string name)
         {
-            IcManufactorPack.IcManufactorName = Utils.PackStr(n, 30);
+            IcManufactorPack.IcManufactorName = Utils.PackStr(name, 30);
         }
 
         /// <summary>

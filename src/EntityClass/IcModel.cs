@@ -38,9 +38,9 @@ namespace MIROZA.EntityClass
         public IcSerial IcSerial;
 
         #region 设置头信息
-        public void SetDcore(string s)
+        public void SetDcore(string dcore)
         {
-            IcModelPack.IcModelDcore = Utils.PackStr(s, 30);
+            IcModelPack.IcModelDcore = Utils.PackStr(dcore, 30);
         }
 
         public void SetIcModelID(UInt16 id)
@@ -48,14 +48,14 @@ namespace MIROZA.EntityClass
             IcModelPack.IcModelID = id;
         }
 
-        public void SetIcModelName(string s)
+        public void SetIcModelName(string name)
         {
-            IcModelPack.IcModelName = Utils.PackStr(s, 40);
+            IcModelPack.IcModelName = Utils.PackStr(name, 40);
         }
 
-        public void SetDeaNameStruct(string s)
+        public void SetDeaNameStruct(string deaName)
         {
-            IcModelPack.DeaName = Utils.PackStr(s, 42);
+            IcModelPack.DeaName = Utils.PackStr(deaName, 42);
         }
         #endregion
 
