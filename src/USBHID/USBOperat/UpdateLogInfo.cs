@@ -21,27 +21,27 @@ namespace MIROZA.USBHID.USBOperat
         }
 
         #region 日志
-        public void LogInfo(string s)
+        public void LogInfo(string text)
         {
-            LogInfo(s, Color.Black);
+            LogInfo(text, Color.Black);
         }
 
         /// <summary>
         /// isOk 为 false（指令返回错误）时以红色输出
         /// </summary>
-        public void LogInfo(string s, bool isOk)
+        public void LogInfo(string text, bool isOk)
         {
-            LogInfo(s, isOk ? Color.Black : Color.Red);
+            LogInfo(text, isOk ? Color.Black : Color.Red);
         }
 
-        public void LogInfo(string s, Color c)
+        public void LogInfo(string text, Color color)
         {
             RunOnUi(() =>
             {
                 richTextBox.SelectionStart = richTextBox.TextLength;
                 richTextBox.SelectionLength = 0;
-                richTextBox.SelectionColor = c;
-                richTextBox.AppendText(s + "\r\n");
+                richTextBox.SelectionColor = color;
+                richTextBox.AppendText(text + "\r\n");
                 richTextBox.SelectionColor = richTextBox.ForeColor;
                 richTextBox.ScrollToCaret();
             });
@@ -51,9 +51,9 @@ namespace MIROZA.USBHID.USBOperat
         /// 调试信息，只在 DEBUG 编译时输出
         /// </summary>
         [Conditional("DEBUG")]
-        public void DebugInfo(string s, Color c)
+        public void DebugInfo(string text, Color color)
         {
-            LogInfo(s, c);
+            LogInfo(text, color);
         }
 
         public void Clear()
