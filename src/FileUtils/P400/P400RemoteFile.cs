@@ -68,13 +68,13 @@ namespace MIROZA.FileUtils.P400
              byte[] fileDataSection = fileBuffer.ToArray();
              // The header's 256 random bytes feed the encryption and are written to the file
              // unencrypted, so the file can be decrypted using only its own header.
-             byte[] Randoms = fileTop.Randoms;
+             byte[] randoms = fileTop.Randoms;
             
              // Both arrays are pinned because the encryption routine takes raw pointers and
              // rewrites fileDataSection in place.
              fixed (byte* fileSection = fileDataSection)
              {
-                 fixed (byte* pRandoms = Randoms)
+                 fixed (byte* pRandoms = randoms)
                  {
                      P400Encryption.belmeza_prog_file_encryptt(pRandoms, fileSection, Convert.ToUInt32(fileDataSection.Length), 512u);//文件加密 
                  }
@@ -107,15 +107,15 @@ namespace MIROZA.FileUtils.P400
                  globalInfo.LogInfo.LogInfo("文件为空\r\n", Color.Red);
                  return ApplicationStatus.CMD_SENDFILE_NONE;
              }
-             List<AddrRanage> addrRanageTem = AddrCheck.GetAddrRanges(globalInfo);
-             if (addrRanageTem.Count == 0)
+             List<AddrRanage> legalRanges = AddrCheck.GetAddrRanges(globalInfo);
+             if (legalRanges.Count == 0)
              {
                  globalInfo.LogInfo.LogInfo("可用范围为空", Color.Red);
                  return ApplicationStatus.CMD_LEGAL_RANAGE_NULL;
              }
-             List<AddrRanage> addrRange = new List<AddrRanage>();
-             addrRange.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
-             applicationStatus = AddrCheck.CheckAddrRange(addrRange, addrRanageTem, ref result);
+             List<AddrRanage> fwRanges = new List<AddrRanage>();
+             fwRanges.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
+             applicationStatus = AddrCheck.CheckAddrRange(fwRanges, legalRanges, ref result);
              if (applicationStatus != ApplicationStatus.CMD_STATUS_OK)
              {
                  globalInfo.LogInfo.LogInfo(applicationStatus.ToString() + result, Color.Red);
@@ -123,7 +123,7 @@ namespace MIROZA.FileUtils.P400
              }
              globalInfo.LogInfo.LogInfo("地址范围正常");
 
-             applicationStatus = AddrCheck.CheckAddrOverlap(addrRange, ref result);
+             applicationStatus = AddrCheck.CheckAddrOverlap(fwRanges, ref result);
              if (applicationStatus != ApplicationStatus.CMD_STATUS_OK)
              {
                  globalInfo.LogInfo.LogInfo(applicationStatus.ToString() + " " + result, Color.Red);
@@ -137,50 +137,50 @@ namespace MIROZA.FileUtils.P400
          /// </summary>
          public void FilterElfFileInfo()
          {
-             List<AddrRanage> addrRanageTem = new List<AddrRanage>();
-             addrRanageTem.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
+             List<AddrRanage> fwRanges = new List<AddrRanage>();
+             fwRanges.AddRange(AddrCheck.LoadAddrRanageList(globalInfo));
              globalInfo.UserElfFileList.Clear();
-             List<ElfFileInFo> elf = new List<ElfFileInFo>();
-             ElfFileInFo temElf;
+             List<ElfFileInFo> matches = new List<ElfFileInFo>();
+             ElfFileInFo fwElf;
 
              // Each firmware address range needs one flash algorithm covering it. The user's
              // selected list is searched first, and the chip model's full algorithm list is
              // searched second.
-             for (int i = 0; i < addrRanageTem.Count; i++)
+             for (int i = 0; i < fwRanges.Count; i++)
              {
-                 temElf = new ElfFileInFo(addrRanageTem[i].minAddr, addrRanageTem[i].size());
-                 elf = globalInfo.UserSelectFileList.FindAll(temElf.FindElfOfFw);//在控件list中查找对应的flm算法
+                 fwElf = new ElfFileInFo(fwRanges[i].minAddr, fwRanges[i].size());
+                 matches = globalInfo.UserSelectFileList.FindAll(fwElf.FindElfOfFw);//在控件list中查找对应的flm算法
 
-                 if (elf.Count <= 0)
+                 if (matches.Count <= 0)
                  {
-                     AgainFilterElfFileInfo(temElf, ref elf); //若未在 添加的list中找到 再去 总数据 Elf中查找
+                     AgainFilterElfFileInfo(fwElf, ref matches); //若未在 添加的list中找到 再去 总数据 Elf中查找
                  }
-                 if (elf.Count == 0)
+                 if (matches.Count == 0)
                  {
-                     if (addrRanageTem[i].addrInfo != null && addrRanageTem[i].addrInfo.Length >0)
+                     if (fwRanges[i].addrInfo != null && fwRanges[i].addrInfo.Length >0)
                      {
-                         globalInfo.LogInfo.LogInfo("查找算法错误" + addrRanageTem[i].addrInfo, Color.Red);
+                         globalInfo.LogInfo.LogInfo("查找算法错误" + fwRanges[i].addrInfo, Color.Red);
                      }
                      continue;
                  }
                  // The algorithm is skipped if an equal match is already in UserElfFileList, so
                  // two ranges served by one algorithm add it only once.
-                 List<ElfFileInFo> filterList = globalInfo.UserElfFileList.FindAll(elf[0].FindElfOfFw);//数据的算法中是否找到的对应的算法
+                 List<ElfFileInFo> filterList = globalInfo.UserElfFileList.FindAll(matches[0].FindElfOfFw);//数据的算法中是否找到的对应的算法
 
                  if (filterList.Count > 0)
                  {
                      continue;
                  }
-                 globalInfo.LogInfo.LogInfo("筛选算法" + elf[0].ToString());
-                 globalInfo.UserElfFileList.Add(elf[0]);
+                 globalInfo.LogInfo.LogInfo("筛选算法" + matches[0].ToString());
+                 globalInfo.UserElfFileList.Add(matches[0]);
              }
              globalInfo.LogInfo.LogInfo("筛选算法完成");
          }
-         public void AgainFilterElfFileInfo(ElfFileInFo find, ref List<ElfFileInFo> elf)
+         public void AgainFilterElfFileInfo(ElfFileInFo find, ref List<ElfFileInFo> matches)
          {
-             List<ElfFileInFo> elfTem = new List<ElfFileInFo>();
-             elfTem.AddRange(globalInfo.CurrentIcModel.ElfList);
-             elf = elfTem.FindAll(find.FindElfOfFw);
+             List<ElfFileInFo> modelElfs = new List<ElfFileInFo>();
+             modelElfs.AddRange(globalInfo.CurrentIcModel.ElfList);
+             matches = modelElfs.FindAll(find.FindElfOfFw);
          
          }
          /// <summary>
@@ -222,10 +222,10 @@ namespace MIROZA.FileUtils.P400
                 // The stored path is a fixed-width byte field, so the NUL padding is removed
                 // before the name is split.
                 string path = Encoding.Default.GetString(globalInfo.Hc32RamCodeFileList[j].Info.Path).Replace("\0", "");
-                string[] RamCodeFileName = path.Split('_');
+                string[] nameParts = path.Split('_');
                 // A RAM code file is chosen when the part of its name before the first underscore
                 // equals the chip's RamCodeVer.
-                if (RamCodeFileName[0] == globalInfo.CurrentIcModel.Hc32RamCode.RamCodeVer.ToString())
+                if (nameParts[0] == globalInfo.CurrentIcModel.Hc32RamCode.RamCodeVer.ToString())
                 {
                     globalInfo.Hc32RamCodeFileInfos.Add(globalInfo.Hc32RamCodeFileList[j]);
                     globalInfo.LogInfo.LogInfo("查找ramCode"+ globalInfo.Hc32RamCodeFileList[j].ToString());
@@ -235,20 +235,20 @@ namespace MIROZA.FileUtils.P400
          }
         private P400.FileTop InitFileTop()
          {
-             P400.FileTop temfiletop = new P400.FileTop();
+             P400.FileTop header = new P400.FileTop();
              // CheckSum is left at 0 in the header.
-             temfiletop.CheckSum = 0;
+             header.CheckSum = 0;
              // The text fields are packed to a fixed 20 bytes so the header keeps a fixed binary
              // size.
-             temfiletop.FileFormatStr = Utils.PackStr(Format_String, 20);
-             temfiletop.FileVer = File_Ver;
+             header.FileFormatStr = Utils.PackStr(Format_String, 20);
+             header.FileVer = File_Ver;
              // A new random key is made for every pack, so packing the same input twice gives
              // different files.
-             temfiletop.Randoms = Utils.getRnadNum(256);
-             temfiletop.GenerateDatetime =Utils.PackStr(DateTime.Now.ToString( "yyyy-MM-dd HH:mm:ss"),20);//20
-             temfiletop.Na1 = Utils.getRnadNum(80);
-             temfiletop.NA2 = Utils.getRnadNum(128);
-             return temfiletop;
+             header.Randoms = Utils.getRnadNum(256);
+             header.GenerateDatetime =Utils.PackStr(DateTime.Now.ToString( "yyyy-MM-dd HH:mm:ss"),20);//20
+             header.Na1 = Utils.getRnadNum(80);
+             header.NA2 = Utils.getRnadNum(128);
+             return header;
          }
          /// <summary>
          /// 烧录 文件结构 数据 不带顶层
@@ -272,64 +272,59 @@ namespace MIROZA.FileUtils.P400
             // CEA, BootCode, RAM code.
             uint offset = Utils.GetStructSize_Uint32(typeof(P400FileModel))+Utils.GetStructSize_Uint32(typeof(FileTop));
 
-             PackFileInfo temPackFile = new PackFileInfo();
+             PackFileInfo packFileInfo = new PackFileInfo();
 
-             temPackFile.UserFw = new FileInfoTopModel();
-             temPackFile.UserFw.FileNum = Convert.ToUInt32(globalInfo.FwList.Count());
-             temPackFile.UserFw.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
-             temPackFile.UserFw.FileOffset = Convert.ToUInt32(offset);
-             uint fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
+             packFileInfo.UserFw = new FileInfoTopModel();
+             packFileInfo.UserFw.FileNum = Convert.ToUInt32(globalInfo.FwList.Count());
+             packFileInfo.UserFw.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)));
+             packFileInfo.UserFw.FileOffset = offset;
              // The firmware table takes one FwFileInfo per firmware. For example, 3 files with a
              // 64-byte entry move the offset on by 192.
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FwFileInfo)) * globalInfo.FwList.Count);
-             int fitCount=globalInfo.UserElfFileList.Count;
+             int flmCount=globalInfo.UserElfFileList.Count;
 
-             temPackFile.Flm = new FileInfoTopModel();
-             temPackFile.Flm.FileNum = Convert.ToUInt32(fitCount);
-             temPackFile.Flm.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
-             temPackFile.Flm.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
-             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)) * fitCount);
+             packFileInfo.Flm = new FileInfoTopModel();
+             packFileInfo.Flm.FileNum = Convert.ToUInt32(flmCount);
+             packFileInfo.Flm.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)));
+             packFileInfo.Flm.FileOffset = offset;
+             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(FLMFileInfo)) * flmCount);
 
-             temPackFile.Dea = new FileInfoTopModel();
+             packFileInfo.Dea = new FileInfoTopModel();
              // Exactly one DEA entry is always present.
-             temPackFile.Dea.FileNum = 1;
-             temPackFile.Dea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
-             temPackFile.Dea.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
+             packFileInfo.Dea.FileNum = 1;
+             packFileInfo.Dea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
+             packFileInfo.Dea.FileOffset = offset;
              offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(DEAFileInfo)));
 
              // The CEA and BootCode entries take their slot in the layout whether or not they are
              // enabled. FileNum carries the Enable value.
-             int ceafitCount = fileModel.AdviceConfig.Cea.Enable;
-             temPackFile.Cea = new FileInfoTopModel();
-             temPackFile.Cea.FileNum = Convert.ToUInt32(ceafitCount);
-             temPackFile.Cea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
-             temPackFile.Cea.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
-             offset += temPackFile.Cea.FileInfoSize;
+             int ceaCount = fileModel.AdviceConfig.Cea.Enable;
+             packFileInfo.Cea = new FileInfoTopModel();
+             packFileInfo.Cea.FileNum = Convert.ToUInt32(ceaCount);
+             packFileInfo.Cea.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(CEAFileInfo)));
+             packFileInfo.Cea.FileOffset = offset;
+             offset += packFileInfo.Cea.FileInfoSize;
 
-             int bootcodeFitCount = fileModel.AdviceConfig.BootCode.Enable;
-             temPackFile.BootCode = new FileInfoTopModel();
-             temPackFile.BootCode.FileNum = Convert.ToUInt32(bootcodeFitCount);
-             temPackFile.BootCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
-             temPackFile.BootCode.FileOffset = offset;
-             fileInfoLen = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
-             offset += temPackFile.BootCode.FileInfoSize;
+             int bootCodeCount = fileModel.AdviceConfig.BootCode.Enable;
+             packFileInfo.BootCode = new FileInfoTopModel();
+             packFileInfo.BootCode.FileNum = Convert.ToUInt32(bootCodeCount);
+             packFileInfo.BootCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(BootCodeFileInfo)));
+             packFileInfo.BootCode.FileOffset = offset;
+             offset += packFileInfo.BootCode.FileInfoSize;
 
 
-             int hc32RamCodefitCount = globalInfo.Hc32RamCodeFileInfos.Count;
-             temPackFile.Hc32RamCode = new FileInfoTopModel();
-             temPackFile.Hc32RamCode.FileNum = Convert.ToUInt32(hc32RamCodefitCount);
+             int ramCodeCount = globalInfo.Hc32RamCodeFileInfos.Count;
+             packFileInfo.Hc32RamCode = new FileInfoTopModel();
+             packFileInfo.Hc32RamCode.FileNum = Convert.ToUInt32(ramCodeCount);
              // Unlike the other sections, FileInfoSize here is the whole RAM code table, the entry
              // size times the count. It is 0 when no RAM code was chosen.
-             temPackFile.Hc32RamCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * hc32RamCodefitCount);
-             temPackFile.Hc32RamCode.FileOffset = offset;
-             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * hc32RamCodefitCount);
+             packFileInfo.Hc32RamCode.FileInfoSize = Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * ramCodeCount);
+             packFileInfo.Hc32RamCode.FileOffset = offset;
+             offset += Convert.ToUInt32(Utils.GetStuctSize(typeof(Hc32RamCodeInfo)) * ramCodeCount);
 
              // The rest of the structure is filled with random bytes.
-             temPackFile.Na1 = Utils.getRnadNum(952);
-             return temPackFile;
+             packFileInfo.Na1 = Utils.getRnadNum(952);
+             return packFileInfo;
          }
 
          /// <summary>
@@ -343,22 +338,22 @@ namespace MIROZA.FileUtils.P400
              // Data starts right after the last info table, the end of the RAM code table. Each
              // Get...Info call writes the current data offset into its entry and then moves it
              // forward by its own data length; GetRamCodeInfo does not, so it is moved here.
-             uint fw_data_offset = fileModel.PackFileInfo.Hc32RamCode.FileInfoSize + fileModel.PackFileInfo.Hc32RamCode.FileOffset;
+             uint dataOffset = fileModel.PackFileInfo.Hc32RamCode.FileInfoSize + fileModel.PackFileInfo.Hc32RamCode.FileOffset;
 
 
               // The order of these tables must match the order of the data in PackAllFileData, or
               // the stored offsets point at the wrong bytes.
               for (int index = 0; index < globalInfo.FwList.Count; index++)//添加用户信息固件
               {
-                     fileInfoBinArray.AddRange(globalInfo.FwList[index].GetFwFileInfoBuffer(ref fw_data_offset));
+                     fileInfoBinArray.AddRange(globalInfo.FwList[index].GetFwFileInfoBuffer(ref dataOffset));
               }
              foreach (ElfFileInFo elfInfo in globalInfo.UserElfFileList)  //添加算法信息
              {
-                 fileInfoBinArray.AddRange(globalInfo.GetFLMFileInfo(elfInfo, ref fw_data_offset));
+                 fileInfoBinArray.AddRange(globalInfo.GetFLMFileInfo(elfInfo, ref dataOffset));
              }
-             fileInfoBinArray.AddRange(globalInfo.GetDEAFileInfo(ref fw_data_offset)); //添加DEA信息
+             fileInfoBinArray.AddRange(globalInfo.GetDEAFileInfo(ref dataOffset)); //添加DEA信息
              if(Convert.ToBoolean(fileModel.AdviceConfig.Cea.Enable))
-             fileInfoBinArray.AddRange(globalInfo.GetCeaBuffer(ref fw_data_offset));//cea信息
+             fileInfoBinArray.AddRange(globalInfo.GetCeaBuffer(ref dataOffset));//cea信息
              else
              {
                  // A disabled CEA still takes a 50-byte zero block, which keeps the BootCode and
@@ -367,7 +362,7 @@ namespace MIROZA.FileUtils.P400
              }
              if (Convert.ToBoolean(fileModel.AdviceConfig.BootCode.Enable))
              {
-                 fileInfoBinArray.AddRange(globalInfo.GetBootCodeFileInfoBuffer(ref fw_data_offset));//BootCode信息
+                 fileInfoBinArray.AddRange(globalInfo.GetBootCodeFileInfoBuffer(ref dataOffset));//BootCode信息
              }
              else
              {
@@ -377,8 +372,8 @@ namespace MIROZA.FileUtils.P400
 
              foreach (Hc32RamCodeFileInfo info in globalInfo.Hc32RamCodeFileInfos)
              {
-                 fileInfoBinArray.AddRange(globalInfo.GetRamCodeInfo(info, ref fw_data_offset));
-                 fw_data_offset += Convert.ToUInt32(info.Data.Length);
+                 fileInfoBinArray.AddRange(globalInfo.GetRamCodeInfo(info, ref dataOffset));
+                 dataOffset += Convert.ToUInt32(info.Data.Length);
              }
 
              return fileInfoBinArray.ToArray();
@@ -429,10 +424,10 @@ namespace MIROZA.FileUtils.P400
              // The first 512 bytes are taken as the unencrypted header. Everything after them,
              // including the trailing padding, is passed to decryption.
              byte[] fileDataSection = Utils.GetSubArray(fileBinData, 512, fileBinData.Length - 512);
-             byte[] Randoms = fileTop.Randoms;
+             byte[] randoms = fileTop.Randoms;
              fixed (byte* fileSection = fileDataSection)
              {
-                 fixed (byte* pRandoms = Randoms)
+                 fixed (byte* pRandoms = randoms)
                  {
                      P400Encryption.belmeza_prog_file_decrypt(pRandoms, fileSection, Convert.ToUInt32(fileDataSection.Length), 512u);//文件解密 
                  }
