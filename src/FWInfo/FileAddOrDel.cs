@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MIROZA.FileUtils.P400;
 using MIROZA.EntityClass;
 using MIROZA.SolleTro;
-using MIROZA.OtherForm;
 using MIROZA.SubForm.OtherForm;
 using System.Drawing;
 

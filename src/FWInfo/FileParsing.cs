@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MIROZA.SolleTro;
 using System.IO;
-using ActionCmd;
 using MIROZA.FileUtils.P400;
 using System.Windows.Forms;
 
