@@ -218,7 +218,6 @@ namespace MIROZA.SolleTro
         //字符串转成16进制ARR,
         public static byte[] StrHexArrToBytes(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
 
             if (s.StartsWith("0x") || s.StartsWith("0X"))
@@ -256,7 +255,6 @@ namespace MIROZA.SolleTro
 
         public static UInt32 StrHexArrToUint32(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
 
             if (s.StartsWith("0x") || s.StartsWith("0X"))
@@ -291,7 +289,6 @@ namespace MIROZA.SolleTro
         //字符串转换为int32 , 使用十六进制解析
         public static Int32 StrHexArrToInt32(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
             if (s.StartsWith("0x") || s.StartsWith("0X"))
             {
@@ -414,7 +411,6 @@ namespace MIROZA.SolleTro
         /// </summary>
         public static int getHexstrLenght(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
 
             if (s.StartsWith("0x") || s.StartsWith("0X"))
@@ -454,9 +450,7 @@ namespace MIROZA.SolleTro
             // The field is cleared in the unsigned value, then ORed as int and cast back, which
             // keeps the same bit pattern.
             value = value & (UInt32)~(mask << offset);          //先将原始字段清零
-            int re = (int)value | (b << offset);
-            value = (uint)re;
-            return (uint)re;
+            return (uint)((int)value | (b << offset));
         }
 
         public static int GetValueOfBit(int value, int offset, int width)
@@ -648,12 +642,10 @@ namespace MIROZA.SolleTro
         {
             try
             {
-                string tem = "";
                 // Takes the text after the first s1 match up to the first s2 after it; a missing
                 // s2 throws, and the catch returns "".
                 int start = data.IndexOf(s1) + s1.Length;
-                tem = data.Substring(start, data.IndexOf(s2, start) - start).Trim();
-                return tem;
+                return data.Substring(start, data.IndexOf(s2, start) - start).Trim();
             }
             catch
             {
@@ -680,8 +672,7 @@ namespace MIROZA.SolleTro
         //获得一个随机数
         public static UInt32 GetRandNum_Uint32()
         {
-            byte[] data = getRnadNum(4);
-            return BitConverter.ToUInt32(data, 0);
+            return BitConverter.ToUInt32(getRnadNum(4), 0);
         }
 
 
