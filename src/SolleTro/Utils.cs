@@ -27,7 +27,7 @@ namespace MIROZA.SolleTro
             }
             // Decodes with the system default code page, so non-ASCII bytes depend on the
             // machine's locale.
-            return System.Text.ASCIIEncoding.Default.GetString(src, startIndex, size);
+            return Encoding.Default.GetString(src, startIndex, size);
         }
 
 
@@ -236,14 +236,14 @@ namespace MIROZA.SolleTro
             }
 
             byte[] buffer = new byte[s.Length / 2];
-            int m = 0;
+            int byteIndex = 0;
             for (int i = 0; i < s.Length; i += 2)
             {
-                // A pair that is not valid hex is skipped, but m has already been incremented, so
-                // that byte stays 0 and later bytes keep their positions.
+                // A pair that is not valid hex is skipped, but byteIndex has already been
+                // incremented, so that byte stays 0 and later bytes keep their positions.
                 try
                 {
-                    buffer[m++] = System.Convert.ToByte(s.Substring(i, 2), 16);
+                    buffer[byteIndex++] = System.Convert.ToByte(s.Substring(i, 2), 16);
                 }
                 catch (Exception)
                 { 
@@ -662,8 +662,8 @@ namespace MIROZA.SolleTro
         public static byte[] getRnadNum(int lenght)
         {
             byte[] data = new byte[lenght];
-            using (System.Security.Cryptography.RNGCryptoServiceProvider Gen = new System.Security.Cryptography.RNGCryptoServiceProvider())
-                Gen.GetBytes(data);
+            using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                rng.GetBytes(data);
             // Every call writes the random bytes to the console.
             Console.WriteLine(BitConverter.ToString(data));
             return data;
@@ -678,10 +678,10 @@ namespace MIROZA.SolleTro
 
         public static SizeF GetFontSize(string s, Font font, Graphics g)
         {
-            SizeF tem = g.MeasureString(s, font);
+            SizeF size = g.MeasureString(s, font);
             // Disposes the Graphics passed in by the caller, so g cannot be used after this call.
             g.Dispose();
-            return tem;
+            return size;
 
 
         }
