@@ -430,27 +430,27 @@ namespace MIROZA.SolleTro
         /// <param name="value"></param>
         /// <param name="offset"></param>
         /// <param name="width"></param>
-        /// <param name="b"></param>
+        /// <param name="bits"></param>
         /// <returns></returns>
-        public static int SetValueOfBit(int value, int offset, int width, byte b)
+        public static int SetValueOfBit(int value, int offset, int width, byte bits)
         {
-            // mask holds width ones; for example, width 3 and offset 4 clear bits 4 to 6 before b
-            // is ORed in.
+            // mask holds width ones; for example, width 3 and offset 4 clear bits 4 to 6 before
+            // bits is ORed in.
             int mask = (int)Math.Pow(2, width) - 1;
             value = value & ~(mask << offset);          //先将原始字段清零
 
-            // b is not masked to width, so any bits of b above width spill into neighbouring
+            // bits is not masked to width, so any of its bits above width spill into neighbouring
             // fields.
-            return value | (b << offset);
+            return value | (bits << offset);
         }
 
-        public static uint SetValueOfBit(UInt32 value, int offset, int width, int b)
+        public static uint SetValueOfBit(UInt32 value, int offset, int width, int bits)
         {
             int mask = (int)Math.Pow(2, width) - 1;
             // The field is cleared in the unsigned value, then ORed as int and cast back, which
             // keeps the same bit pattern.
             value = value & (UInt32)~(mask << offset);          //先将原始字段清零
-            return (uint)((int)value | (b << offset));
+            return (uint)((int)value | (bits << offset));
         }
 
         public static int GetValueOfBit(int value, int offset, int width)
@@ -477,19 +477,19 @@ namespace MIROZA.SolleTro
             return value;
         }
 
-        public static void SetValueOfBit(ref int value, int offset, int width, byte b)
+        public static void SetValueOfBit(ref int value, int offset, int width, byte bits)
         {
             int mask = (int)Math.Pow(2, width) - 1;
             value = value & ~(mask << offset);          //先将原始字段清零
-            value = value | (b << offset);
+            value = value | (bits << offset);
         }
 
-        public static int SetValueOfBit(int value, int offset, int width, int b)
+        public static int SetValueOfBit(int value, int offset, int width, int bits)
         {
             int mask = (int)Math.Pow(2, width) - 1;
             value = value & ~(mask << offset);          //先将原始字段清零
 
-            return value | (b << offset);
+            return value | (bits << offset);
         }
 
         #region stuct bytes 
