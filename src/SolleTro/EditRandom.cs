@@ -33,10 +33,10 @@ namespace MIROZA.SolleTro
             randomNums = new List<RandomNumModel>();
             InitUI();
 
-            btn_Add.Click += new EventHandler(btn_Click);
+            btn_Add.Click += new EventHandler(btn_Add_Click);
         }
 
-        private void btn_Click(object sender, EventArgs e)
+        private void btn_Add_Click(object sender, EventArgs e)
         {
             // Only max rows exist in InitUI, so no more ranges can be shown.
             if (randomNums.Count >= max)
@@ -180,8 +180,8 @@ namespace MIROZA.SolleTro
         /// </summary>
         private void txb_RandomLenOrStart_TextChanged(object sender, EventArgs e)
         {
-            TextBox sender1 = (TextBox)sender;
-            int i = Convert.ToInt32(sender1.Tag);
+            TextBox textBox = (TextBox)sender;
+            int i = Convert.ToInt32(textBox.Tag);
 
             TextBox txb_RandomNumStartAdd = (TextBox)(panel_Random.Controls.Find("txb_RandomNumStartAdd" + i.ToString(), false)[0]);
             TextBox txb_End = (TextBox)panel_Random.Controls.Find("txb_AddressEnd" + i.ToString(), false)[0];
@@ -351,9 +351,9 @@ namespace MIROZA.SolleTro
                 // into randomNums[i], taking the length box's old text when the start is set; so
                 // the range is read first. After both fields are set, the entry matches the field
                 // texts.
-                RandomNumModel num = randomNums[i];
-                txb_RandomNumStartAddList[i].Text = Convert.ToString(num.StartAddr, 16).ToUpper().PadLeft(8, '0');
-                txb_RandomLenList[i].Text = Convert.ToString(num.Lenght);
+                RandomNumModel range = randomNums[i];
+                txb_RandomNumStartAddList[i].Text = Convert.ToString(range.StartAddr, 16).ToUpper().PadLeft(8, '0');
+                txb_RandomLenList[i].Text = Convert.ToString(range.Lenght);
 
             }
         }
