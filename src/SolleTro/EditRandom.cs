@@ -208,8 +208,8 @@ namespace MIROZA.SolleTro
         /// </summary>
         private void GetAddressEnd(TextBox tbStart, TextBox tbLenght, TextBox tbEnd)
         {
-            if (ControlCheck.HandlerHexNumberValue((TextBox)tbStart, 1, 8)
-                 && ControlCheck.HandlerDecNumberValue((TextBox)tbLenght, 1, 4, 0, 4096))
+            if (ControlCheck.HandlerHexNumberValue(tbStart, 1, 8)
+                 && ControlCheck.HandlerDecNumberValue(tbLenght, 1, 4, 0, 4096))
                 if (tbStart.Text.Length > 0)
 
                     tbEnd.Text = Convert.ToString(Convert.ToInt32(tbStart.Text, 16) + Convert.ToInt32(tbLenght.Text) - 1, 16).PadLeft(8, '0');
