@@ -25,18 +25,18 @@ namespace MIROZA.SolleTro
             globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_IcModelName + Encoding.Default.GetString(fileModel.IcInfo.IcModelName).Replace("\0", ""), Color.Black);
             // The chip is looked up by manufacturer, serial and model from the file. The per-chip
             // option lists used below depend on this lookup.
-            IcModel icTemp = globalInfo.GetIcModel(fileModel.IcInfo.IcManufacturer, fileModel.IcInfo.IcSerial, fileModel.IcInfo.IcModel);
+            IcModel icModel = globalInfo.GetIcModel(fileModel.IcInfo.IcManufacturer, fileModel.IcInfo.IcSerial, fileModel.IcInfo.IcModel);
             // If the chip is not known, only the model name line is shown. Every later section is
             // skipped, because several basic options cannot be turned into text without the chip's
             // pack.
-            if (icTemp == null)
+            if (icModel == null)
             {
                 return;
             }
             // The pack's Erase, CheckType, ReadProtectLevel, SwdSpeed and Voltage values select
             // which option list each basic setting is read from. The same stored value can
             // therefore show different text on different chips.
-            IcModelPackStruct icModePack = icTemp.IcModelPack;
+            IcModelPackStruct icModelPack = icModel.IcModelPack;
             //文件限制信息
             globalInfo.ConfigInfo.LogInfo("");
             globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_FileLimitInfo, Color.Blue);
@@ -69,11 +69,11 @@ namespace MIROZA.SolleTro
             globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_AutoRemoveReadProt + ConvertValue.ByteFlagToBool(fileModel.BasicConfig.AutoRemoveReadProt).ToString(), Color.Black);
             // The chip-specific list is chosen first, then the stored value is turned into its
             // display text through that list.
-            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_FlashEraseMethod + ConvertValue.GetControlParameterStrOfValue<EraseModel>(ControlValue.eraseList[icModePack.Erase], fileModel.BasicConfig.FlashEraseMethod), Color.Black);
-            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_NeedCheck + ConvertValue.GetControlParameterStrOfValue<CheckTypeModel>(ControlValue.checkTypeList[icModePack.CheckType], fileModel.BasicConfig.NeedCheck), Color.Black);
-            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_ReadProtctionLevel + ConvertValue.GetControlParameterStrOfValue<ReadProtectModel>(ControlValue.readProteceList[icModePack.ReadProtectLevel], fileModel.BasicConfig.ReadProtctionLevel), Color.Black);
-            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_SwdSpeed + ConvertValue.GetControlParameterStrOfValue<SwdSpeedModel>(ControlValue.swdSpeedList[icModePack.SwdSpeed], fileModel.BasicConfig.SwdSpeed), Color.Black);
-            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_VoltageLevel + ConvertValue.GetControlParameterStrOfValue<VoltageModel>(ControlValue.voltageList[icModePack.Voltage], fileModel.BasicConfig.VoltageLevel), Color.Black);
+            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_FlashEraseMethod + ConvertValue.GetControlParameterStrOfValue<EraseModel>(ControlValue.eraseList[icModelPack.Erase], fileModel.BasicConfig.FlashEraseMethod), Color.Black);
+            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_NeedCheck + ConvertValue.GetControlParameterStrOfValue<CheckTypeModel>(ControlValue.checkTypeList[icModelPack.CheckType], fileModel.BasicConfig.NeedCheck), Color.Black);
+            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_ReadProtctionLevel + ConvertValue.GetControlParameterStrOfValue<ReadProtectModel>(ControlValue.readProteceList[icModelPack.ReadProtectLevel], fileModel.BasicConfig.ReadProtctionLevel), Color.Black);
+            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_SwdSpeed + ConvertValue.GetControlParameterStrOfValue<SwdSpeedModel>(ControlValue.swdSpeedList[icModelPack.SwdSpeed], fileModel.BasicConfig.SwdSpeed), Color.Black);
+            globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_VoltageLevel + ConvertValue.GetControlParameterStrOfValue<VoltageModel>(ControlValue.voltageList[icModelPack.Voltage], fileModel.BasicConfig.VoltageLevel), Color.Black);
             // Auto-run, machine signal and reset mode use fixed lists that do not depend on the
             // chip.
             globalInfo.ConfigInfo.LogInfo(ControlShowValue.Cfg_AutoRunAfterPrograme + ConvertValue.GetControlParameterStrOfValue<ControlParameter>(ControlValue.autoRunList, fileModel.BasicConfig.AutoRunAfterPrograme), Color.Black);
