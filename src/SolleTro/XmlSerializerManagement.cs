@@ -18,21 +18,21 @@ namespace MIROZA.SolleTro
             XmlSerializer xs = new XmlSerializer(obj.GetType());
             
             //转换为XML字符串
-            string store = string.Empty;
+            string xml = string.Empty;
             // The whole document is built in memory first, so a serialisation failure throws
             // before the target file is opened and the existing file stays as it was.
             using (StringWriter sw = new StringWriter())
             {
                 xs.Serialize(sw, obj);
-                store = sw.ToString();
+                xml = sw.ToString();
             }
 
             //保存到文件
-            using (StreamWriter proj = new StreamWriter(path))
+            using (StreamWriter writer = new StreamWriter(path))
             {
                 //path是绝对路径，所以不用做任何处理
                 //写入文件
-                proj.Write(store);
+                writer.Write(xml);
                 
             }
         }
@@ -73,7 +73,7 @@ namespace MIROZA.SolleTro
                 XmlSerializer xs = new XmlSerializer(object_type);
                 // Unknown XML nodes do not stop deserialisation; their names are only written to
                 // the console.
-                xs.UnknownNode += new XmlNodeEventHandler(XmlNodeEventHandler);
+                xs.UnknownNode += new XmlNodeEventHandler(OnUnknownNode);
                 //读取xml数据
                 using (MemoryStream ms = new MemoryStream(data))
                 {
@@ -93,7 +93,7 @@ namespace MIROZA.SolleTro
             }
         }
 
-        private static void XmlNodeEventHandler(object sender, XmlNodeEventArgs e) 
+        private static void OnUnknownNode(object sender, XmlNodeEventArgs e) 
         {
             Console.WriteLine(e.LocalName);
         }
