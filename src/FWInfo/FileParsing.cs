@@ -53,16 +53,16 @@ namespace MIROZA.FWInfo
                 uint dataLenght = 0;
                 uint start_addr = 0;
                 uint dataType = 0;
-                uint segAddr_temp = 0;
-                uint lineAddr_temp = 0;
-                uint lineAddr = 0;
+                uint linearAddr = 0;
+                uint baseAddr = 0;
+                uint recordAddr = 0;
                 uint segAddr = 0;
-                int test = 0;
+                int lineCount = 0;
                 while (true)
                 {
                     str_line = sr.ReadLine();
-                    test++;
-                    if (test>=2226)
+                    lineCount++;
+                    if (lineCount>=2226)
                     {
                         Console.WriteLine("");
                     }
@@ -87,9 +87,9 @@ namespace MIROZA.FWInfo
                     str_line = str_line.Substring(1, str_line.Length - 1);
                     // Bytes after the colon are length, address high and low, type, data, and
                     // checksum.
-                    byte[] strArray = Utils.StrHexArrToBytes(str_line);
-                    dataType = strArray[3];
-                    dataLenght = (byte)strArray[0];
+                    byte[] lineBytes = Utils.StrHexArrToBytes(str_line);
+                    dataType = lineBytes[3];
+                    dataLenght = (byte)lineBytes[0];
                     start_addr = Convert.ToUInt32(str_line.Substring(2, 4), 16);
                     //每一行数据，可以是不同的类型：
                     //Data record
@@ -113,9 +113,9 @@ namespace MIROZA.FWInfo
                                 {
                                     // Address = base from type 02 or 04 plus the 16-bit offset,
                                     // e.g. base 0x08000000 + 0x0010 = 0x08000010.
-                                    lineAddr = (lineAddr_temp + start_addr);
+                                    recordAddr = (baseAddr + start_addr);
                                     fileData = new FileDataStruct();
-                                    fileData.addr = lineAddr;
+                                    fileData.addr = recordAddr;
                                     fileData.dataLenght = dataLenght;
                                     // Skips 8 hex characters of header and drops the 2-character
                                     // checksum.
@@ -136,16 +136,16 @@ namespace MIROZA.FWInfo
                                 // The segment value is multiplied by 16, e.g. 0x1000 becomes
                                 // 0x10000.
                                 segAddr <<= 4;//位置左移，为了与段地址相加
-                                lineAddr_temp = segAddr_temp + segAddr;
+                                baseAddr = linearAddr + segAddr;
                                 break;
                             }
                         case FileConstant.DATATYPE_LINE_ADDR: //04
                             {
-                                segAddr_temp = Convert.ToUInt32(str_line.Substring(8, (int)dataLenght * 2), 16); //data
+                                linearAddr = Convert.ToUInt32(str_line.Substring(8, (int)dataLenght * 2), 16); //data
                                 // An upper 16-bit value of 0x0800 gives base 0x08000000; it also
                                 // clears any earlier segment offset.
-                                segAddr_temp <<= 16;
-                                lineAddr_temp = segAddr_temp;
+                                linearAddr <<= 16;
+                                baseAddr = linearAddr;
                             }
                             break;
                         case FileConstant.DATATYPE_START_LINK_REC: //05
@@ -186,7 +186,7 @@ namespace MIROZA.FWInfo
                 sr = new StreamReader(fileStream);
                 string str_line = null;
                 uint dataLenght = 0;
-                uint addrFlag = 0;
+                uint addrByteCount = 0;
                 while (true)
                 {
                     str_line = sr.ReadLine();
@@ -203,16 +203,16 @@ namespace MIROZA.FWInfo
                     }
                     else if (str_line.StartsWith(FileConstant.s1))
                     {
-                        // addrFlag is the number of address bytes for this record type.
-                        addrFlag = 2;
+                        // S1, S2 and S3 records carry 2, 3 and 4 address bytes.
+                        addrByteCount = 2;
                     }
                     else if (str_line.StartsWith(FileConstant.s2))
                     {
-                        addrFlag = 3;
+                        addrByteCount = 3;
                     }
                     else if (str_line.StartsWith(FileConstant.s3))
                     {
-                        addrFlag = 4;
+                        addrByteCount = 4;
                     }
                     else if (str_line.StartsWith(FileConstant.s5))
                     {
@@ -237,16 +237,16 @@ namespace MIROZA.FWInfo
                         continue;
                     }
                     str_line = str_line.Substring(2, str_line.Length - 2);
-                    byte[] strArray = Utils.StrHexArrToBytes(str_line);
+                    byte[] lineBytes = Utils.StrHexArrToBytes(str_line);
                     // The count byte includes address and checksum, e.g. S1 count 0x13 gives 0x13
                     // - 2 - 1 = 16 data bytes.
-                    dataLenght = strArray[0] - addrFlag - 1;
+                    dataLenght = lineBytes[0] - addrByteCount - 1;
                     fileData = new FileDataStruct();
-                    fileData.addr = Convert.ToUInt32(str_line.Substring(2, (int)addrFlag * 2), 16);
+                    fileData.addr = Convert.ToUInt32(str_line.Substring(2, (int)addrByteCount * 2), 16);
                     fileData.dataLenght = dataLenght;
                     // Data starts after the count and the address characters; the final two
                     // characters are the checksum.
-                    fileData.data = str_line.Substring(2 + (int)addrFlag * 2, str_line.Length - (4 + (int)addrFlag * 2));
+                    fileData.data = str_line.Substring(2 + (int)addrByteCount * 2, str_line.Length - (4 + (int)addrByteCount * 2));
                     fileDataList.Add(fileData);
                 }
                 sr.Close();
@@ -340,7 +340,7 @@ namespace MIROZA.FWInfo
         {
             List<FileDataStruct> fileStructSortList = new List<FileDataStruct>();
             IEnumerable<FileDataStruct> sortedList = null;
-            sortedList = addrList.OrderBy(items => items.addr);
+            sortedList = addrList.OrderBy(item => item.addr);
             foreach (FileDataStruct file in sortedList)
             {
                 fileStructSortList.Add(file);
