@@ -89,7 +89,7 @@ namespace MIROZA.FWInfo
                     // checksum.
                     byte[] lineBytes = Utils.StrHexArrToBytes(str_line);
                     dataType = lineBytes[3];
-                    dataLenght = (byte)lineBytes[0];
+                    dataLenght = lineBytes[0];
                     start_addr = Convert.ToUInt32(str_line.Substring(2, 4), 16);
                     //每一行数据，可以是不同的类型：
                     //Data record
@@ -339,8 +339,7 @@ namespace MIROZA.FWInfo
         private static void ListSortQuera(List<FileDataStruct> addrList)
         {
             List<FileDataStruct> fileStructSortList = new List<FileDataStruct>();
-            IEnumerable<FileDataStruct> sortedList = null;
-            sortedList = addrList.OrderBy(item => item.addr);
+            IEnumerable<FileDataStruct> sortedList = addrList.OrderBy(item => item.addr);
             foreach (FileDataStruct file in sortedList)
             {
                 fileStructSortList.Add(file);
