@@ -371,13 +371,13 @@ namespace MIROZA.FWInfo
             if (fileDataList == null || fileDataList.Count == 0)
                 return ApplicationStatus.CMD_FILEADD_DATA_NULL;
             List<FwData> fwDataList = new List<FwData>();
-            List<OptionByteModel> OptionByteList = new List<OptionByteModel>();
+            List<OptionByteModel> optionByteList = new List<OptionByteModel>();
             FirmWareInfoObj fwObj = new FirmWareInfoObj();
-            SplitFile(fileDataList, icModel, ref fwDataList, ref OptionByteList);
+            SplitFile(fileDataList, icModel, ref fwDataList, ref optionByteList);
             MyUSB_HID.FormFileSplitTip fileSplitTip = new MyUSB_HID.FormFileSplitTip(globalInfo);
             // Option bytes force per-block entries. Without them, several blocks are split only if
             // the user confirms; otherwise they are merged into one image.
-            if (OptionByteList.Count > 0 || (fwDataList.Count > 1 && fileSplitTip.ShowDialog() == DialogResult.OK))  //有选项字节数据或者需要拆分
+            if (optionByteList.Count > 0 || (fwDataList.Count > 1 && fileSplitTip.ShowDialog() == DialogResult.OK))  //有选项字节数据或者需要拆分
             {
                 AddrRanage tempRange = new AddrRanage();
                 bool isHaveSelect = false;//标志早已选择地址范围，无需二次选择
@@ -395,7 +395,7 @@ namespace MIROZA.FWInfo
                     }
                     fwObj = new FirmWareInfoObj();
                     if (fwDataList[i].isOptionByteData)
-                        fwObj.UserAddOptionByte = OptionByteList;
+                        fwObj.UserAddOptionByte = optionByteList;
                     fwObj.FileType = fwFileType;
                     fwObj.FwDirPath = Path.GetDirectoryName(filePath);
                     fwObj.IsOptionByte = fwDataList[i].isOptionByteData;
@@ -470,10 +470,10 @@ namespace MIROZA.FWInfo
             if (fileDataList == null)
                 return ApplicationStatus.CMD_FILEADD_DATA_NULL;
             List<FwData> fwDataList = new List<FwData>();
-            List<OptionByteModel> OptionByteList = new List<OptionByteModel>();
+            List<OptionByteModel> optionByteList = new List<OptionByteModel>();
             FirmWareInfoObj fwObj = new FirmWareInfoObj();
-            SplitFile(fileDataList, icModel, ref fwDataList, ref OptionByteList);
-            if (OptionByteList.Count > 0)  //有选项字节数据
+            SplitFile(fileDataList, icModel, ref fwDataList, ref optionByteList);
+            if (optionByteList.Count > 0)  //有选项字节数据
             {
                 AddrRanage tempRange = new AddrRanage();
                 // Only option-byte blocks are added; code blocks in the same file are skipped.
@@ -484,7 +484,7 @@ namespace MIROZA.FWInfo
                         continue;
                     }
                     fwObj = new FirmWareInfoObj();
-                    fwObj.UserAddOptionByte = OptionByteList;
+                    fwObj.UserAddOptionByte = optionByteList;
                     fwObj.FileType = fwFileType;
                     fwObj.FwDirPath = Path.GetDirectoryName(filePath);
                     fwObj.IsOptionByte = fwDataList[i].isOptionByteData;
@@ -511,12 +511,12 @@ namespace MIROZA.FWInfo
         /// a gap closes the block, except that records inside the option-byte window keep joining
         /// the current option-byte block.
         /// </summary>
-        private static ApplicationStatus SplitFile(List<FileDataStruct> data,IcModel icModel,ref List<FwData> fwList,ref List<OptionByteModel> OptionByteList)
+        private static ApplicationStatus SplitFile(List<FileDataStruct> data,IcModel icModel,ref List<FwData> fwList,ref List<OptionByteModel> optionByteList)
         {
             fwList = new List<FwData>();
-            OptionByteList = new List<OptionByteModel>();
+            optionByteList = new List<OptionByteModel>();
             FwData fd = new FwData();
-            OptionByteModel obModle = new OptionByteModel();
+            OptionByteModel optionByte = new OptionByteModel();
             int i = 0;
             while (data.Count > 0)
             {
@@ -538,10 +538,10 @@ namespace MIROZA.FWInfo
                             // 0x1FFFF800 gives 0xA5 at 0x1FFFF800 and 0x5A at 0x1FFFF801.
                             char h = data[i].data[2 * m];
                             char l = data[i].data[2 * m + 1];
-                            obModle = new OptionByteModel();
-                            obModle.Addr = Convert.ToUInt32(data[i].addr + m);
-                            obModle.Value = Convert.ToUInt32(h.ToString()+l.ToString(),16);
-                            OptionByteList.Add(obModle);
+                            optionByte = new OptionByteModel();
+                            optionByte.Addr = Convert.ToUInt32(data[i].addr + m);
+                            optionByte.Value = Convert.ToUInt32(h.ToString()+l.ToString(),16);
+                            optionByteList.Add(optionByte);
                         }
                     }
                 }

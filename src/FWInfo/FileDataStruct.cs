@@ -31,8 +31,8 @@ namespace MIROZA.FWInfo
         {
             try
             {
-                FileDataStruct d = obj as FileDataStruct;
-                if ((addr) > (d.addr))
+                FileDataStruct other = obj as FileDataStruct;
+                if ((addr) > (other.addr))
                 {
                     return 0;
                 }
