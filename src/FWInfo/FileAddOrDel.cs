@@ -326,8 +326,7 @@ namespace MIROZA.FWInfo
             if (!GetOpFilePath(ref filePath))
                 return ApplicationStatus.CMD_STATUS_CANCEL;
             FwFileType fwFileType = getExtension(filePath);
-            ApplicationStatus sta = AddFileOfHexOfS19_Op(icModel, filePath, fwFileType, globalInfo, ref fwObjList);
-            return sta;
+            return AddFileOfHexOfS19_Op(icModel, filePath, fwFileType, globalInfo, ref fwObjList);
         }
 
         private static ApplicationStatus AddFileOfBin(GlobalInfo globalInfo,IcModel icModel, string filePath, FwFileType fwFileType, ref List<FirmWareInfoObj> fwObjList)
