@@ -66,15 +66,15 @@ namespace MIROZA.FWInfo
         {
             switch (Path.GetExtension(filePath).ToUpper())
             {
-                case ".ATKS":
+                case FileConstant.ATKS_EXTENSION:
                     return FwFileType.ATKS;
-                case ".BELMEZA":
+                case FileConstant.BELMEZA_EXTENSION:
                     return FwFileType.BELMEZA;
-                case ".BIN":
+                case FileConstant.BIN_EXTENSION:
                     return FwFileType.BIN;
-                case ".HEX":
+                case FileConstant.HEX_EXTENSION:
                     return FwFileType.HEX;
-                case ".S19":
+                case FileConstant.S19_EXTENSION:
                     return FwFileType.S19;
                 default:
                     return FwFileType.ERROR;
