@@ -87,12 +87,12 @@ namespace MIROZA.FWInfo
         /// </summary>
         public static ApplicationStatus getStartAddr(GlobalInfo globalInfo, ref UInt32 startAddr, ref AddrRanage range)
         {
-            using (FormGetFwStartAddr fwStartAddr = new FormGetFwStartAddr(globalInfo))
+            using (FormGetFwStartAddr startAddrForm = new FormGetFwStartAddr(globalInfo))
             {
-                if (fwStartAddr.ShowDialog() == DialogResult.OK)
+                if (startAddrForm.ShowDialog() == DialogResult.OK)
                 {
-                    startAddr = fwStartAddr.StartAddr;
-                    range = fwStartAddr.Ranage;
+                    startAddr = startAddrForm.StartAddr;
+                    range = startAddrForm.Ranage;
                     return ApplicationStatus.CMD_STATUS_OK;
                 }
                 else
@@ -202,12 +202,12 @@ namespace MIROZA.FWInfo
                 globalInfo.LogInfo.LogInfo("获取可用的地址范围信息错误，无可用地址范围信息", Color.Red);
                 return ApplicationStatus.CMD_LEGAL_RANAGE_NULL;
             }
-            using (FormGetAddrRange fw = new FormGetAddrRange(globalInfo))
+            using (FormGetAddrRange rangeForm = new FormGetAddrRange(globalInfo))
             {
                 // Closing the window without OK cancels the add; range is then left untouched.
-                if (fw.ShowDialog() != DialogResult.OK)
+                if (rangeForm.ShowDialog() != DialogResult.OK)
                     return ApplicationStatus.CMD_STATUS_CANCEL;
-                range = fw.Ranage;
+                range = rangeForm.Ranage;
             }
             return ApplicationStatus.CMD_STATUS_OK;
         }
