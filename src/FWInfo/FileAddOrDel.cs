@@ -66,15 +66,15 @@ namespace MIROZA.FWInfo
         {
             switch (Path.GetExtension(filePath).ToUpper())
             {
-                case ".ATKS":
+                case FileConstant.ATKS_EXTENSION:
                     return FwFileType.ATKS;
-                case ".BELMEZA":
+                case FileConstant.BELMEZA_EXTENSION:
                     return FwFileType.BELMEZA;
-                case ".BIN":
+                case FileConstant.BIN_EXTENSION:
                     return FwFileType.BIN;
-                case ".HEX":
+                case FileConstant.HEX_EXTENSION:
                     return FwFileType.HEX;
-                case ".S19":
+                case FileConstant.S19_EXTENSION:
                     return FwFileType.S19;
                 default:
                     return FwFileType.ERROR;
@@ -87,12 +87,12 @@ namespace MIROZA.FWInfo
         /// </summary>
         public static ApplicationStatus getStartAddr(GlobalInfo globalInfo, ref UInt32 startAddr, ref AddrRanage range)
         {
-            using (FormGetFwStartAddr fwStartAddr = new FormGetFwStartAddr(globalInfo))
+            using (FormGetFwStartAddr startAddrForm = new FormGetFwStartAddr(globalInfo))
             {
-                if (fwStartAddr.ShowDialog() == DialogResult.OK)
+                if (startAddrForm.ShowDialog() == DialogResult.OK)
                 {
-                    startAddr = fwStartAddr.StartAddr;
-                    range = fwStartAddr.Ranage;
+                    startAddr = startAddrForm.StartAddr;
+                    range = startAddrForm.Ranage;
                     return ApplicationStatus.CMD_STATUS_OK;
                 }
                 else
@@ -202,12 +202,12 @@ namespace MIROZA.FWInfo
                 globalInfo.LogInfo.LogInfo("获取可用的地址范围信息错误，无可用地址范围信息", Color.Red);
                 return ApplicationStatus.CMD_LEGAL_RANAGE_NULL;
             }
-            using (FormGetAddrRange fw = new FormGetAddrRange(globalInfo))
+            using (FormGetAddrRange rangeForm = new FormGetAddrRange(globalInfo))
             {
                 // Closing the window without OK cancels the add; range is then left untouched.
-                if (fw.ShowDialog() != DialogResult.OK)
+                if (rangeForm.ShowDialog() != DialogResult.OK)
                     return ApplicationStatus.CMD_STATUS_CANCEL;
-                range = fw.Ranage;
+                range = rangeForm.Ranage;
             }
             return ApplicationStatus.CMD_STATUS_OK;
         }
@@ -326,8 +326,7 @@ namespace MIROZA.FWInfo
             if (!GetOpFilePath(ref filePath))
                 return ApplicationStatus.CMD_STATUS_CANCEL;
             FwFileType fwFileType = getExtension(filePath);
-            ApplicationStatus sta = AddFileOfHexOfS19_Op(icModel, filePath, fwFileType, globalInfo, ref fwObjList);
-            return sta;
+            return AddFileOfHexOfS19_Op(icModel, filePath, fwFileType, globalInfo, ref fwObjList);
         }
 
         private static ApplicationStatus AddFileOfBin(GlobalInfo globalInfo,IcModel icModel, string filePath, FwFileType fwFileType, ref List<FirmWareInfoObj> fwObjList)
@@ -371,13 +370,13 @@ namespace MIROZA.FWInfo
             if (fileDataList == null || fileDataList.Count == 0)
                 return ApplicationStatus.CMD_FILEADD_DATA_NULL;
             List<FwData> fwDataList = new List<FwData>();
-            List<OptionByteModel> OptionByteList = new List<OptionByteModel>();
+            List<OptionByteModel> optionByteList = new List<OptionByteModel>();
             FirmWareInfoObj fwObj = new FirmWareInfoObj();
-            SplitFile(fileDataList, icModel, ref fwDataList, ref OptionByteList);
+            SplitFile(fileDataList, icModel, ref fwDataList, ref optionByteList);
             MyUSB_HID.FormFileSplitTip fileSplitTip = new MyUSB_HID.FormFileSplitTip(globalInfo);
             // Option bytes force per-block entries. Without them, several blocks are split only if
             // the user confirms; otherwise they are merged into one image.
-            if (OptionByteList.Count > 0 || (fwDataList.Count > 1 && fileSplitTip.ShowDialog() == DialogResult.OK))  //有选项字节数据或者需要拆分
+            if (optionByteList.Count > 0 || (fwDataList.Count > 1 && fileSplitTip.ShowDialog() == DialogResult.OK))  //有选项字节数据或者需要拆分
             {
                 AddrRanage tempRange = new AddrRanage();
                 bool isHaveSelect = false;//标志早已选择地址范围，无需二次选择
@@ -395,7 +394,7 @@ namespace MIROZA.FWInfo
                     }
                     fwObj = new FirmWareInfoObj();
                     if (fwDataList[i].isOptionByteData)
-                        fwObj.UserAddOptionByte = OptionByteList;
+                        fwObj.UserAddOptionByte = optionByteList;
                     fwObj.FileType = fwFileType;
                     fwObj.FwDirPath = Path.GetDirectoryName(filePath);
                     fwObj.IsOptionByte = fwDataList[i].isOptionByteData;
@@ -470,10 +469,10 @@ namespace MIROZA.FWInfo
             if (fileDataList == null)
                 return ApplicationStatus.CMD_FILEADD_DATA_NULL;
             List<FwData> fwDataList = new List<FwData>();
-            List<OptionByteModel> OptionByteList = new List<OptionByteModel>();
+            List<OptionByteModel> optionByteList = new List<OptionByteModel>();
             FirmWareInfoObj fwObj = new FirmWareInfoObj();
-            SplitFile(fileDataList, icModel, ref fwDataList, ref OptionByteList);
-            if (OptionByteList.Count > 0)  //有选项字节数据
+            SplitFile(fileDataList, icModel, ref fwDataList, ref optionByteList);
+            if (optionByteList.Count > 0)  //有选项字节数据
             {
                 AddrRanage tempRange = new AddrRanage();
                 // Only option-byte blocks are added; code blocks in the same file are skipped.
@@ -484,7 +483,7 @@ namespace MIROZA.FWInfo
                         continue;
                     }
                     fwObj = new FirmWareInfoObj();
-                    fwObj.UserAddOptionByte = OptionByteList;
+                    fwObj.UserAddOptionByte = optionByteList;
                     fwObj.FileType = fwFileType;
                     fwObj.FwDirPath = Path.GetDirectoryName(filePath);
                     fwObj.IsOptionByte = fwDataList[i].isOptionByteData;
@@ -511,12 +510,12 @@ namespace MIROZA.FWInfo
         /// a gap closes the block, except that records inside the option-byte window keep joining
         /// the current option-byte block.
         /// </summary>
-        private static ApplicationStatus SplitFile(List<FileDataStruct> data,IcModel icModel,ref List<FwData> fwList,ref List<OptionByteModel> OptionByteList)
+        private static ApplicationStatus SplitFile(List<FileDataStruct> data,IcModel icModel,ref List<FwData> fwList,ref List<OptionByteModel> optionByteList)
         {
             fwList = new List<FwData>();
-            OptionByteList = new List<OptionByteModel>();
+            optionByteList = new List<OptionByteModel>();
             FwData fd = new FwData();
-            OptionByteModel obModle = new OptionByteModel();
+            OptionByteModel optionByte = new OptionByteModel();
             int i = 0;
             while (data.Count > 0)
             {
@@ -538,10 +537,10 @@ namespace MIROZA.FWInfo
                             // 0x1FFFF800 gives 0xA5 at 0x1FFFF800 and 0x5A at 0x1FFFF801.
                             char h = data[i].data[2 * m];
                             char l = data[i].data[2 * m + 1];
-                            obModle = new OptionByteModel();
-                            obModle.Addr = Convert.ToUInt32(data[i].addr + m);
-                            obModle.Value = Convert.ToUInt32(h.ToString()+l.ToString(),16);
-                            OptionByteList.Add(obModle);
+                            optionByte = new OptionByteModel();
+                            optionByte.Addr = Convert.ToUInt32(data[i].addr + m);
+                            optionByte.Value = Convert.ToUInt32(h.ToString()+l.ToString(),16);
+                            optionByteList.Add(optionByte);
                         }
                     }
                 }

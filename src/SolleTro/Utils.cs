@@ -27,7 +27,7 @@ namespace MIROZA.SolleTro
             }
             // Decodes with the system default code page, so non-ASCII bytes depend on the
             // machine's locale.
-            return System.Text.ASCIIEncoding.Default.GetString(src, startIndex, size);
+            return Encoding.Default.GetString(src, startIndex, size);
         }
 
 
@@ -218,7 +218,6 @@ namespace MIROZA.SolleTro
         //字符串转成16进制ARR,
         public static byte[] StrHexArrToBytes(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
 
             if (s.StartsWith("0x") || s.StartsWith("0X"))
@@ -237,14 +236,14 @@ namespace MIROZA.SolleTro
             }
 
             byte[] buffer = new byte[s.Length / 2];
-            int m = 0;
+            int byteIndex = 0;
             for (int i = 0; i < s.Length; i += 2)
             {
-                // A pair that is not valid hex is skipped, but m has already been incremented, so
-                // that byte stays 0 and later bytes keep their positions.
+                // A pair that is not valid hex is skipped, but byteIndex has already been
+                // incremented, so that byte stays 0 and later bytes keep their positions.
                 try
                 {
-                    buffer[m++] = System.Convert.ToByte(s.Substring(i, 2), 16);
+                    buffer[byteIndex++] = System.Convert.ToByte(s.Substring(i, 2), 16);
                 }
                 catch (Exception)
                 { 
@@ -256,7 +255,6 @@ namespace MIROZA.SolleTro
 
         public static UInt32 StrHexArrToUint32(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
 
             if (s.StartsWith("0x") || s.StartsWith("0X"))
@@ -291,7 +289,6 @@ namespace MIROZA.SolleTro
         //字符串转换为int32 , 使用十六进制解析
         public static Int32 StrHexArrToInt32(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
             if (s.StartsWith("0x") || s.StartsWith("0X"))
             {
@@ -414,7 +411,6 @@ namespace MIROZA.SolleTro
         /// </summary>
         public static int getHexstrLenght(string s)
         {
-            string returnStr = string.Empty;
             s = s.Replace(" ", "");
 
             if (s.StartsWith("0x") || s.StartsWith("0X"))
@@ -434,29 +430,27 @@ namespace MIROZA.SolleTro
         /// <param name="value"></param>
         /// <param name="offset"></param>
         /// <param name="width"></param>
-        /// <param name="b"></param>
+        /// <param name="bits"></param>
         /// <returns></returns>
-        public static int SetValueOfBit(int value, int offset, int width, byte b)
+        public static int SetValueOfBit(int value, int offset, int width, byte bits)
         {
-            // mask holds width ones; for example, width 3 and offset 4 clear bits 4 to 6 before b
-            // is ORed in.
+            // mask holds width ones; for example, width 3 and offset 4 clear bits 4 to 6 before
+            // bits is ORed in.
             int mask = (int)Math.Pow(2, width) - 1;
             value = value & ~(mask << offset);          //先将原始字段清零
 
-            // b is not masked to width, so any bits of b above width spill into neighbouring
+            // bits is not masked to width, so any of its bits above width spill into neighbouring
             // fields.
-            return value | (b << offset);
+            return value | (bits << offset);
         }
 
-        public static uint SetValueOfBit(UInt32 value, int offset, int width, int b)
+        public static uint SetValueOfBit(UInt32 value, int offset, int width, int bits)
         {
             int mask = (int)Math.Pow(2, width) - 1;
             // The field is cleared in the unsigned value, then ORed as int and cast back, which
             // keeps the same bit pattern.
             value = value & (UInt32)~(mask << offset);          //先将原始字段清零
-            int re = (int)value | (b << offset);
-            value = (uint)re;
-            return (uint)re;
+            return (uint)((int)value | (bits << offset));
         }
 
         public static int GetValueOfBit(int value, int offset, int width)
@@ -483,19 +477,19 @@ namespace MIROZA.SolleTro
             return value;
         }
 
-        public static void SetValueOfBit(ref int value, int offset, int width, byte b)
+        public static void SetValueOfBit(ref int value, int offset, int width, byte bits)
         {
             int mask = (int)Math.Pow(2, width) - 1;
             value = value & ~(mask << offset);          //先将原始字段清零
-            value = value | (b << offset);
+            value = value | (bits << offset);
         }
 
-        public static int SetValueOfBit(int value, int offset, int width, int b)
+        public static int SetValueOfBit(int value, int offset, int width, int bits)
         {
             int mask = (int)Math.Pow(2, width) - 1;
             value = value & ~(mask << offset);          //先将原始字段清零
 
-            return value | (b << offset);
+            return value | (bits << offset);
         }
 
         #region stuct bytes 
@@ -648,12 +642,10 @@ namespace MIROZA.SolleTro
         {
             try
             {
-                string tem = "";
                 // Takes the text after the first s1 match up to the first s2 after it; a missing
                 // s2 throws, and the catch returns "".
                 int start = data.IndexOf(s1) + s1.Length;
-                tem = data.Substring(start, data.IndexOf(s2, start) - start).Trim();
-                return tem;
+                return data.Substring(start, data.IndexOf(s2, start) - start).Trim();
             }
             catch
             {
@@ -670,8 +662,8 @@ namespace MIROZA.SolleTro
         public static byte[] getRnadNum(int lenght)
         {
             byte[] data = new byte[lenght];
-            using (System.Security.Cryptography.RNGCryptoServiceProvider Gen = new System.Security.Cryptography.RNGCryptoServiceProvider())
-                Gen.GetBytes(data);
+            using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                rng.GetBytes(data);
             // Every call writes the random bytes to the console.
             Console.WriteLine(BitConverter.ToString(data));
             return data;
@@ -680,17 +672,16 @@ namespace MIROZA.SolleTro
         //获得一个随机数
         public static UInt32 GetRandNum_Uint32()
         {
-            byte[] data = getRnadNum(4);
-            return BitConverter.ToUInt32(data, 0);
+            return BitConverter.ToUInt32(getRnadNum(4), 0);
         }
 
 
         public static SizeF GetFontSize(string s, Font font, Graphics g)
         {
-            SizeF tem = g.MeasureString(s, font);
+            SizeF size = g.MeasureString(s, font);
             // Disposes the Graphics passed in by the caller, so g cannot be used after this call.
             g.Dispose();
-            return tem;
+            return size;
 
 
         }
