@@ -37,7 +37,7 @@ namespace MIROZA.ControlUser
         public PanelTitle()
         {
             InitializeComponent();
-            panel_Control.MouseWheel += FormSample_MouseWheel;
+            panel_Control.MouseWheel += panel_Control_MouseWheel;
         }
 
         [System.ComponentModel.Description("是否已折叠"), System.ComponentModel.Category("自定义")]
@@ -177,7 +177,7 @@ namespace MIROZA.ControlUser
             IsExpand = !isExpand;
         }
 
-        private void FormSample_MouseWheel(object sender, MouseEventArgs e)
+        private void panel_Control_MouseWheel(object sender, MouseEventArgs e)
         {
 
             Point p = new Point(e.X, e.Y);

@@ -340,7 +340,7 @@ namespace MIROZA.Tests
                 host.Controls.Add(p);
                 host.Show();
                 // the panel's MouseWheel handler alone (Mono's panel also scrolls a page of its own)
-                typeof(PanelTitle).GetMethod("FormSample_MouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+                typeof(PanelTitle).GetMethod("panel_Control_MouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(p, new object[] { p.Panel_Control, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
                 Assert.Equal(120, p.Panel_Control.VerticalScroll.Value);
             }
