@@ -90,12 +90,12 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private void addFw()
         {
-            List<FirmWareInfoObj> tmpObjList = new List<FirmWareInfoObj>();
-            ApplicationStatus flag = FileAddOrDel.AddFile(globalInfo, ref tmpObjList,
+            List<FirmWareInfoObj> addedList = new List<FirmWareInfoObj>();
+            ApplicationStatus status = FileAddOrDel.AddFile(globalInfo, ref addedList,
                 globalInfo.CurrentIcModel);
             // On failure nothing from this pick is added.
-            if (flag != ApplicationStatus.Successed) return;
-            FwObjList.AddRange(tmpObjList);
+            if (status != ApplicationStatus.Successed) return;
+            FwObjList.AddRange(addedList);
             ShowFw();
         }
 
@@ -114,7 +114,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     //显示选项字节到日志
                     globalInfo.UserAddOptionByte = fwObjList[index].UserAddOptionByte;
                     List<OptionByteModel> optionByte = new List<OptionByteModel>();
-                    OptionByteModel byteTmp = default(OptionByteModel);
+                    OptionByteModel word = default(OptionByteModel);
                     int opWidth = main.GetOpAddrWidth();
 
                     // Bytes are packed into opWidth-byte words. An aligned address starts a word,
@@ -126,23 +126,23 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     {
                         if (fwObjList[index].UserAddOptionByte[i].Addr % opWidth == 0)
                         {
-                            byteTmp.Addr = fwObjList[index].UserAddOptionByte[i].Addr;
-                            byteTmp.Value = fwObjList[index].UserAddOptionByte[i].Value;
+                            word.Addr = fwObjList[index].UserAddOptionByte[i].Addr;
+                            word.Value = fwObjList[index].UserAddOptionByte[i].Value;
                             // Width 1 has no trailing bytes, so every aligned byte is already a
                             // full word.
                             if (opWidth == 1)
                             {
-                                optionByte.Add(byteTmp);
+                                optionByte.Add(word);
                             }
                         }
-                        else if (fwObjList[index].UserAddOptionByte[i].Addr > byteTmp.Addr &&
-                                 fwObjList[index].UserAddOptionByte[i].Addr < byteTmp.Addr + opWidth)
+                        else if (fwObjList[index].UserAddOptionByte[i].Addr > word.Addr &&
+                                 fwObjList[index].UserAddOptionByte[i].Addr < word.Addr + opWidth)
                         {
-                            int byteNumber = Convert.ToInt32(fwObjList[index].UserAddOptionByte[i].Addr - byteTmp.Addr);
-                            byteTmp.Value = byteTmp.Value.SetValueOfBit(byteNumber * 8, 8,fwObjList[index].UserAddOptionByte[i].Value);
-                            if (fwObjList[index].UserAddOptionByte[i].Addr == byteTmp.Addr + opWidth - 1)
+                            int byteNumber = Convert.ToInt32(fwObjList[index].UserAddOptionByte[i].Addr - word.Addr);
+                            word.Value = word.Value.SetValueOfBit(byteNumber * 8, 8,fwObjList[index].UserAddOptionByte[i].Value);
+                            if (fwObjList[index].UserAddOptionByte[i].Addr == word.Addr + opWidth - 1)
                             {
-                                optionByte.Add(byteTmp);
+                                optionByte.Add(word);
                             }
                         }
                     }
@@ -240,16 +240,16 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private void dgv_FileList_DragDrop(object sender, DragEventArgs e)
         {
-            Array paths = (Array)e.Data.GetData(DataFormats.FileDrop);
-            string[] paths1 = new string[paths.Length];
-            for (int i = 0; i < paths.Length; i++)
+            Array dropped = (Array)e.Data.GetData(DataFormats.FileDrop);
+            string[] paths = new string[dropped.Length];
+            for (int i = 0; i < dropped.Length; i++)
             {
-                paths1[i] = paths.GetValue(i).ToString();
+                paths[i] = dropped.GetValue(i).ToString();
             }
             List<FirmWareInfoObj> fwlist = new List<FirmWareInfoObj>();
             // Dropped files are loaded against the chosen chip, like the add button.
-            var flag = FileAddOrDel.AddFile(globalInfo, ref fwlist, globalInfo.CurrentIcModel, paths1);
-            if (flag != ApplicationStatus.Successed)
+            var status = FileAddOrDel.AddFile(globalInfo, ref fwlist, globalInfo.CurrentIcModel, paths);
+            if (status != ApplicationStatus.Successed)
             {
                 return;
             }
