@@ -16,7 +16,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         List<ElfFileInFo> elfListShow = new List<ElfFileInFo>();
         List<ElfFileInFo> alreadyElfList = new List<ElfFileInFo>();
-        List<RadioButton> rtbList = new List<RadioButton>();
+        List<RadioButton> rbList = new List<RadioButton>();
 
         private int gbLeft = 0;
         private int gbTop = 0;
@@ -60,16 +60,16 @@ namespace MIROZA.SubForm.FunctionConfigForm
             if (appStatus != ApplicationStatus.CMD_STATUS_OK)
                 return appStatus;
 
-            ElfFileInFo eFile = new ElfFileInFo();
-            eFile.Start = flm.flm_info.support_addr;
-            eFile.Size = flm.flm_info.support_size;
-            eFile.Path = Utils.PackStr(Path.GetFileName(path), 50);
-            eFile.Type = flm.fWType;
-            globalInfo.UserAddElfFileList.Add(eFile);
+            ElfFileInFo elfInfo = new ElfFileInFo();
+            elfInfo.Start = flm.flm_info.support_addr;
+            elfInfo.Size = flm.flm_info.support_size;
+            elfInfo.Path = Utils.PackStr(Path.GetFileName(path), 50);
+            elfInfo.Type = flm.fWType;
+            globalInfo.UserAddElfFileList.Add(elfInfo);
             ElFFile file = new ElFFile();
             file.Data = File.ReadAllBytes(path);
             // The raw bytes are linked to their entry by the same packed name.
-            file.FileInfo = new ElfFileDataInfo() { Path = eFile.Path };
+            file.FileInfo = new ElfFileDataInfo() { Path = elfInfo.Path };
             globalInfo.UserAddElfList.Add(file);
             return ApplicationStatus.CMD_STATUS_OK;
         }
@@ -99,9 +99,9 @@ namespace MIROZA.SubForm.FunctionConfigForm
             // With no model this returns before clearing, so the old boxes and picks stay.
             if (globalInfo.CurrentIcModel == null)
                 return;
-            // rtbList is emptied along with the panel so GetAllElfFileInfo only sees buttons that
+            // rbList is emptied along with the panel so GetAllElfFileInfo only sees buttons that
             // are currently drawn.
-            rtbList.Clear();
+            rbList.Clear();
             // Clear does not dispose; the old boxes, with their buttons, are disposed here.
             for (int i = panel_AddrGroup.Controls.Count - 1; i >= 0; i--)
                 panel_AddrGroup.Controls[i].Dispose();
@@ -113,7 +113,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             elfListShow.AddRange(globalInfo.CurrentIcModel.ElfList);
             gbLeft = 0;
             gbTop = 12;
-            List<ElfFileInFo> elfListResult = new List<ElfFileInFo>();
+            List<ElfFileInFo> rangeGroup = new List<ElfFileInFo>();
             ElfFileInFo elfFile;
 
             for (int i = 0; i < elfListShow.Count; i++)
@@ -121,13 +121,13 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 elfFile = elfListShow[i];
                 // FindAll keeps list order. User-added entries were put in first, so they lead
                 // each group and the first of them is checked by default.
-                elfListResult = elfListShow.FindAll(elfFile.FindElfByAddr);
-                if (elfListResult.Count == 0)
+                rangeGroup = elfListShow.FindAll(elfFile.FindElfByAddr);
+                if (rangeGroup.Count == 0)
                 {
                     continue;
                 }
 
-                elfFile = elfListResult[0];
+                elfFile = rangeGroup[0];
                 // A group whose first entry already matches something shown was drawn on an
                 // earlier pass. It is skipped so no range gets two boxes.
                 if (alreadyElfList.FindAll(elfFile.FindElfByAddr).Count > 0)
@@ -135,8 +135,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     continue;
                 }
 
-                alreadyElfList.AddRange(elfListResult);
-                ShowRtb(elfListResult);
+                alreadyElfList.AddRange(rangeGroup);
+                ShowRb(rangeGroup);
             }
 
         }
@@ -146,25 +146,25 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// 按GroupBox进行显示
         /// </summary>
         /// <param name="elfList"></param>
-        private void ShowRtb(List<ElfFileInFo> elfList)
+        private void ShowRb(List<ElfFileInFo> elfList)
         {
             if (elfList.Count == 0)
                 return;
 
             //创建groupBox控件
-            GroupBox gbTool = new GroupBox();
-            gbTool.Left = gbLeft;
-            gbTool.Top = gbTop;
+            GroupBox groupBox = new GroupBox();
+            groupBox.Left = gbLeft;
+            groupBox.Top = gbTop;
             // Each row takes 28 pixels plus 20 for the frame, so 3 entries give 3 * 28 + 20 = 104,
             // and the next box starts 114 lower.
-            gbTool.Height = elfList.Count * 28 + 20;
-            gbTool.Width = 600;
-            gbTop += gbTool.Height + 10;
+            groupBox.Height = elfList.Count * 28 + 20;
+            groupBox.Width = 600;
+            gbTop += groupBox.Height + 10;
             // Range shown as 8 upper-case hex digits, e.g. 0x8000000 becomes 08000000.
-            gbTool.Text = "start: 0x" + Convert.ToString(elfList[0].Start, 16).PadLeft(8, '0').ToUpper()
+            groupBox.Text = "start: 0x" + Convert.ToString(elfList[0].Start, 16).PadLeft(8, '0').ToUpper()
                    + "    size: 0x" + Convert.ToString(elfList[0].Size, 16).PadLeft(8, '0').ToUpper();
 
-            panel_AddrGroup.Controls.Add(gbTool);
+            panel_AddrGroup.Controls.Add(groupBox);
 
             int left = 20;
             int top = 20;
@@ -174,35 +174,34 @@ namespace MIROZA.SubForm.FunctionConfigForm
             for (int i = 0; i < elfList.Count; i++)
             {
 
-                RadioButton rtb = new RadioButton();
+                RadioButton rb = new RadioButton();
 
-                rtb = new RadioButton();
-                rtb.AutoSize = true; ;
+                rb.AutoSize = true;
 
-                rtb.Text = elfList[i].ToString()
+                rb.Text = elfList[i].ToString()
              + " 【"
                + "start: 0x" + Convert.ToString(elfList[i].Start, 16).PadLeft(8, '0').ToUpper()
               + " size: 0x" + Convert.ToString(elfList[i].Size, 16).PadLeft(8, '0').ToUpper()
                  + "】";
-                rtb.Left = left;
-                rtb.Top = top;
-                top += rtb.Height + 5;
-                rtb.Tag = elfList[i];
-                gbTool.Controls.Add(rtb);
+                rb.Left = left;
+                rb.Top = top;
+                top += rb.Height + 5;
+                rb.Tag = elfList[i];
+                groupBox.Controls.Add(rb);
                 // Checked is set before the handler is attached, so the box keeps the title from
                 // the group's first entry. Buttons in one GroupBox uncheck each other, which
                 // allows one pick per range.
-                rtb.Checked = i == 0;
-                rtb.CheckedChanged += new EventHandler(rtb_CheckedChanged);
-                rtbList.Add(rtb);
+                rb.Checked = i == 0;
+                rb.CheckedChanged += new EventHandler(rb_CheckedChanged);
+                rbList.Add(rb);
             }
         }
 
-        private void rtb_CheckedChanged(object o, EventArgs e)
+        private void rb_CheckedChanged(object sender, EventArgs e)
         {
-            RadioButton rtb = (RadioButton)o;
-            ElfFileInFo elf = (ElfFileInFo)rtb.Tag;
-            GroupBox gb = rtb.Parent as GroupBox;
+            RadioButton rb = (RadioButton)sender;
+            ElfFileInFo elf = (ElfFileInFo)rb.Tag;
+            GroupBox gb = rb.Parent as GroupBox;
             gb.Text = "start: 0x" + Convert.ToString(elf.Start, 16).PadLeft(8, '0').ToUpper()
                     + "    size: 0x" + Convert.ToString(elf.Size, 16).PadLeft(8, '0').ToUpper();
         }
@@ -232,10 +231,10 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             List<ElfFileInFo> elfFileList = new List<ElfFileInFo>();
             // Returns at most one entry per group, in display order.
-            for (int i = 0; i < rtbList.Count; i++)
+            for (int i = 0; i < rbList.Count; i++)
             {
-                if (rtbList[i].Checked)
-                    elfFileList.Add((ElfFileInFo)rtbList[i].Tag);
+                if (rbList[i].Checked)
+                    elfFileList.Add((ElfFileInFo)rbList[i].Tag);
             }
             return elfFileList;
         }
