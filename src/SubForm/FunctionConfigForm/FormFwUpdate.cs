@@ -82,15 +82,15 @@ namespace MIROZA.SubForm.FunctionConfigForm
             }
             if (cb_UpdateLocal.Checked)
             {
-                OpenFileDialog o = new OpenFileDialog();
-                o.FileName = Application.StartupPath;//设置文件名
-                o.Filter = "固件选择|*.p400fw";
-                o.Multiselect = false;
-                if (o.ShowDialog() != DialogResult.OK)
+                OpenFileDialog openFile = new OpenFileDialog();
+                openFile.FileName = Application.StartupPath;//设置文件名
+                openFile.Filter = "固件选择|*.p400fw";
+                openFile.Multiselect = false;
+                if (openFile.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                fwPath = o.FileName;
+                fwPath = openFile.FileName;
             }
             bg_UpdateFw.RunWorkerAsync();
         }
@@ -183,45 +183,45 @@ namespace MIROZA.SubForm.FunctionConfigForm
         }
         public ApplicationStatus IntoBootloader()
         {
-            ApplicationStatus rt = ApplicationStatus.CMD_STATUS_OK;
-            rt = getOrSetParameter.GetDeviceStatus();
-            if (rt != ApplicationStatus.CMD_STATUS_OK)
+            ApplicationStatus status = ApplicationStatus.CMD_STATUS_OK;
+            status = getOrSetParameter.GetDeviceStatus();
+            if (status != ApplicationStatus.CMD_STATUS_OK)
             {
-                return rt;
+                return status;
             }
             if (SolleTro.ConvertValue.ByteFlagToBool(parameterConfigObj._deviceInBootLoader.Enable))
             {
-                return rt;
+                return status;
             }
             else
             {
-                rt = getOrSetParameter.SetDeviceStatusInBootLoader();
-                if (rt != ApplicationStatus.CMD_STATUS_OK)
+                status = getOrSetParameter.SetDeviceStatusInBootLoader();
+                if (status != ApplicationStatus.CMD_STATUS_OK)
                 {
-                    return rt;
+                    return status;
                 }
-                int iCount = 0;
+                int retry = 0;
                 Thread.Sleep(500);
-                while (iCount < 10)
+                while (retry < 10)
                 {
-                    iCount+=1;
+                    retry+=1;
                     //重新扫描设备(同 btn_Refresh 的后台扫描；升级中主窗体已禁用，PerformClick 不会触发)
                     ManageHid.ScanningHIDDev();
                     Thread.Sleep(500);
                     if (!ManageHid.isOpen)
                     {
-                        global.LogInfo.LogInfo("设备进入Bootloader，重新连接中......" + iCount.ToString(), Color.Black);
+                        global.LogInfo.LogInfo("设备进入Bootloader，重新连接中......" + retry.ToString(), Color.Black);
                     }
                     else
                     {
-                        rt = getOrSetParameter.GetDeviceStatus();
-                        if (rt != ApplicationStatus.CMD_STATUS_OK)
+                        status = getOrSetParameter.GetDeviceStatus();
+                        if (status != ApplicationStatus.CMD_STATUS_OK)
                         {
-                            global.LogInfo.LogInfo("获取设备状态" + iCount.ToString(), Color.Red);
+                            global.LogInfo.LogInfo("获取设备状态" + retry.ToString(), Color.Red);
                         }
                         else if (SolleTro.ConvertValue.ByteFlagToBool(parameterConfigObj._deviceInBootLoader.Enable))
                         {
-                            return rt;
+                            return status;
                         }
                     }
                 }
@@ -261,15 +261,15 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         public ApplicationStatus DownDataToDev(byte[] dataBuffer)
         {
-            ApplicationStatus rt = ApplicationStatus.CMD_ERROR_UNKNOW;
+            ApplicationStatus status = ApplicationStatus.CMD_ERROR_UNKNOW;
             uint writeCount = 0;
             int allCount = dataBuffer.Length;
-            int sendOK = 1;
+            int partialPack = 1;
             //包传输完毕
             if(allCount % 4096 == 0)
-                sendOK = 0;
+                partialPack = 0;
             int resendCount = 0;
-            for (int i=0; i < allCount / 4096 + sendOK; )
+            for (int i=0; i < allCount / 4096 + partialPack; )
             {
                 
                 CMDFIlePackInfo packInfo = new CMDFIlePackInfo();
@@ -284,34 +284,34 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     packInfo.Package_CheckSum += dataBuffer[4096 * i + j];
                 }
                 System.Diagnostics.Debug.WriteLine("发送数据包包信息" + i);
-                rt = getOrSetParameter.SendDeviceUpgradeFirmwareDataPkgInfo(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
-                if (rt != ApplicationStatus.CMD_STATUS_OK)
+                status = getOrSetParameter.SendDeviceUpgradeFirmwareDataPkgInfo(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
+                if (status != ApplicationStatus.CMD_STATUS_OK)
                 {
-                    return rt;
+                    return status;
                 }
-                Console.WriteLine("发送数据包信息" + rt.ToString());
-                int offset = Convert.ToInt32(packInfo.Package_Size);
+                Console.WriteLine("发送数据包信息" + status.ToString());
+                int remaining = Convert.ToInt32(packInfo.Package_Size);
                 int subPackageCount = 0;
-                while(offset > 0)
+                while(remaining > 0)
                 {
-                    byte[] dataPack = new byte[64];
-                    if(offset >= 64)
-                    Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, dataPack, 0, 64);
+                    byte[] report = new byte[64];
+                    if(remaining >= 64)
+                    Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, report, 0, 64);
                     else
-                        Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, dataPack, 0, offset);
-                    rt = ManageHid.sendUsbDataByBytesofFile(dataPack, 64);
-                    offset -= 64;
+                        Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, report, 0, remaining);
+                    status = ManageHid.sendUsbDataByBytesofFile(report, 64);
+                    remaining -= 64;
                     writeCount += 64;
                     subPackageCount += 1;
                 }
-                rt = ManageHid.waitForResp(2000);
-                if (rt == ApplicationStatus.CMD_STATUS_OK)
+                status = ManageHid.waitForResp(2000);
+                if (status == ApplicationStatus.CMD_STATUS_OK)
                 {
-                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / 4096 + sendOK) + " " + Convert.ToInt32(i * 100 / (allCount / 4096 + sendOK)));
+                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / 4096 + partialPack) + " " + Convert.ToInt32(i * 100 / (allCount / 4096 + partialPack)));
                     i++;
                     resendCount = 0;
                     Console.WriteLine("校验成功");
-                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / 4096 + sendOK)));
+                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / 4096 + partialPack)));
                 }
                 else
                 {
@@ -327,12 +327,12 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 }
             }
             //传输完毕，退出回复重启信息
-            rt = getOrSetParameter.EndDeviceUpgradeTransFirmware();
-            if (rt != ApplicationStatus.CMD_STATUS_OK)
+            status = getOrSetParameter.EndDeviceUpgradeTransFirmware();
+            if (status != ApplicationStatus.CMD_STATUS_OK)
             {
-                return rt;
+                return status;
             }
-            return rt;
+            return status;
         }
 
         [DllImport("wininet.dll")]
@@ -344,24 +344,24 @@ namespace MIROZA.SubForm.FunctionConfigForm
             FWUpdateInfo.Clear();
             UpdateInfo.Clear();
             FWVerInfo.Clear();
-            string[] strArray = null;
+            string[] lines = null;
             GetFileApi getFileApi = new GetFileApi();
-            strArray = getFileApi.getUrlFileToStringArrayThread("http://firmware.example/Prod/DLoader/P400/FwP400Version.txt");
-            foreach (string str in strArray)
+            lines = getFileApi.getUrlFileToStringArrayThread("http://firmware.example/Prod/DLoader/P400/FwP400Version.txt");
+            foreach (string line in lines)
             {
 
-                if (str.StartsWith("NewestVersion"))
+                if (line.StartsWith("NewestVersion"))
                 {
-                    NewestVersion = str.Substring(str.IndexOf("=") + 1).Trim();
+                    NewestVersion = line.Substring(line.IndexOf("=") + 1).Trim();
                     continue;
                 }
-                if (str.StartsWith("FWUpdateInfo"))
+                if (line.StartsWith("FWUpdateInfo"))
                 {
-                    FWUpdateInfo.Add(Utils.SplitStr("=", ";", str));
+                    FWUpdateInfo.Add(Utils.SplitStr("=", ";", line));
                 }
-                else if (str.StartsWith("HistoryVer"))
+                else if (line.StartsWith("HistoryVer"))
                 {
-                    FWVerInfo.Add(str.Substring(str.IndexOf("=") + 1).Trim());
+                    FWVerInfo.Add(line.Substring(line.IndexOf("=") + 1).Trim());
                 }
 
 
@@ -402,12 +402,12 @@ namespace MIROZA.SubForm.FunctionConfigForm
             }
             else
             {
-                FolderBrowserDialog o = new FolderBrowserDialog();
-                if (o.ShowDialog() != DialogResult.OK)
+                FolderBrowserDialog folder = new FolderBrowserDialog();
+                if (folder.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + ver + ".p400fw";
+                string newFile = folder.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + ver + ".p400fw";
                 File.WriteAllBytes(newFile, fwData);
                 MessageBox.Show("下载完 保存路径" + newFile);
             }
