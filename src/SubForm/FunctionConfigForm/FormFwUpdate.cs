@@ -201,13 +201,13 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     return status;
                 }
                 int retry = 0;
-                Thread.Sleep(500);
+                Thread.Sleep(ApplicationConstant.TIMEOUT_500);
                 while (retry < 10)
                 {
                     retry+=1;
                     //重新扫描设备(同 btn_Refresh 的后台扫描；升级中主窗体已禁用，PerformClick 不会触发)
                     ManageHid.ScanningHIDDev();
-                    Thread.Sleep(500);
+                    Thread.Sleep(ApplicationConstant.TIMEOUT_500);
                     if (!ManageHid.isOpen)
                     {
                         global.LogInfo.LogInfo("设备进入Bootloader，重新连接中......" + retry.ToString(), Color.Black);
@@ -266,22 +266,22 @@ namespace MIROZA.SubForm.FunctionConfigForm
             int allCount = dataBuffer.Length;
             int partialPack = 1;
             //包传输完毕
-            if(allCount % 4096 == 0)
+            if(allCount % ApplicationConstant.FW_PKG_SIZE == 0)
                 partialPack = 0;
             int resendCount = 0;
-            for (int i=0; i < allCount / 4096 + partialPack; )
+            for (int i=0; i < allCount / ApplicationConstant.FW_PKG_SIZE + partialPack; )
             {
                 
                 CMDFIlePackInfo packInfo = new CMDFIlePackInfo();
                 packInfo.Packet_Num = (uint)(i+1);
                 //大于包大小取包大小，否则返回实际大小
-                if (allCount - 4096 * i > 4096)
-                    packInfo.Package_Size = 4096;
+                if (allCount - ApplicationConstant.FW_PKG_SIZE * i > ApplicationConstant.FW_PKG_SIZE)
+                    packInfo.Package_Size = ApplicationConstant.FW_PKG_SIZE;
                 else
-                packInfo.Package_Size = (uint)(allCount - 4096 * i);
+                packInfo.Package_Size = (uint)(allCount - ApplicationConstant.FW_PKG_SIZE * i);
                 for(int j = 0; j < packInfo.Package_Size; j++)
                 {
-                    packInfo.Package_CheckSum += dataBuffer[4096 * i + j];
+                    packInfo.Package_CheckSum += dataBuffer[ApplicationConstant.FW_PKG_SIZE * i + j];
                 }
                 System.Diagnostics.Debug.WriteLine("发送数据包包信息" + i);
                 status = getOrSetParameter.SendDeviceUpgradeFirmwareDataPkgInfo(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
@@ -294,28 +294,28 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 int subPackageCount = 0;
                 while(remaining > 0)
                 {
-                    byte[] report = new byte[64];
-                    if(remaining >= 64)
-                    Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, report, 0, 64);
+                    byte[] report = new byte[CMDFrame.ReportSize];
+                    if(remaining >= CMDFrame.ReportSize)
+                    Buffer.BlockCopy(dataBuffer, ApplicationConstant.FW_PKG_SIZE * i + CMDFrame.ReportSize * subPackageCount, report, 0, CMDFrame.ReportSize);
                     else
-                        Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, report, 0, remaining);
-                    status = ManageHid.sendUsbDataByBytesofFile(report, 64);
-                    remaining -= 64;
-                    writeCount += 64;
+                        Buffer.BlockCopy(dataBuffer, ApplicationConstant.FW_PKG_SIZE * i + CMDFrame.ReportSize * subPackageCount, report, 0, remaining);
+                    status = ManageHid.sendUsbDataByBytesofFile(report, CMDFrame.ReportSize);
+                    remaining -= CMDFrame.ReportSize;
+                    writeCount += CMDFrame.ReportSize;
                     subPackageCount += 1;
                 }
-                status = ManageHid.waitForResp(2000);
+                status = ManageHid.waitForResp(ApplicationConstant.TIMEOUT_2000);
                 if (status == ApplicationStatus.CMD_STATUS_OK)
                 {
-                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / 4096 + partialPack) + " " + Convert.ToInt32(i * 100 / (allCount / 4096 + partialPack)));
+                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack) + " " + Convert.ToInt32(i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack)));
                     i++;
                     resendCount = 0;
                     Console.WriteLine("校验成功");
-                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / 4096 + partialPack)));
+                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack)));
                 }
                 else
                 {
-                    writeCount -= 64;
+                    writeCount -= CMDFrame.ReportSize;
                     resendCount += 1;
                     if (resendCount > 5)
                     {
