@@ -232,7 +232,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             if (cb_UpdateLocal.Checked)
             {
-                buffer = File.ReadAllBytes(fwPath).ToList(); ;
+                buffer = File.ReadAllBytes(fwPath).ToList();
             }
             else
             {
@@ -240,7 +240,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 if (cmb_VerInfo.Items.Count == 0) { global.LogInfo.LogInfo("网络异常", Color.Red); return ApplicationStatus.CMD_SW_GETFWDATA_NET_ERR; }
                 this.Invoke(new Action(() => {
                     if (cb_IshistoryVer.Checked)
-                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString().PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
+                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
                     else
                         url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
 
@@ -307,11 +307,11 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 status = ManageHid.waitForResp(ApplicationConstant.TIMEOUT_2000);
                 if (status == ApplicationStatus.CMD_STATUS_OK)
                 {
-                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack) + " " + Convert.ToInt32(i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack)));
+                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack) + " " + i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack));
                     i++;
                     resendCount = 0;
                     Console.WriteLine("校验成功");
-                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack)));
+                    updateBar.UpdateProgressBar(i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack));
                 }
                 else
                 {
@@ -327,12 +327,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 }
             }
             //传输完毕，退出回复重启信息
-            status = getOrSetParameter.EndDeviceUpgradeTransFirmware();
-            if (status != ApplicationStatus.CMD_STATUS_OK)
-            {
-                return status;
-            }
-            return status;
+            return getOrSetParameter.EndDeviceUpgradeTransFirmware();
         }
 
         [DllImport("wininet.dll")]
