@@ -70,10 +70,10 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 txt_filePath.Text = openFile.FileName;
                 // Encoding.Default is the system ANSI code page. Lines are appended, so loading
                 // twice keeps the earlier list.
-                string[] sn_File = System.IO.File.ReadAllLines(openFile.FileName, System.Text.Encoding.Default);
-                for (int i = 0; i < sn_File.Length; i++)
+                string[] lines = System.IO.File.ReadAllLines(openFile.FileName, System.Text.Encoding.Default);
+                for (int i = 0; i < lines.Length; i++)
                 {
-                    rtb_DevSN.AppendText(sn_File[i] + "\r\n");
+                    rtb_DevSN.AppendText(lines[i] + "\r\n");
                 }
             }
         }
@@ -377,17 +377,17 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private ApplicationStatus SendBELMEZAFile()
         {
-            byte[] ImageFileBytes = File.ReadAllBytes(belmezaFilePath);
+            byte[] imageBytes = File.ReadAllBytes(belmezaFilePath);
             //发送时进行加密
-            MIROZA.USBHID.P400.CMDEncryptDecode.dataPkgEncriptionWithFrameSizeAlign(ImageFileBytes);
+            MIROZA.USBHID.P400.CMDEncryptDecode.dataPkgEncriptionWithFrameSizeAlign(imageBytes);
 
             // Start, packets and end must go in this order. Any failure returns before
             // EndSendBelmeza is sent.
-            ApplicationStatus status = getOrSetParameter.StartSendBelmeza((uint)ImageFileBytes.Length,Path.GetFileNameWithoutExtension(belmezaFilePath));//获取数据发送状态
+            ApplicationStatus status = getOrSetParameter.StartSendBelmeza((uint)imageBytes.Length,Path.GetFileNameWithoutExtension(belmezaFilePath));//获取数据发送状态
             if (status != ApplicationStatus.CMD_STATUS_OK)
                 return status;
 
-            status = DownDataToDev(ImageFileBytes);//发送文件到设备中
+            status = DownDataToDev(imageBytes);//发送文件到设备中
 
             if (status != ApplicationStatus.CMD_STATUS_OK)
                 return status;
@@ -406,100 +406,100 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// <returns></returns>
         public ApplicationStatus DownDataToDev(byte[] dataBuffer)
         {
-            ApplicationStatus nResult = ApplicationStatus.CMD_ERROR_UNKNOW;
+            ApplicationStatus status = ApplicationStatus.CMD_ERROR_UNKNOW;
 
-            CMDFIlePackInfo inputPara;
-            uint nOffset = 0;
+            CMDFIlePackInfo packInfo;
+            uint writeCount = 0;
 
             //需要下载文件总大小
             int size = dataBuffer.Length;
             //总的数据包数量
-            int packSum = 1;
+            int partialPack = 1;
 
-            // packSum adds one packet for a partial remainder. An empty buffer gives zero packets,
+            // partialPack adds one packet for a partial remainder. An empty buffer gives zero packets,
             // and the initial CMD_ERROR_UNKNOW is returned.
             if (size % 4096 == 0)
-                packSum = 0;
-            int nCheckSumError = 0;
+                partialPack = 0;
+            int checkSumErrors = 0;
 
             //需要发送的数据包数量
-            var sumPack = size / 4096 + packSum;
+            var packTotal = size / 4096 + partialPack;
 
             // Each 4096-byte packet is announced with its size, byte sum and 1-based number, then
             // sent as 64-byte USB writes. For 10000 bytes this gives three packets of 4096, 4096
             // and 1808 bytes.
-            for (int packCount = 0; packCount < sumPack;)
+            for (int packIndex = 0; packIndex < packTotal;)
             {
-                inputPara = new CMDFIlePackInfo();
-                inputPara.Packet_Num = (uint)packCount + 1;
+                packInfo = new CMDFIlePackInfo();
+                packInfo.Packet_Num = (uint)packIndex + 1;
                 //最后一个数据包，计算剩余数据大小
-                if ((size - (4096 * packCount)) > 4096)
-                    inputPara.Package_Size = (uint)4096;
+                if ((size - (4096 * packIndex)) > 4096)
+                    packInfo.Package_Size = (uint)4096;
                 else
-                    inputPara.Package_Size = (uint)(size - (4096 * packCount));
+                    packInfo.Package_Size = (uint)(size - (4096 * packIndex));
 
 
                 // The byte sum covers only this packet's bytes, not the padding added to its last
                 // 64-byte write.
-                for (int cnt = 0; cnt < inputPara.Package_Size; cnt++)
-                    inputPara.Package_CheckSum += dataBuffer[4096 * packCount + cnt];
+                for (int cnt = 0; cnt < packInfo.Package_Size; cnt++)
+                    packInfo.Package_CheckSum += dataBuffer[4096 * packIndex + cnt];
 
-                Debug.WriteLine("发送数据包包信息" + packCount.ToString());
-                nResult = getOrSetParameter.SendBelmezaPkg(inputPara.Package_Size, inputPara.Package_CheckSum,inputPara.Packet_Num);
-                if (nResult != ApplicationStatus.CMD_STATUS_OK)
-                    return nResult;
-                Console.WriteLine("发送数据包信息" + nResult.ToString());
+                Debug.WriteLine("发送数据包包信息" + packIndex.ToString());
+                status = getOrSetParameter.SendBelmezaPkg(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
+                if (status != ApplicationStatus.CMD_STATUS_OK)
+                    return status;
+                Console.WriteLine("发送数据包信息" + status.ToString());
 
-                int lastLength = Convert.ToInt32(inputPara.Package_Size);
-                int pkgCnt = 0;
-                while (lastLength > 0)
+                int remaining = Convert.ToInt32(packInfo.Package_Size);
+                int reportIndex = 0;
+                while (remaining > 0)
                 {
-                    byte[] pkgSendBuf = new byte[64];
+                    byte[] report = new byte[64];
                     // The unused tail of the last write stays zero. 1808 bytes take 28 full writes
                     // plus one write carrying 16 bytes.
-                    if (lastLength < 64)//最后一个
-                        Buffer.BlockCopy(dataBuffer, 4096 * packCount + 64 * pkgCnt, pkgSendBuf, 0, lastLength);
+                    if (remaining < 64)//最后一个
+                        Buffer.BlockCopy(dataBuffer, 4096 * packIndex + 64 * reportIndex, report, 0, remaining);
                     else
-                        Buffer.BlockCopy(dataBuffer, 4096 * packCount + 64 * pkgCnt, pkgSendBuf, 0, 64);
+                        Buffer.BlockCopy(dataBuffer, 4096 * packIndex + 64 * reportIndex, report, 0, 64);
 
-                    nResult = manageHid.sendUsbDataByBytesofFile(pkgSendBuf, 64);
+                    status = manageHid.sendUsbDataByBytesofFile(report, 64);
 
-                    lastLength -= 64;
-                    nOffset += 64;
-                    pkgCnt++;
+                    remaining -= 64;
+                    writeCount += 64;
+                    reportIndex++;
                 }
 
-                nResult = manageHid.waitForResp(2000);
+                status = manageHid.waitForResp(2000);
 
-                // packCount advances only on a good response. Otherwise the same packet, header
+                // packIndex advances only on a good response. Otherwise the same packet, header
                 // included, is sent again.
-                if (nResult == ApplicationStatus.CMD_STATUS_OK)
+                if (status == ApplicationStatus.CMD_STATUS_OK)
                 {
 
-                    Debug.WriteLine((packCount * 100 / sumPack).ToString()+"------"+ packCount.ToString());
-                    packCount++;
-                    nCheckSumError = 0;
+                    Debug.WriteLine((packIndex * 100 / packTotal).ToString()+"------"+ packIndex.ToString());
+                    packIndex++;
+                    checkSumErrors = 0;
                     Console.WriteLine("校验成功");
                     // Progress is reported after the packet is counted, so three packets show 33,
                     // 66 and 100.
-                    updateBar.UpdateProgressBar(Convert.ToInt32(packCount * 100/ sumPack));
+                    updateBar.UpdateProgressBar(Convert.ToInt32(packIndex * 100/ packTotal));
                 }
                 else
                 {
-                    nOffset -= 64;
-                    nCheckSumError++;
+                    writeCount -= 64;
+                    checkSumErrors++;
                     // The error count resets after each success, so the send fails on the sixth
                     // consecutive bad response for one packet.
-                    if (nCheckSumError > 5)
+                    if (checkSumErrors > 5)
                     {
                         Console.WriteLine("校验失败 5");
                         return ApplicationStatus.CMD_SENDFILE_CHECK_ERROR;
                     }
-                    Console.WriteLine("校验失败 " + nCheckSumError.ToString());
+                    Console.WriteLine("校验失败 " + checkSumErrors.ToString());
                 }
             }
 
-            return nResult;
+            return status;
         }
 
         private void bgWork_SendFile_DoWork(object sender, DoWorkEventArgs e)
