@@ -418,12 +418,12 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
             // partialPack adds one packet for a partial remainder. An empty buffer gives zero packets,
             // and the initial CMD_ERROR_UNKNOW is returned.
-            if (size % 4096 == 0)
+            if (size % ApplicationConstant.FW_PKG_SIZE == 0)
                 partialPack = 0;
             int checkSumErrors = 0;
 
             //需要发送的数据包数量
-            var packTotal = size / 4096 + partialPack;
+            var packTotal = size / ApplicationConstant.FW_PKG_SIZE + partialPack;
 
             // Each 4096-byte packet is announced with its size, byte sum and 1-based number, then
             // sent as 64-byte USB writes. For 10000 bytes this gives three packets of 4096, 4096
@@ -433,16 +433,16 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 packInfo = new CMDFIlePackInfo();
                 packInfo.Packet_Num = (uint)packIndex + 1;
                 //最后一个数据包，计算剩余数据大小
-                if ((size - (4096 * packIndex)) > 4096)
-                    packInfo.Package_Size = (uint)4096;
+                if ((size - (ApplicationConstant.FW_PKG_SIZE * packIndex)) > ApplicationConstant.FW_PKG_SIZE)
+                    packInfo.Package_Size = ApplicationConstant.FW_PKG_SIZE;
                 else
-                    packInfo.Package_Size = (uint)(size - (4096 * packIndex));
+                    packInfo.Package_Size = (uint)(size - (ApplicationConstant.FW_PKG_SIZE * packIndex));
 
 
                 // The byte sum covers only this packet's bytes, not the padding added to its last
                 // 64-byte write.
                 for (int cnt = 0; cnt < packInfo.Package_Size; cnt++)
-                    packInfo.Package_CheckSum += dataBuffer[4096 * packIndex + cnt];
+                    packInfo.Package_CheckSum += dataBuffer[ApplicationConstant.FW_PKG_SIZE * packIndex + cnt];
 
                 Debug.WriteLine("发送数据包包信息" + packIndex.ToString());
                 status = getOrSetParameter.SendBelmezaPkg(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
@@ -454,22 +454,22 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 int reportIndex = 0;
                 while (remaining > 0)
                 {
-                    byte[] report = new byte[64];
+                    byte[] report = new byte[CMDFrame.ReportSize];
                     // The unused tail of the last write stays zero. 1808 bytes take 28 full writes
                     // plus one write carrying 16 bytes.
-                    if (remaining < 64)//最后一个
-                        Buffer.BlockCopy(dataBuffer, 4096 * packIndex + 64 * reportIndex, report, 0, remaining);
+                    if (remaining < CMDFrame.ReportSize)//最后一个
+                        Buffer.BlockCopy(dataBuffer, ApplicationConstant.FW_PKG_SIZE * packIndex + CMDFrame.ReportSize * reportIndex, report, 0, remaining);
                     else
-                        Buffer.BlockCopy(dataBuffer, 4096 * packIndex + 64 * reportIndex, report, 0, 64);
+                        Buffer.BlockCopy(dataBuffer, ApplicationConstant.FW_PKG_SIZE * packIndex + CMDFrame.ReportSize * reportIndex, report, 0, CMDFrame.ReportSize);
 
-                    status = manageHid.sendUsbDataByBytesofFile(report, 64);
+                    status = manageHid.sendUsbDataByBytesofFile(report, CMDFrame.ReportSize);
 
-                    remaining -= 64;
-                    writeCount += 64;
+                    remaining -= CMDFrame.ReportSize;
+                    writeCount += CMDFrame.ReportSize;
                     reportIndex++;
                 }
 
-                status = manageHid.waitForResp(2000);
+                status = manageHid.waitForResp(ApplicationConstant.TIMEOUT_2000);
 
                 // packIndex advances only on a good response. Otherwise the same packet, header
                 // included, is sent again.
@@ -486,7 +486,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 }
                 else
                 {
-                    writeCount -= 64;
+                    writeCount -= CMDFrame.ReportSize;
                     checkSumErrors++;
                     // The error count resets after each success, so the send fails on the sixth
                     // consecutive bad response for one packet.
