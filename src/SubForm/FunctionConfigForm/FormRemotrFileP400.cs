@@ -144,8 +144,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             globalInfo.FileLimitInfo = GetFileLimitInfo(ref status);
             if (status != ApplicationStatus.CMD_STATUS_OK)
                 return status;
-             status = remoteFile.Pack(filePath, fileName);
-            return status;
+            return remoteFile.Pack(filePath, fileName);
         }
 
         internal MIROZA.FileUtils.P400.FileLimitInfo GetFileLimitInfo(ref ApplicationStatus status)
@@ -482,7 +481,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                     Console.WriteLine("校验成功");
                     // Progress is reported after the packet is counted, so three packets show 33,
                     // 66 and 100.
-                    updateBar.UpdateProgressBar(Convert.ToInt32(packIndex * 100/ packTotal));
+                    updateBar.UpdateProgressBar(packIndex * 100/ packTotal);
                 }
                 else
                 {
