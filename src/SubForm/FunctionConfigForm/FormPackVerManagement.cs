@@ -38,29 +38,29 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             globalInfo.NetPackFileVer.Clear();
             GetFileApi getfileApi = new GetFileApi();
-            string[] ret = getfileApi.getUrlFileToStringArrayThread("http://downloads.example/Prod/DLoader/P400/pack.txt");
-            if (ret.Length == 0) LogInfo.LogInfo("网络异常", Color.Red);
-            PackFileVerInfo tempInfo=null;
-            foreach(string s in ret)
+            string[] lines = getfileApi.getUrlFileToStringArrayThread("http://downloads.example/Prod/DLoader/P400/pack.txt");
+            if (lines.Length == 0) LogInfo.LogInfo("网络异常", Color.Red);
+            PackFileVerInfo info=null;
+            foreach(string line in lines)
             {
-                if(s.StartsWith("ic"))
+                if(line.StartsWith("ic"))
                 {
-                    tempInfo = new PackFileVerInfo();
-                    tempInfo.Name = s.Substring(s.IndexOf("=")+1).Trim();
-                    tempInfo.Url = "http://downloads.example/Prod/DLoader/P400/IcPack//"+tempInfo.Name+".apkg";
+                    info = new PackFileVerInfo();
+                    info.Name = line.Substring(line.IndexOf("=")+1).Trim();
+                    info.Url = "http://downloads.example/Prod/DLoader/P400/IcPack//"+info.Name+".apkg";
                 }
-                if(s.StartsWith("UpdateInfo"))
+                if(line.StartsWith("UpdateInfo"))
                 {
-                    if(tempInfo != null)
+                    if(info != null)
                     {
-                        tempInfo.UpdateInfo.Add(Utils.SplitStr("=", ";", s));
-                        tempInfo.Ver = globalInfo.GetLocalPackFileVer(tempInfo.Name);
-                       if (!globalInfo.NetPackFileVer.Contains(tempInfo)) globalInfo.NetPackFileVer.Add(tempInfo);
+                        info.UpdateInfo.Add(Utils.SplitStr("=", ";", line));
+                        info.Ver = globalInfo.GetLocalPackFileVer(info.Name);
+                       if (!globalInfo.NetPackFileVer.Contains(info)) globalInfo.NetPackFileVer.Add(info);
                     }
                 }
-                else if(s.StartsWith("Ver"))
+                else if(line.StartsWith("Ver"))
                 {
-                    tempInfo.NewVer = Convert.ToInt32(s.Substring(s.IndexOf("=") + 1).Trim());
+                    info.NewVer = Convert.ToInt32(line.Substring(line.IndexOf("=") + 1).Trim());
                 }
             }
         }
@@ -74,8 +74,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 dgv_PackFile.Rows[i].Cells[0].Value = globalInfo.NetPackFileVer[i].Name;
                 dgv_PackFile.Rows[i].Cells[1].Value = globalInfo.NetPackFileVer[i].Ver;
                 dgv_PackFile.Rows[i].Cells[2].Value = globalInfo.NetPackFileVer[i].NewVer;
-                DataGridViewButtonCell bt = dgv_PackFile.Rows[i].Cells[3] as DataGridViewButtonCell;
-                bt.ReadOnly= globalInfo.NetPackFileVer[i].Ver ==globalInfo.NetPackFileVer[i].NewVer;
+                DataGridViewButtonCell buttonCell = dgv_PackFile.Rows[i].Cells[3] as DataGridViewButtonCell;
+                buttonCell.ReadOnly= globalInfo.NetPackFileVer[i].Ver ==globalInfo.NetPackFileVer[i].NewVer;
                 if( globalInfo.NetPackFileVer[i].Ver ==globalInfo.NetPackFileVer[i].NewVer)
                     dgv_PackFile.Rows[i].Cells[3].Value = "已是最新版本";
                 else if (globalInfo.NetPackFileVer[i].Ver == 0)
@@ -119,8 +119,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
             }
             //下载
             LogInfo.LogInfo(verInfo.Name+"开始下载......");
-            byte[] bin = RemoteFileAPI.GetUrlFileToBytes(verInfo.Url,LogInfo,updateBar);
-            if(bin == null)
+            byte[] data = RemoteFileAPI.GetUrlFileToBytes(verInfo.Url,LogInfo,updateBar);
+            if(data == null)
             {
                 LogInfo.LogInfo("下载失败" + verInfo.Name, Color.Red);
             }
@@ -130,7 +130,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 {
                     Directory.CreateDirectory("IcPack");
                 }
-                File.WriteAllBytes( path,bin);
+                File.WriteAllBytes( path,data);
                 //是否重新启动软件
                 if (System.Windows.Forms.MessageBox.Show("下载完成，数据包需要软件重启生效，点击确定软件将立即重启,也可取消稍后重启", "提示",MessageBoxButtons.OKCancel, MessageBoxIcon.Information,MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly)== System.Windows.Forms.DialogResult.OK) //如果点击“确定”按钮 
                 {
