@@ -38,7 +38,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             globalInfo.NetPackFileVer.Clear();
             GetFileApi getfileApi = new GetFileApi();
-            string[] lines = getfileApi.getUrlFileToStringArrayThread("http://downloads.example/Prod/DLoader/P400/pack.txt");
+            string[] lines = getfileApi.getUrlFileToStringArrayThread(ApplicationConstant.PackFileVerInfo);
             if (lines.Length == 0) LogInfo.LogInfo("网络异常", Color.Red);
             PackFileVerInfo info=null;
             foreach(string line in lines)
@@ -47,7 +47,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 {
                     info = new PackFileVerInfo();
                     info.Name = line.Substring(line.IndexOf("=")+1).Trim();
-                    info.Url = "http://downloads.example/Prod/DLoader/P400/IcPack//"+info.Name+".apkg";
+                    info.Url = ApplicationConstant.PackFileURL + "//"+info.Name+ApplicationConstant.Suffix_Pack;
                 }
                 if(line.StartsWith("UpdateInfo"))
                 {
@@ -110,8 +110,8 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private void bg_DownLoad_DoWork(object sender, DoWorkEventArgs e)
         {
-            string baseDir = Path.GetFullPath("IcPack");
-            string path = Path.GetFullPath(Path.Combine(baseDir, verInfo.Name + ".apkg"));
+            string baseDir = Path.GetFullPath(ApplicationConstant.LocalPackFilePath);
+            string path = Path.GetFullPath(Path.Combine(baseDir, verInfo.Name + ApplicationConstant.Suffix_Pack));
             if (!path.StartsWith(baseDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
             {
                 LogInfo.LogInfo("下载失败" + verInfo.Name, Color.Red);
@@ -126,9 +126,9 @@ namespace MIROZA.SubForm.FunctionConfigForm
             }
             else
             {
-                if (!Directory.Exists("IcPack"))
+                if (!Directory.Exists(ApplicationConstant.LocalPackFilePath))
                 {
-                    Directory.CreateDirectory("IcPack");
+                    Directory.CreateDirectory(ApplicationConstant.LocalPackFilePath);
                 }
                 File.WriteAllBytes( path,data);
                 //是否重新启动软件
