@@ -20,14 +20,14 @@ namespace MIROZA.SubForm.FunctionConfigForm
         private bit_band band;
         private OptionByteModel obm;
         private TextBox tb;
-        PanelTitle panelFload;
+        PanelTitle panel;
 
         public ShowOpBitDesc(PanelTitle panel, bit_band band, TextBox tb, OptionByteModel obm, ref int groupY)
         {
             this.band = band;
             this.obm = obm;
             this.tb = tb;
-            this.panelFload = panel;
+            this.panel = panel;
             AddBitDesc( ref groupY);
         }
 
@@ -115,40 +115,40 @@ namespace MIROZA.SubForm.FunctionConfigForm
             // Moves groupY below this group with a 5-pixel gap, so the next group is placed under
             // it.
             groupY = groupY + group.Height + 5;
-            panelFload.Panel_Control.Controls.Add(group);
+            panel.Panel_Control.Controls.Add(group);
 
         }
         private void Text_Changed(object s, EventArgs e)
         {
-            TextBox tx = (TextBox)s;
+            TextBox txb = (TextBox)s;
             int width = Utils.StrHexArrToInt32(band.width);
             int offset = Utils.StrHexArrToInt32(band.offset);
 
-            string rbtagstr = Convert.ToString(((TextBox)s).Text);
-            if (rbtagstr == null || rbtagstr.Trim().Length == 0)
+            string input = txb.Text;
+            if (input == null || input.Trim().Length == 0)
                 return;
-            UInt32 text;
+            UInt32 value;
             // A non-hex character or more than eight hex digits leaves the option byte as it is.
-            if (!UInt32.TryParse(rbtagstr, System.Globalization.NumberStyles.HexNumber, null, out text))
+            if (!UInt32.TryParse(input, System.Globalization.NumberStyles.HexNumber, null, out value))
                 return;
             // The typed value must fit in width bits; for width 3 the limit is 2^3 - 1 = 7. An
             // oversized entry loses its last hex digit, or becomes "0" if only one digit is left.
-            if (text > (Math.Pow(2, width) - 1))
+            if (value > (Math.Pow(2, width) - 1))
             {
-                if (tx.Text.Length > 1)
+                if (txb.Text.Length > 1)
                 {
-                    tx.Text = tx.Text.Remove(tx.Text.Length - 1, 1);
+                    txb.Text = txb.Text.Remove(txb.Text.Length - 1, 1);
                 }
                 else
                 {
-                    tx.Text = "0";
+                    txb.Text = "0";
                 }
                 // The trimmed text raises Text_Changed again, and that nested call writes the
-                // shortened value; text still holds the oversized one, so it is not written here.
+                // shortened value; value still holds the oversized one, so it is not written here.
                 return;
             }
 
-            obm.Value = Utils.SetValueOfBit(obm.Value, offset, width, (int)text);
+            obm.Value = Utils.SetValueOfBit(obm.Value, offset, width, (int)value);
             // Shows the whole option byte in upper-case hex, padded on the left with '0' to the
             // length got from tb.Tag; for value 0x1A and a length of 4 this gives "001A".
             tb.Text = Convert.ToString((long)obm.Value, 16).ToUpper().PadLeft(Utils.getHexstrLenght(Convert.ToString(tb.Tag)), '0');
@@ -164,11 +164,11 @@ namespace MIROZA.SubForm.FunctionConfigForm
             int width = Utils.StrHexArrToInt32(band.width);
             int offset = Utils.StrHexArrToInt32(band.offset);
 
-            string rbtagstr = Convert.ToString(rb.Tag);
+            string tag = Convert.ToString(rb.Tag);
             // Each radio button's Tag holds the choice's Value string, parsed the same way as
             // band.width and band.offset.
-            int rbtag = Utils.StrHexArrToInt32(rbtagstr);
-            obm.Value = Utils.SetValueOfBit(obm.Value, offset, width, rbtag);
+            int choice = Utils.StrHexArrToInt32(tag);
+            obm.Value = Utils.SetValueOfBit(obm.Value, offset, width, choice);
             System.Console.WriteLine(Convert.ToString((long)obm.Value, 16));
 
             tb.Text = Convert.ToString((long)obm.Value, 16).ToUpper().PadLeft(Utils.getHexstrLenght(Convert.ToString(tb.Tag)), '0');
@@ -186,21 +186,21 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             if (band.Description.Count > 0)
             {
-                for (int j = 0; j < rbList.Count<RadioButton>(); j++)
+                for (int j = 0; j < rbList.Count; j++)
                 {
 
                     int width = Utils.StrHexArrToInt32(band.width);
                     int offset = Utils.StrHexArrToInt32(band.offset);
 
                
-                    string rbtagstr = Convert.ToString(rbList[j].Tag);
-                    int rbtag = Utils.StrHexArrToInt32(rbtagstr);
+                    string tag = Convert.ToString(rbList[j].Tag);
+                    int choice = Utils.StrHexArrToInt32(tag);
                     // Detach the handler while setting Checked so syncing from obm does not fire
                     // rbBit_CheckedChanged and write the value back into obm and tb.
                     rbList[j].CheckedChanged -= rbBit_CheckedChanged;
                     // Exactly the button whose value equals the field's current bits is checked;
                     // if none matches, all are left unchecked.
-                    rbList[j].Checked = (rbtag == (long)(Utils.GetValueOfBit(obm.Value, offset, width)));
+                    rbList[j].Checked = (choice == Utils.GetValueOfBit(obm.Value, offset, width));
                     rbList[j].CheckedChanged += rbBit_CheckedChanged;
                 }
             }
