@@ -173,18 +173,18 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// <summary>
         /// 显示选项字节，按地址对应到当前页面的选项字节，其余保持不变
         /// </summary>
-        internal void ShowOptionByte(OptionByte o)
+        internal void ShowOptionByte(OptionByte optionByte)
         {
             // 同步镜像文件配置时型号可能已换，先按当前型号重建页面
             if (shownModel != globalInfo.CurrentIcModel)
                 IcModelChange();
-            cb_OptionByte.Checked = ConvertValue.ByteFlagToBool(o.Enable) && txbList.Count > 0;
-            if (o.OptionBytes == null) return;
-            for (int i = 0; i < o.Count && i < o.OptionBytes.Length; i++)
+            cb_OptionByte.Checked = ConvertValue.ByteFlagToBool(optionByte.Enable) && txbList.Count > 0;
+            if (optionByte.OptionBytes == null) return;
+            for (int i = 0; i < optionByte.Count && i < optionByte.OptionBytes.Length; i++)
             {
-                int k = defaults.FindIndex(d => d.Addr == o.OptionBytes[i].Addr);
-                if (k >= 0)
-                    SetRegisterValue(k, o.OptionBytes[i].Value);
+                int index = defaults.FindIndex(d => d.Addr == optionByte.OptionBytes[i].Addr);
+                if (index >= 0)
+                    SetRegisterValue(index, optionByte.OptionBytes[i].Value);
             }
         }
 
@@ -201,10 +201,10 @@ namespace MIROZA.SubForm.FunctionConfigForm
             for (int k = 0; k < ob.Count; k++)
             {
                 uint addr = ob.OptionBytes[k].Addr;
-                foreach (OptionByteModel b in bytes)
+                foreach (OptionByteModel fileByte in bytes)
                 {
-                    if (b.Addr < addr || b.Addr >= addr + width) continue;
-                    ob.OptionBytes[k].Value = Utils.SetValueOfBit(ob.OptionBytes[k].Value, (int)(b.Addr - addr) * 8, 8, (int)b.Value);
+                    if (fileByte.Addr < addr || fileByte.Addr >= addr + width) continue;
+                    ob.OptionBytes[k].Value = Utils.SetValueOfBit(ob.OptionBytes[k].Value, (int)(fileByte.Addr - addr) * 8, 8, (int)fileByte.Value);
                     found = true;
                 }
             }
@@ -226,16 +226,16 @@ namespace MIROZA.SubForm.FunctionConfigForm
         private void btn_AddOpFile_Click(object sender, EventArgs e)
         {
             List<FirmWareInfoObj> list = new List<FirmWareInfoObj>();
-            ApplicationStatus sta = FileAddOrDel.AddOptionByte(globalInfo, ref list, globalInfo.CurrentIcModel);
-            if (sta == ApplicationStatus.CMD_STATUS_CANCEL) return;
-            if (sta == ApplicationStatus.CMD_FILE_NONE_OP)
+            ApplicationStatus status = FileAddOrDel.AddOptionByte(globalInfo, ref list, globalInfo.CurrentIcModel);
+            if (status == ApplicationStatus.CMD_STATUS_CANCEL) return;
+            if (status == ApplicationStatus.CMD_FILE_NONE_OP)
             {
                 globalInfo.LogInfo.LogInfo(ControlShowValue.CMD_FILE_NONE_OP, Color.Red);
                 return;
             }
-            if (sta != ApplicationStatus.CMD_STATUS_OK || list.Count == 0)
+            if (status != ApplicationStatus.CMD_STATUS_OK || list.Count == 0)
             {
-                ApplicationConstant.TipInfo(sta, globalInfo);
+                ApplicationConstant.TipInfo(status, globalInfo);
                 return;
             }
             ApplyOptionByte(list[0].UserAddOptionByte);
