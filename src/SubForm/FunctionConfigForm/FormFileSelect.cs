@@ -198,21 +198,21 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         private void ShowCheckValue(List<FirmWareInfoObj> fwlist)
         {
-            UInt32 crcValue = 0;
+            UInt32 checkValue = 0;
             List<byte> all = new List<byte>();
             // Buffers are joined in list order, so reordering files changes the CRC but not the
             // SUM.
             for (int i = 0; i < fwlist.Count(); i++)
                 all.AddRange(fwlist[i].FwDataBuffer);
-            crcValue = CRC32.GetCRC32Mpeg(all.ToArray());
-            lab_CheckValue.Text = "CRC:0x" + Convert.ToString(crcValue, 16);
+            checkValue = CRC32.GetCRC32Mpeg(all.ToArray());
+            lab_CheckValue.Text = "CRC:0x" + Convert.ToString(checkValue, 16);
 
-            crcValue = 0;
+            checkValue = 0;
             // The uint sum wraps modulo 2^32; bytes 0xFF and 0x01 give SUM 0x100. An empty list
             // gives SUM 0.
             for (int i = 0; i < all.Count(); i++)
-                crcValue += all[i];
-            lab_CheckValue.Text += "\r\n\r\nSUM:0x" + Convert.ToString(crcValue, 16);
+                checkValue += all[i];
+            lab_CheckValue.Text += "\r\n\r\nSUM:0x" + Convert.ToString(checkValue, 16);
             // Keeps the label 10 pixels under the grid, e.g. 39 + 424 + 10 = 473 with the designer
             // sizes.
             lab_CheckValue.Top = dgv_FileList.Top + dgv_FileList.Height+10;
