@@ -93,22 +93,22 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// </summary>
         internal void RestoreConvertValueAdvice()
         {
-            AdviceConfig a = new AdviceConfig();
-            a.JumpModel.Name = new byte[42];
-            a.JumpModel.Time = 10;
-            a.RollingCode.Length = 4;
-            a.RollingCode.StepVal = 1;
-            a.CustomData.Length = 4;
-            a.UidEncryption.UidPwdLen = 4;
-            a.UidEncryption.UidConstant = new byte[24];
-            a.UidRanage.UidLenght = 12;
-            a.UidRanage.UidOffsetEnd = 11;
-            a.UidRanage.UidRangeStart = new byte[16];
-            a.UidRanage.UidRangeEnd = Enumerable.Repeat((byte)0xFF, 16).ToArray();
-            a.Random.RandomNums = new RandomNumModel[10];
-            a.Cea.TimeOut = 10;
-            a.BootCode.TimeOut = 10;
-            ShowAdvice(a);
+            AdviceConfig advice = new AdviceConfig();
+            advice.JumpModel.Name = new byte[42];
+            advice.JumpModel.Time = 10;
+            advice.RollingCode.Length = 4;
+            advice.RollingCode.StepVal = 1;
+            advice.CustomData.Length = 4;
+            advice.UidEncryption.UidPwdLen = 4;
+            advice.UidEncryption.UidConstant = new byte[24];
+            advice.UidRanage.UidLenght = 12;
+            advice.UidRanage.UidOffsetEnd = 11;
+            advice.UidRanage.UidRangeStart = new byte[16];
+            advice.UidRanage.UidRangeEnd = Enumerable.Repeat((byte)0xFF, 16).ToArray();
+            advice.Random.RandomNums = new RandomNumModel[10];
+            advice.Cea.TimeOut = 10;
+            advice.BootCode.TimeOut = 10;
+            ShowAdvice(advice);
             editRandom_function.InitRandomNums();
             SetCeaFile(null);
             SetBootCodeFile(null);
@@ -130,26 +130,26 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// </summary>
         internal BasicConfig GetBasicConfig(List<FirmWareInfoObj> fwList, ref ApplicationStatus status)
         {
-            BasicConfig b = new BasicConfig();
-            b.AutoRemoveReadProt = ConvertValue.BoolFlagToByte(cb_AutoRemoveReadProt.Checked);
-            b.FlashEraseMethod = ConvertValue.GetComboBoxValue(cmb_FlashEraseMethod);
-            b.NeedCheck = ConvertValue.GetComboBoxValue(cmb_NeedCheck);
-            b.ReadProtctionLevel = ConvertValue.GetComboBoxValue(cmb_ReadProtctionLevel);
-            b.SwdSpeed = ConvertValue.GetComboBoxValue(cmb_SwdSpeed);
-            b.VoltageLevel = ConvertValue.GetComboBoxValue(cmb_VoltageLevel);
-            b.AutoRunAfterPrograme = ConvertValue.GetComboBoxValue(cmb_AutoRunAfterPrograme);
-            b.Buzzer = ConvertValue.BoolFlagToByte(cb_Buzzer.Checked);
-            b.Led = ConvertValue.BoolFlagToByte(cb_Led.Checked);
-            b.BurnDataEncryption = ConvertValue.BoolFlagToByte(cb_BurnDataEncryption.Checked);
-            b.MachineSignal = ConvertValue.GetComboBoxValue(cmb_MachineSignal);
-            b.ProgrameTimesEnable = ConvertValue.BoolFlagToByte(cb_ProgrameTimesEnable.Checked);
-            b.ProgrameTimesMax = ReadNum(txb_ProgrameTimesMax, lab_ProgrameTimesMax, false, 1, uint.MaxValue, cb_ProgrameTimesEnable.Checked, ref status);
-            b.AutoStartProgrameEnabled = ConvertValue.BoolFlagToByte(cb_AutoStartProgrameEnabled.Checked);
-            b.AutoStartProgrameModel = ConvertValue.GetComboBoxValue(cmb_AutoStartProgrameModel);
-            b.AutoStartProgrameTime = ReadNum(txb_AutoStartProgrameTime, lab_AutoStartProgrameTime, false, 0, 65535, cb_AutoStartProgrameEnabled.Checked, ref status);
-            b.AutoStartProgrameRescan = ReadNum(txb_AutoStartProgrameRescan, lab_AutoStartProgrameRescan, false, 0, 65535, cb_AutoStartProgrameEnabled.Checked, ref status);
-            b.CheckValue = GetCheckValue(fwList, b.NeedCheck);
-            return b;
+            BasicConfig basic = new BasicConfig();
+            basic.AutoRemoveReadProt = ConvertValue.BoolFlagToByte(cb_AutoRemoveReadProt.Checked);
+            basic.FlashEraseMethod = ConvertValue.GetComboBoxValue(cmb_FlashEraseMethod);
+            basic.NeedCheck = ConvertValue.GetComboBoxValue(cmb_NeedCheck);
+            basic.ReadProtctionLevel = ConvertValue.GetComboBoxValue(cmb_ReadProtctionLevel);
+            basic.SwdSpeed = ConvertValue.GetComboBoxValue(cmb_SwdSpeed);
+            basic.VoltageLevel = ConvertValue.GetComboBoxValue(cmb_VoltageLevel);
+            basic.AutoRunAfterPrograme = ConvertValue.GetComboBoxValue(cmb_AutoRunAfterPrograme);
+            basic.Buzzer = ConvertValue.BoolFlagToByte(cb_Buzzer.Checked);
+            basic.Led = ConvertValue.BoolFlagToByte(cb_Led.Checked);
+            basic.BurnDataEncryption = ConvertValue.BoolFlagToByte(cb_BurnDataEncryption.Checked);
+            basic.MachineSignal = ConvertValue.GetComboBoxValue(cmb_MachineSignal);
+            basic.ProgrameTimesEnable = ConvertValue.BoolFlagToByte(cb_ProgrameTimesEnable.Checked);
+            basic.ProgrameTimesMax = ReadNum(txb_ProgrameTimesMax, lab_ProgrameTimesMax, false, 1, uint.MaxValue, cb_ProgrameTimesEnable.Checked, ref status);
+            basic.AutoStartProgrameEnabled = ConvertValue.BoolFlagToByte(cb_AutoStartProgrameEnabled.Checked);
+            basic.AutoStartProgrameModel = ConvertValue.GetComboBoxValue(cmb_AutoStartProgrameModel);
+            basic.AutoStartProgrameTime = ReadNum(txb_AutoStartProgrameTime, lab_AutoStartProgrameTime, false, 0, 65535, cb_AutoStartProgrameEnabled.Checked, ref status);
+            basic.AutoStartProgrameRescan = ReadNum(txb_AutoStartProgrameRescan, lab_AutoStartProgrameRescan, false, 0, 65535, cb_AutoStartProgrameEnabled.Checked, ref status);
+            basic.CheckValue = GetCheckValue(fwList, basic.NeedCheck);
+            return basic;
         }
 
         /// <summary>
@@ -169,26 +169,26 @@ namespace MIROZA.SubForm.FunctionConfigForm
             return sum;
         }
 
-        internal void ShowBasicConfig(BasicConfig b)
+        internal void ShowBasicConfig(BasicConfig basic)
         {
-            cb_AutoRemoveReadProt.Checked = ConvertValue.ByteFlagToBool(b.AutoRemoveReadProt);
-            ConvertValue.SelectIndex(cmb_FlashEraseMethod, b.FlashEraseMethod);
-            ConvertValue.SelectIndex(cmb_NeedCheck, b.NeedCheck);
-            ConvertValue.SelectIndex(cmb_ReadProtctionLevel, b.ReadProtctionLevel);
-            ConvertValue.SelectIndex(cmb_SwdSpeed, b.SwdSpeed);
-            ConvertValue.SelectIndex(cmb_VoltageLevel, b.VoltageLevel);
-            ConvertValue.SelectIndex(cmb_AutoRunAfterPrograme, b.AutoRunAfterPrograme);
-            cb_Buzzer.Checked = ConvertValue.ByteFlagToBool(b.Buzzer);
-            cb_Led.Checked = ConvertValue.ByteFlagToBool(b.Led);
-            cb_BurnDataEncryption.Checked = ConvertValue.ByteFlagToBool(b.BurnDataEncryption);
-            ConvertValue.SelectIndex(cmb_MachineSignal, b.MachineSignal);
-            cb_ProgrameTimesEnable.Checked = ConvertValue.ByteFlagToBool(b.ProgrameTimesEnable);
-            txb_ProgrameTimesMax.Text = b.ProgrameTimesMax.ToString();
-            cb_AutoStartProgrameEnabled.Checked = ConvertValue.ByteFlagToBool(b.AutoStartProgrameEnabled);
-            ConvertValue.SelectIndex(cmb_AutoStartProgrameModel, b.AutoStartProgrameModel);
-            txb_AutoStartProgrameTime.Text = b.AutoStartProgrameTime.ToString();
-            txb_AutoStartProgrameRescan.Text = b.AutoStartProgrameRescan.ToString();
-            txb_CheckValue.Text = Convert.ToString(b.CheckValue, 16).ToUpper();
+            cb_AutoRemoveReadProt.Checked = ConvertValue.ByteFlagToBool(basic.AutoRemoveReadProt);
+            ConvertValue.SelectIndex(cmb_FlashEraseMethod, basic.FlashEraseMethod);
+            ConvertValue.SelectIndex(cmb_NeedCheck, basic.NeedCheck);
+            ConvertValue.SelectIndex(cmb_ReadProtctionLevel, basic.ReadProtctionLevel);
+            ConvertValue.SelectIndex(cmb_SwdSpeed, basic.SwdSpeed);
+            ConvertValue.SelectIndex(cmb_VoltageLevel, basic.VoltageLevel);
+            ConvertValue.SelectIndex(cmb_AutoRunAfterPrograme, basic.AutoRunAfterPrograme);
+            cb_Buzzer.Checked = ConvertValue.ByteFlagToBool(basic.Buzzer);
+            cb_Led.Checked = ConvertValue.ByteFlagToBool(basic.Led);
+            cb_BurnDataEncryption.Checked = ConvertValue.ByteFlagToBool(basic.BurnDataEncryption);
+            ConvertValue.SelectIndex(cmb_MachineSignal, basic.MachineSignal);
+            cb_ProgrameTimesEnable.Checked = ConvertValue.ByteFlagToBool(basic.ProgrameTimesEnable);
+            txb_ProgrameTimesMax.Text = basic.ProgrameTimesMax.ToString();
+            cb_AutoStartProgrameEnabled.Checked = ConvertValue.ByteFlagToBool(basic.AutoStartProgrameEnabled);
+            ConvertValue.SelectIndex(cmb_AutoStartProgrameModel, basic.AutoStartProgrameModel);
+            txb_AutoStartProgrameTime.Text = basic.AutoStartProgrameTime.ToString();
+            txb_AutoStartProgrameRescan.Text = basic.AutoStartProgrameRescan.ToString();
+            txb_CheckValue.Text = Convert.ToString(basic.CheckValue, 16).ToUpper();
             RefreshBasicEnable();
         }
 
@@ -213,51 +213,51 @@ namespace MIROZA.SubForm.FunctionConfigForm
         /// </summary>
         internal AdviceConfig GetAdviceConfig(ref ApplicationStatus status)
         {
-            AdviceConfig a = new AdviceConfig();
+            AdviceConfig advice = new AdviceConfig();
             bool on;
 
             //跳转烧录
             on = cb_JumpModel.Checked;
-            a.JumpModel.Enable = ConvertValue.BoolFlagToByte(on);
-            a.JumpModel.Model = ConvertValue.GetComboBoxValue(cmb_JumpModelModel);
-            a.JumpModel.Current = ReadNum(txb_JumpModelCurrent, lab_JumpModelCurrent, false, 0, 255, on, ref status);
-            a.JumpModel.Aims = ReadNum(txb_JumpModelAims, lab_JumpModelAims, false, 0, 255, on, ref status);
-            a.JumpModel.Time = ReadNum(txb_JumpModelTime, lab_JumpModelTime, false, 0, 65535, on, ref status);
+            advice.JumpModel.Enable = ConvertValue.BoolFlagToByte(on);
+            advice.JumpModel.Model = ConvertValue.GetComboBoxValue(cmb_JumpModelModel);
+            advice.JumpModel.Current = ReadNum(txb_JumpModelCurrent, lab_JumpModelCurrent, false, 0, 255, on, ref status);
+            advice.JumpModel.Aims = ReadNum(txb_JumpModelAims, lab_JumpModelAims, false, 0, 255, on, ref status);
+            advice.JumpModel.Time = ReadNum(txb_JumpModelTime, lab_JumpModelTime, false, 0, 65535, on, ref status);
             int nameLen = Encoding.UTF8.GetByteCount(txb_JumpModelName.Text.Trim());
             if (on && (nameLen == 0 || nameLen > 42))
                 Refuse(lab_JumpModelName, "1~42 Byte", ref status);
-            a.JumpModel.Name = Utils.PackStr(txb_JumpModelName.Text.Trim(), 42);
+            advice.JumpModel.Name = Utils.PackStr(txb_JumpModelName.Text.Trim(), 42);
 
             //滚码
             on = cb_RollingCode.Checked;
-            a.RollingCode.Enable = ConvertValue.BoolFlagToByte(on);
-            a.RollingCode.Length = (byte)ReadNum(txb_RollingCodeLength, lab_RollingCodeLength, false, 1, 4, on, ref status);
-            a.RollingCode.BigEnable = ConvertValue.GetComboBoxValue(cmb_RollingCodeBigEnable);
-            a.RollingCode.StartAddr = ReadNum(txb_RollingCodeStartAddr, lab_RollingCodeStartAddr, true, 0, uint.MaxValue, on, ref status);
-            a.RollingCode.InitialVal = ReadNum(txb_RollingCodeInitialVal, lab_RollingCodeInitialVal, true, 0, uint.MaxValue, on, ref status);
-            a.RollingCode.StepVal = ReadNum(txb_RollingCodeStepVal, lab_RollingCodeStepVal, false, 1, uint.MaxValue, on, ref status);
+            advice.RollingCode.Enable = ConvertValue.BoolFlagToByte(on);
+            advice.RollingCode.Length = (byte)ReadNum(txb_RollingCodeLength, lab_RollingCodeLength, false, 1, 4, on, ref status);
+            advice.RollingCode.BigEnable = ConvertValue.GetComboBoxValue(cmb_RollingCodeBigEnable);
+            advice.RollingCode.StartAddr = ReadNum(txb_RollingCodeStartAddr, lab_RollingCodeStartAddr, true, 0, uint.MaxValue, on, ref status);
+            advice.RollingCode.InitialVal = ReadNum(txb_RollingCodeInitialVal, lab_RollingCodeInitialVal, true, 0, uint.MaxValue, on, ref status);
+            advice.RollingCode.StepVal = ReadNum(txb_RollingCodeStepVal, lab_RollingCodeStepVal, false, 1, uint.MaxValue, on, ref status);
 
             //自定义数据
             on = cb_CustomData.Checked;
-            a.CustomData.Enable = ConvertValue.BoolFlagToByte(on);
-            a.CustomData.BigEnable = ConvertValue.GetComboBoxValue(cmb_CustomDataBigEnable);
-            a.CustomData.Length = (byte)ReadNum(txb_CustomDataLength, lab_CustomDataLength, false, 1, 255, on, ref status);
-            a.CustomData.StartAddr = ReadNum(txb_CustomDataStartAddr, lab_CustomDataStartAddr, true, 0, uint.MaxValue, on, ref status);
+            advice.CustomData.Enable = ConvertValue.BoolFlagToByte(on);
+            advice.CustomData.BigEnable = ConvertValue.GetComboBoxValue(cmb_CustomDataBigEnable);
+            advice.CustomData.Length = (byte)ReadNum(txb_CustomDataLength, lab_CustomDataLength, false, 1, 255, on, ref status);
+            advice.CustomData.StartAddr = ReadNum(txb_CustomDataStartAddr, lab_CustomDataStartAddr, true, 0, uint.MaxValue, on, ref status);
 
             //UID加密
             on = cb_UidEncryption.Checked;
-            a.UidEncryption.UidEncryptionEnabled = ConvertValue.BoolFlagToByte(on);
-            a.UidEncryption.UidPwdLen = ConvertValue.GetComboBoxValue(cmb_UidPwdLen);
-            a.UidEncryption.UidMode = ConvertValue.GetComboBoxValue(cmb_UidMode);
-            a.UidEncryption.UidAlgorithm = ConvertValue.GetComboBoxValue(cmb_UidAlgorithm);
-            a.UidEncryption.UidPwdStartAddr = ReadNum(txb_UidPwdStartAddr, lab_UidPwdStartAddr, true, 0, uint.MaxValue, on, ref status);
-            a.UidEncryption.UidConstant = new byte[24];
+            advice.UidEncryption.UidEncryptionEnabled = ConvertValue.BoolFlagToByte(on);
+            advice.UidEncryption.UidPwdLen = ConvertValue.GetComboBoxValue(cmb_UidPwdLen);
+            advice.UidEncryption.UidMode = ConvertValue.GetComboBoxValue(cmb_UidMode);
+            advice.UidEncryption.UidAlgorithm = ConvertValue.GetComboBoxValue(cmb_UidAlgorithm);
+            advice.UidEncryption.UidPwdStartAddr = ReadNum(txb_UidPwdStartAddr, lab_UidPwdStartAddr, true, 0, uint.MaxValue, on, ref status);
+            advice.UidEncryption.UidConstant = new byte[24];
             if (on)
             {
                 try
                 {
                     // GetUid 每次返回同一个缓冲区，复制一份
-                    Array.Copy(uidShow_Constant.GetUid(), a.UidEncryption.UidConstant, 24);
+                    Array.Copy(uidShow_Constant.GetUid(), advice.UidEncryption.UidConstant, 24);
                 }
                 catch (Exception)
                 {
@@ -267,120 +267,120 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
             //UID范围
             on = cb_UidRange.Checked;
-            a.UidRanage.UidRangeEnable = ConvertValue.BoolFlagToByte(on);
-            a.UidRanage.UidLenght = (byte)ReadNum(txb_UidLenght, lab_UidLenght, false, 1, 16, on, ref status);
-            int last = Math.Max(a.UidRanage.UidLenght - 1, 0);
-            a.UidRanage.UidOffsetStart = (byte)ReadNum(txb_UidOffsetStart, lab_UidOffsetStart, false, 0, (uint)last, on, ref status);
-            a.UidRanage.UidOffsetEnd = (byte)ReadNum(txb_UidOffsetEnd, lab_UidOffsetEnd, false, a.UidRanage.UidOffsetStart, (uint)last, on, ref status);
-            a.UidRanage.UidRangeStart = ReadUid(txb_UidRangeStart, lab_UidRangeStart, a.UidRanage.UidLenght, on, ref status);
-            a.UidRanage.UidRangeEnd = ReadUid(txb_UidRangeEnd, lab_UidRangeEnd, a.UidRanage.UidLenght, on, ref status);
+            advice.UidRanage.UidRangeEnable = ConvertValue.BoolFlagToByte(on);
+            advice.UidRanage.UidLenght = (byte)ReadNum(txb_UidLenght, lab_UidLenght, false, 1, 16, on, ref status);
+            int last = Math.Max(advice.UidRanage.UidLenght - 1, 0);
+            advice.UidRanage.UidOffsetStart = (byte)ReadNum(txb_UidOffsetStart, lab_UidOffsetStart, false, 0, (uint)last, on, ref status);
+            advice.UidRanage.UidOffsetEnd = (byte)ReadNum(txb_UidOffsetEnd, lab_UidOffsetEnd, false, advice.UidRanage.UidOffsetStart, (uint)last, on, ref status);
+            advice.UidRanage.UidRangeStart = ReadUid(txb_UidRangeStart, lab_UidRangeStart, advice.UidRanage.UidLenght, on, ref status);
+            advice.UidRanage.UidRangeEnd = ReadUid(txb_UidRangeEnd, lab_UidRangeEnd, advice.UidRanage.UidLenght, on, ref status);
 
             //随机数
             on = cb_Random.Checked;
             List<RandomNumModel> nums = editRandom_function.GetRandomNums();
-            a.Random.Enable = ConvertValue.BoolFlagToByte(on);
-            a.Random.Count = (byte)Math.Min(nums.Count, 10);
-            a.Random.RandomNums = new RandomNumModel[10];
-            nums.CopyTo(0, a.Random.RandomNums, 0, a.Random.Count);
-            if (on && (a.Random.Count == 0 || a.Random.RandomNums.Take(a.Random.Count).Any(n => n.Lenght < 1 || n.Lenght > 4096)))
+            advice.Random.Enable = ConvertValue.BoolFlagToByte(on);
+            advice.Random.Count = (byte)Math.Min(nums.Count, 10);
+            advice.Random.RandomNums = new RandomNumModel[10];
+            nums.CopyTo(0, advice.Random.RandomNums, 0, advice.Random.Count);
+            if (on && (advice.Random.Count == 0 || advice.Random.RandomNums.Take(advice.Random.Count).Any(n => n.Lenght < 1 || n.Lenght > 4096)))
                 Refuse(gb_Random, ControlShowValue.ArrayLenght + " 1~4096", ref status);
 
             //选项字节
-            a.OptionByte.Name = new byte[32];
-            a.OptionByte.OptionBytes = new OptionByteModel[32];
+            advice.OptionByte.Name = new byte[32];
+            advice.OptionByte.OptionBytes = new OptionByteModel[32];
 
             //CEA
             on = cb_Cea.Checked;
-            a.Cea.Enable = ConvertValue.BoolFlagToByte(on);
-            a.Cea.TimeOut = ReadNum(txb_CeaTimeOut, lab_CeaTimeOut, false, 1, 65535, on, ref status);
-            a.Cea.ParT0 = ReadNum(txb_CeaParT0, lab_CeaParT0, false, 0, 255, on, ref status);
-            a.Cea.ParT1 = ReadNum(txb_CeaParT1, lab_CeaParT1, false, 0, 255, on, ref status);
-            a.Cea.ParT2 = ReadNum(txb_CeaParT2, lab_CeaParT2, false, 0, 255, on, ref status);
-            a.Cea.ParT3 = ReadNum(txb_CeaParT3, lab_CeaParT3, false, 0, 255, on, ref status);
-            a.Cea.Par0 = ReadNum(txb_CeaPar0, lab_CeaPar0, true, 0, uint.MaxValue, on, ref status);
-            a.Cea.Par1 = ReadNum(txb_CeaPar1, lab_CeaPar1, true, 0, uint.MaxValue, on, ref status);
-            a.Cea.Par2 = ReadNum(txb_CeaPar2, lab_CeaPar2, true, 0, uint.MaxValue, on, ref status);
-            a.Cea.Par3 = ReadNum(txb_CeaPar3, lab_CeaPar3, true, 0, uint.MaxValue, on, ref status);
-            a.Cea.Addr = ReadNum(txb_CeaAddr, lab_CeaAddr, true, 0, uint.MaxValue, on, ref status);
-            a.Cea.Size = ReadNum(txb_CeaSize, lab_CeaSize, false, 0, uint.MaxValue, on, ref status);
-            a.Cea.RamSize = ReadNum(txb_CeaRamSize, lab_CeaRamSize, false, 0, uint.MaxValue, on, ref status);
+            advice.Cea.Enable = ConvertValue.BoolFlagToByte(on);
+            advice.Cea.TimeOut = ReadNum(txb_CeaTimeOut, lab_CeaTimeOut, false, 1, 65535, on, ref status);
+            advice.Cea.ParT0 = ReadNum(txb_CeaParT0, lab_CeaParT0, false, 0, 255, on, ref status);
+            advice.Cea.ParT1 = ReadNum(txb_CeaParT1, lab_CeaParT1, false, 0, 255, on, ref status);
+            advice.Cea.ParT2 = ReadNum(txb_CeaParT2, lab_CeaParT2, false, 0, 255, on, ref status);
+            advice.Cea.ParT3 = ReadNum(txb_CeaParT3, lab_CeaParT3, false, 0, 255, on, ref status);
+            advice.Cea.Par0 = ReadNum(txb_CeaPar0, lab_CeaPar0, true, 0, uint.MaxValue, on, ref status);
+            advice.Cea.Par1 = ReadNum(txb_CeaPar1, lab_CeaPar1, true, 0, uint.MaxValue, on, ref status);
+            advice.Cea.Par2 = ReadNum(txb_CeaPar2, lab_CeaPar2, true, 0, uint.MaxValue, on, ref status);
+            advice.Cea.Par3 = ReadNum(txb_CeaPar3, lab_CeaPar3, true, 0, uint.MaxValue, on, ref status);
+            advice.Cea.Addr = ReadNum(txb_CeaAddr, lab_CeaAddr, true, 0, uint.MaxValue, on, ref status);
+            advice.Cea.Size = ReadNum(txb_CeaSize, lab_CeaSize, false, 0, uint.MaxValue, on, ref status);
+            advice.Cea.RamSize = ReadNum(txb_CeaRamSize, lab_CeaRamSize, false, 0, uint.MaxValue, on, ref status);
             if (on && (globalInfo.CeaData == null || globalInfo.CeaData.Count == 0))
                 Refuse(gb_Cea, ControlShowValue.Log_File_None, ref status);
 
             //BootCode
             on = cb_BootCode.Checked;
-            a.BootCode.Enable = ConvertValue.BoolFlagToByte(on);
-            a.BootCode.EndEnable = ConvertValue.GetComboBoxValue(cmb_BootCodeModel);
-            a.BootCode.CacheAddr = ReadNum(txb_BootCodeCacheAddr, lab_BootCodeCacheAddr, true, 0, uint.MaxValue, on, ref status);
-            a.BootCode.StartAddr = ReadNum(txb_BootCodeStartAddr, lab_BootCodeStartAddr, true, 0, uint.MaxValue, on, ref status);
-            a.BootCode.TimeOut = ReadNum(txb_BootCodeTimeOut, lab_BootCodeTimeOut, false, 1, 65535, on, ref status);
+            advice.BootCode.Enable = ConvertValue.BoolFlagToByte(on);
+            advice.BootCode.EndEnable = ConvertValue.GetComboBoxValue(cmb_BootCodeModel);
+            advice.BootCode.CacheAddr = ReadNum(txb_BootCodeCacheAddr, lab_BootCodeCacheAddr, true, 0, uint.MaxValue, on, ref status);
+            advice.BootCode.StartAddr = ReadNum(txb_BootCodeStartAddr, lab_BootCodeStartAddr, true, 0, uint.MaxValue, on, ref status);
+            advice.BootCode.TimeOut = ReadNum(txb_BootCodeTimeOut, lab_BootCodeTimeOut, false, 1, 65535, on, ref status);
             if (on && (globalInfo.BootCodeData == null || globalInfo.BootCodeData.Count == 0))
                 Refuse(gb_BootCode, ControlShowValue.Log_File_None, ref status);
 
-            return a;
+            return advice;
         }
 
-        internal void ShowAdvice(AdviceConfig a)
+        internal void ShowAdvice(AdviceConfig advice)
         {
-            cb_JumpModel.Checked = ConvertValue.ByteFlagToBool(a.JumpModel.Enable);
-            ConvertValue.SelectIndex(cmb_JumpModelModel, a.JumpModel.Model);
-            txb_JumpModelCurrent.Text = a.JumpModel.Current.ToString();
-            txb_JumpModelAims.Text = a.JumpModel.Aims.ToString();
-            txb_JumpModelTime.Text = a.JumpModel.Time.ToString();
-            txb_JumpModelName.Text = a.JumpModel.Name == null ? "" : Encoding.UTF8.GetString(a.JumpModel.Name).Replace("\0", "");
+            cb_JumpModel.Checked = ConvertValue.ByteFlagToBool(advice.JumpModel.Enable);
+            ConvertValue.SelectIndex(cmb_JumpModelModel, advice.JumpModel.Model);
+            txb_JumpModelCurrent.Text = advice.JumpModel.Current.ToString();
+            txb_JumpModelAims.Text = advice.JumpModel.Aims.ToString();
+            txb_JumpModelTime.Text = advice.JumpModel.Time.ToString();
+            txb_JumpModelName.Text = advice.JumpModel.Name == null ? "" : Encoding.UTF8.GetString(advice.JumpModel.Name).Replace("\0", "");
 
-            cb_RollingCode.Checked = ConvertValue.ByteFlagToBool(a.RollingCode.Enable);
-            txb_RollingCodeLength.Text = a.RollingCode.Length.ToString();
-            ConvertValue.SelectIndex(cmb_RollingCodeBigEnable, a.RollingCode.BigEnable);
-            txb_RollingCodeStartAddr.Text = ToHex(a.RollingCode.StartAddr);
-            txb_RollingCodeInitialVal.Text = ToHex(a.RollingCode.InitialVal);
-            txb_RollingCodeStepVal.Text = a.RollingCode.StepVal.ToString();
+            cb_RollingCode.Checked = ConvertValue.ByteFlagToBool(advice.RollingCode.Enable);
+            txb_RollingCodeLength.Text = advice.RollingCode.Length.ToString();
+            ConvertValue.SelectIndex(cmb_RollingCodeBigEnable, advice.RollingCode.BigEnable);
+            txb_RollingCodeStartAddr.Text = ToHex(advice.RollingCode.StartAddr);
+            txb_RollingCodeInitialVal.Text = ToHex(advice.RollingCode.InitialVal);
+            txb_RollingCodeStepVal.Text = advice.RollingCode.StepVal.ToString();
 
-            cb_CustomData.Checked = ConvertValue.ByteFlagToBool(a.CustomData.Enable);
-            ConvertValue.SelectIndex(cmb_CustomDataBigEnable, a.CustomData.BigEnable);
-            txb_CustomDataLength.Text = a.CustomData.Length.ToString();
-            txb_CustomDataStartAddr.Text = ToHex(a.CustomData.StartAddr);
+            cb_CustomData.Checked = ConvertValue.ByteFlagToBool(advice.CustomData.Enable);
+            ConvertValue.SelectIndex(cmb_CustomDataBigEnable, advice.CustomData.BigEnable);
+            txb_CustomDataLength.Text = advice.CustomData.Length.ToString();
+            txb_CustomDataStartAddr.Text = ToHex(advice.CustomData.StartAddr);
 
-            cb_UidEncryption.Checked = ConvertValue.ByteFlagToBool(a.UidEncryption.UidEncryptionEnabled);
-            ConvertValue.SelectIndex(cmb_UidPwdLen, a.UidEncryption.UidPwdLen);
-            ConvertValue.SelectIndex(cmb_UidMode, a.UidEncryption.UidMode);
-            ConvertValue.SelectIndex(cmb_UidAlgorithm, a.UidEncryption.UidAlgorithm);
-            txb_UidPwdStartAddr.Text = ToHex(a.UidEncryption.UidPwdStartAddr);
-            uidShow_Constant.SetUid(a.UidEncryption.UidConstant ?? new byte[24]);
+            cb_UidEncryption.Checked = ConvertValue.ByteFlagToBool(advice.UidEncryption.UidEncryptionEnabled);
+            ConvertValue.SelectIndex(cmb_UidPwdLen, advice.UidEncryption.UidPwdLen);
+            ConvertValue.SelectIndex(cmb_UidMode, advice.UidEncryption.UidMode);
+            ConvertValue.SelectIndex(cmb_UidAlgorithm, advice.UidEncryption.UidAlgorithm);
+            txb_UidPwdStartAddr.Text = ToHex(advice.UidEncryption.UidPwdStartAddr);
+            uidShow_Constant.SetUid(advice.UidEncryption.UidConstant ?? new byte[24]);
 
-            cb_UidRange.Checked = ConvertValue.ByteFlagToBool(a.UidRanage.UidRangeEnable);
-            txb_UidLenght.Text = a.UidRanage.UidLenght.ToString();
-            txb_UidOffsetStart.Text = a.UidRanage.UidOffsetStart.ToString();
-            txb_UidOffsetEnd.Text = a.UidRanage.UidOffsetEnd.ToString();
-            txb_UidRangeStart.Text = UidToHex(a.UidRanage.UidRangeStart, a.UidRanage.UidLenght);
-            txb_UidRangeEnd.Text = UidToHex(a.UidRanage.UidRangeEnd, a.UidRanage.UidLenght);
+            cb_UidRange.Checked = ConvertValue.ByteFlagToBool(advice.UidRanage.UidRangeEnable);
+            txb_UidLenght.Text = advice.UidRanage.UidLenght.ToString();
+            txb_UidOffsetStart.Text = advice.UidRanage.UidOffsetStart.ToString();
+            txb_UidOffsetEnd.Text = advice.UidRanage.UidOffsetEnd.ToString();
+            txb_UidRangeStart.Text = UidToHex(advice.UidRanage.UidRangeStart, advice.UidRanage.UidLenght);
+            txb_UidRangeEnd.Text = UidToHex(advice.UidRanage.UidRangeEnd, advice.UidRanage.UidLenght);
 
-            cb_Random.Checked = ConvertValue.ByteFlagToBool(a.Random.Enable);
+            cb_Random.Checked = ConvertValue.ByteFlagToBool(advice.Random.Enable);
             // EditRandom 直接修改传入的列表，每次给一个新列表
             List<RandomNumModel> nums = new List<RandomNumModel>();
-            if (a.Random.RandomNums != null)
-                nums.AddRange(a.Random.RandomNums.Take(Math.Min((int)a.Random.Count, a.Random.RandomNums.Length)));
+            if (advice.Random.RandomNums != null)
+                nums.AddRange(advice.Random.RandomNums.Take(Math.Min((int)advice.Random.Count, advice.Random.RandomNums.Length)));
             editRandom_function.SetRandomNums(nums);
 
-            cb_Cea.Checked = ConvertValue.ByteFlagToBool(a.Cea.Enable);
-            txb_CeaTimeOut.Text = a.Cea.TimeOut.ToString();
-            txb_CeaParT0.Text = a.Cea.ParT0.ToString();
-            txb_CeaParT1.Text = a.Cea.ParT1.ToString();
-            txb_CeaParT2.Text = a.Cea.ParT2.ToString();
-            txb_CeaParT3.Text = a.Cea.ParT3.ToString();
-            txb_CeaPar0.Text = ToHex(a.Cea.Par0);
-            txb_CeaPar1.Text = ToHex(a.Cea.Par1);
-            txb_CeaPar2.Text = ToHex(a.Cea.Par2);
-            txb_CeaPar3.Text = ToHex(a.Cea.Par3);
-            txb_CeaAddr.Text = ToHex(a.Cea.Addr);
-            txb_CeaSize.Text = a.Cea.Size.ToString();
-            txb_CeaRamSize.Text = a.Cea.RamSize.ToString();
+            cb_Cea.Checked = ConvertValue.ByteFlagToBool(advice.Cea.Enable);
+            txb_CeaTimeOut.Text = advice.Cea.TimeOut.ToString();
+            txb_CeaParT0.Text = advice.Cea.ParT0.ToString();
+            txb_CeaParT1.Text = advice.Cea.ParT1.ToString();
+            txb_CeaParT2.Text = advice.Cea.ParT2.ToString();
+            txb_CeaParT3.Text = advice.Cea.ParT3.ToString();
+            txb_CeaPar0.Text = ToHex(advice.Cea.Par0);
+            txb_CeaPar1.Text = ToHex(advice.Cea.Par1);
+            txb_CeaPar2.Text = ToHex(advice.Cea.Par2);
+            txb_CeaPar3.Text = ToHex(advice.Cea.Par3);
+            txb_CeaAddr.Text = ToHex(advice.Cea.Addr);
+            txb_CeaSize.Text = advice.Cea.Size.ToString();
+            txb_CeaRamSize.Text = advice.Cea.RamSize.ToString();
 
-            cb_BootCode.Checked = ConvertValue.ByteFlagToBool(a.BootCode.Enable);
-            ConvertValue.SelectIndex(cmb_BootCodeModel, a.BootCode.EndEnable);
-            txb_BootCodeCacheAddr.Text = ToHex(a.BootCode.CacheAddr);
-            txb_BootCodeStartAddr.Text = ToHex(a.BootCode.StartAddr);
-            txb_BootCodeTimeOut.Text = a.BootCode.TimeOut.ToString();
+            cb_BootCode.Checked = ConvertValue.ByteFlagToBool(advice.BootCode.Enable);
+            ConvertValue.SelectIndex(cmb_BootCodeModel, advice.BootCode.EndEnable);
+            txb_BootCodeCacheAddr.Text = ToHex(advice.BootCode.CacheAddr);
+            txb_BootCodeStartAddr.Text = ToHex(advice.BootCode.StartAddr);
+            txb_BootCodeTimeOut.Text = advice.BootCode.TimeOut.ToString();
             RefreshAdviceEnable();
         }
 
