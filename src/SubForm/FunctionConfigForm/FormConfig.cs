@@ -359,7 +359,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             // EditRandom 直接修改传入的列表，每次给一个新列表
             List<RandomNumModel> nums = new List<RandomNumModel>();
             if (advice.Random.RandomNums != null)
-                nums.AddRange(advice.Random.RandomNums.Take(Math.Min((int)advice.Random.Count, advice.Random.RandomNums.Length)));
+                nums.AddRange(advice.Random.RandomNums.Take(Math.Min(advice.Random.Count, advice.Random.RandomNums.Length)));
             editRandom_function.SetRandomNums(nums);
 
             cb_Cea.Checked = ConvertValue.ByteFlagToBool(advice.Cea.Enable);

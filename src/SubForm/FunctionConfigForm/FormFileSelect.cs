@@ -202,7 +202,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             List<byte> all = new List<byte>();
             // Buffers are joined in list order, so reordering files changes the CRC but not the
             // SUM.
-            for (int i = 0; i < fwlist.Count(); i++)
+            for (int i = 0; i < fwlist.Count; i++)
                 all.AddRange(fwlist[i].FwDataBuffer);
             checkValue = CRC32.GetCRC32Mpeg(all.ToArray());
             lab_CheckValue.Text = "CRC:0x" + Convert.ToString(checkValue, 16);
@@ -210,7 +210,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
             checkValue = 0;
             // The uint sum wraps modulo 2^32; bytes 0xFF and 0x01 give SUM 0x100. An empty list
             // gives SUM 0.
-            for (int i = 0; i < all.Count(); i++)
+            for (int i = 0; i < all.Count; i++)
                 checkValue += all[i];
             lab_CheckValue.Text += "\r\n\r\nSUM:0x" + Convert.ToString(checkValue, 16);
             // Keeps the label 10 pixels under the grid, e.g. 39 + 424 + 10 = 473 with the designer
