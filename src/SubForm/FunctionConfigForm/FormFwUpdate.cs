@@ -81,15 +81,15 @@ namespace MIROZA.SubForm.FunctionConfigForm
             }
             if (cb_UpdateLocal.Checked)
             {
-                OpenFileDialog o = new OpenFileDialog();
-                o.FileName = Application.StartupPath;//设置文件名
-                o.Filter = "固件选择|*.p400fw";
-                o.Multiselect = false;
-                if (o.ShowDialog() != DialogResult.OK)
+                OpenFileDialog openFile = new OpenFileDialog();
+                openFile.FileName = Application.StartupPath;//设置文件名
+                openFile.Filter = "固件选择|*.p400fw";
+                openFile.Multiselect = false;
+                if (openFile.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                fwPath = o.FileName;
+                fwPath = openFile.FileName;
             }
             bg_UpdateFw.RunWorkerAsync();
         }
@@ -182,45 +182,45 @@ namespace MIROZA.SubForm.FunctionConfigForm
         }
         public ApplicationStatus IntoBootloader()
         {
-            ApplicationStatus rt = ApplicationStatus.CMD_STATUS_OK;
-            rt = getOrSetParameter.GetDeviceStatus();
-            if (rt != ApplicationStatus.CMD_STATUS_OK)
+            ApplicationStatus status = ApplicationStatus.CMD_STATUS_OK;
+            status = getOrSetParameter.GetDeviceStatus();
+            if (status != ApplicationStatus.CMD_STATUS_OK)
             {
-                return rt;
+                return status;
             }
             if (SolleTro.ConvertValue.ByteFlagToBool(parameterConfigObj._deviceInBootLoader.Enable))
             {
-                return rt;
+                return status;
             }
             else
             {
-                rt = getOrSetParameter.SetDeviceStatusInBootLoader();
-                if (rt != ApplicationStatus.CMD_STATUS_OK)
+                status = getOrSetParameter.SetDeviceStatusInBootLoader();
+                if (status != ApplicationStatus.CMD_STATUS_OK)
                 {
-                    return rt;
+                    return status;
                 }
-                int iCount = 0;
-                Thread.Sleep(500);
-                while (iCount < 10)
+                int retry = 0;
+                Thread.Sleep(ApplicationConstant.TIMEOUT_500);
+                while (retry < 10)
                 {
-                    iCount+=1;
+                    retry+=1;
                     //重新扫描设备(同 btn_Refresh 的后台扫描；升级中主窗体已禁用，PerformClick 不会触发)
                     ManageHid.ScanningHIDDev();
-                    Thread.Sleep(500);
+                    Thread.Sleep(ApplicationConstant.TIMEOUT_500);
                     if (!ManageHid.isOpen)
                     {
-                        global.LogInfo.LogInfo("设备进入Bootloader，重新连接中......" + iCount.ToString(), Color.Black);
+                        global.LogInfo.LogInfo("设备进入Bootloader，重新连接中......" + retry.ToString(), Color.Black);
                     }
                     else
                     {
-                        rt = getOrSetParameter.GetDeviceStatus();
-                        if (rt != ApplicationStatus.CMD_STATUS_OK)
+                        status = getOrSetParameter.GetDeviceStatus();
+                        if (status != ApplicationStatus.CMD_STATUS_OK)
                         {
-                            global.LogInfo.LogInfo("获取设备状态" + iCount.ToString(), Color.Red);
+                            global.LogInfo.LogInfo("获取设备状态" + retry.ToString(), Color.Red);
                         }
                         else if (SolleTro.ConvertValue.ByteFlagToBool(parameterConfigObj._deviceInBootLoader.Enable))
                         {
-                            return rt;
+                            return status;
                         }
                     }
                 }
@@ -231,7 +231,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
         {
             if (cb_UpdateLocal.Checked)
             {
-                buffer = File.ReadAllBytes(fwPath).ToList(); ;
+                buffer = File.ReadAllBytes(fwPath).ToList();
             }
             else
             {
@@ -239,7 +239,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 if (cmb_VerInfo.Items.Count == 0) { global.LogInfo.LogInfo("网络异常", Color.Red); return ApplicationStatus.CMD_SW_GETFWDATA_NET_ERR; }
                 this.Invoke(new Action(() => {
                     if (cb_IshistoryVer.Checked)
-                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.ToString().PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
+                        url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Text.PadLeft(2, '0') + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
                     else
                         url = "http://firmware.example/Prod/DLoader/P400/P400HistoryVer//" + cmb_VerInfo.Items[0].ToString() + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + ".p400fw";
 
@@ -260,61 +260,61 @@ namespace MIROZA.SubForm.FunctionConfigForm
 
         public ApplicationStatus DownDataToDev(byte[] dataBuffer)
         {
-            ApplicationStatus rt = ApplicationStatus.CMD_ERROR_UNKNOW;
+            ApplicationStatus status = ApplicationStatus.CMD_ERROR_UNKNOW;
             uint writeCount = 0;
             int allCount = dataBuffer.Length;
-            int sendOK = 1;
+            int partialPack = 1;
             //包传输完毕
-            if(allCount % 4096 == 0)
-                sendOK = 0;
+            if(allCount % ApplicationConstant.FW_PKG_SIZE == 0)
+                partialPack = 0;
             int resendCount = 0;
-            for (int i=0; i < allCount / 4096 + sendOK; )
+            for (int i=0; i < allCount / ApplicationConstant.FW_PKG_SIZE + partialPack; )
             {
                 
                 CMDFIlePackInfo packInfo = new CMDFIlePackInfo();
                 packInfo.Packet_Num = (uint)(i+1);
                 //大于包大小取包大小，否则返回实际大小
-                if (allCount - 4096 * i > 4096)
-                    packInfo.Package_Size = 4096;
+                if (allCount - ApplicationConstant.FW_PKG_SIZE * i > ApplicationConstant.FW_PKG_SIZE)
+                    packInfo.Package_Size = ApplicationConstant.FW_PKG_SIZE;
                 else
-                packInfo.Package_Size = (uint)(allCount - 4096 * i);
+                packInfo.Package_Size = (uint)(allCount - ApplicationConstant.FW_PKG_SIZE * i);
                 for(int j = 0; j < packInfo.Package_Size; j++)
                 {
-                    packInfo.Package_CheckSum += dataBuffer[4096 * i + j];
+                    packInfo.Package_CheckSum += dataBuffer[ApplicationConstant.FW_PKG_SIZE * i + j];
                 }
                 System.Diagnostics.Debug.WriteLine("发送数据包包信息" + i);
-                rt = getOrSetParameter.SendDeviceUpgradeFirmwareDataPkgInfo(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
-                if (rt != ApplicationStatus.CMD_STATUS_OK)
+                status = getOrSetParameter.SendDeviceUpgradeFirmwareDataPkgInfo(packInfo.Package_Size, packInfo.Package_CheckSum,packInfo.Packet_Num);
+                if (status != ApplicationStatus.CMD_STATUS_OK)
                 {
-                    return rt;
+                    return status;
                 }
-                Console.WriteLine("发送数据包信息" + rt.ToString());
-                int offset = Convert.ToInt32(packInfo.Package_Size);
+                Console.WriteLine("发送数据包信息" + status.ToString());
+                int remaining = Convert.ToInt32(packInfo.Package_Size);
                 int subPackageCount = 0;
-                while(offset > 0)
+                while(remaining > 0)
                 {
-                    byte[] dataPack = new byte[64];
-                    if(offset >= 64)
-                    Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, dataPack, 0, 64);
+                    byte[] report = new byte[CMDFrame.ReportSize];
+                    if(remaining >= CMDFrame.ReportSize)
+                    Buffer.BlockCopy(dataBuffer, ApplicationConstant.FW_PKG_SIZE * i + CMDFrame.ReportSize * subPackageCount, report, 0, CMDFrame.ReportSize);
                     else
-                        Buffer.BlockCopy(dataBuffer, 4096 * i + 64 * subPackageCount, dataPack, 0, offset);
-                    rt = ManageHid.sendUsbDataByBytesofFile(dataPack, 64);
-                    offset -= 64;
-                    writeCount += 64;
+                        Buffer.BlockCopy(dataBuffer, ApplicationConstant.FW_PKG_SIZE * i + CMDFrame.ReportSize * subPackageCount, report, 0, remaining);
+                    status = ManageHid.sendUsbDataByBytesofFile(report, CMDFrame.ReportSize);
+                    remaining -= CMDFrame.ReportSize;
+                    writeCount += CMDFrame.ReportSize;
                     subPackageCount += 1;
                 }
-                rt = ManageHid.waitForResp(2000);
-                if (rt == ApplicationStatus.CMD_STATUS_OK)
+                status = ManageHid.waitForResp(ApplicationConstant.TIMEOUT_2000);
+                if (status == ApplicationStatus.CMD_STATUS_OK)
                 {
-                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / 4096 + sendOK) + " " + Convert.ToInt32(i * 100 / (allCount / 4096 + sendOK)));
+                    System.Diagnostics.Debug.WriteLine(i + " " + (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack) + " " + i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack));
                     i++;
                     resendCount = 0;
                     Console.WriteLine("校验成功");
-                    updateBar.UpdateProgressBar(Convert.ToInt32(i * 100 / (allCount / 4096 + sendOK)));
+                    updateBar.UpdateProgressBar(i * 100 / (allCount / ApplicationConstant.FW_PKG_SIZE + partialPack));
                 }
                 else
                 {
-                    writeCount -= 64;
+                    writeCount -= CMDFrame.ReportSize;
                     resendCount += 1;
                     if (resendCount > 5)
                     {
@@ -326,12 +326,7 @@ namespace MIROZA.SubForm.FunctionConfigForm
                 }
             }
             //传输完毕，退出回复重启信息
-            rt = getOrSetParameter.EndDeviceUpgradeTransFirmware();
-            if (rt != ApplicationStatus.CMD_STATUS_OK)
-            {
-                return rt;
-            }
-            return rt;
+            return getOrSetParameter.EndDeviceUpgradeTransFirmware();
         }
 
         [DllImport("wininet.dll")]
@@ -343,24 +338,24 @@ namespace MIROZA.SubForm.FunctionConfigForm
             FWUpdateInfo.Clear();
             UpdateInfo.Clear();
             FWVerInfo.Clear();
-            string[] strArray = null;
+            string[] lines = null;
             GetFileApi getFileApi = new GetFileApi();
-            strArray = getFileApi.getUrlFileToStringArrayThread("http://firmware.example/Prod/DLoader/P400/FwP400Version.txt");
-            foreach (string str in strArray)
+            lines = getFileApi.getUrlFileToStringArrayThread("http://firmware.example/Prod/DLoader/P400/FwP400Version.txt");
+            foreach (string line in lines)
             {
 
-                if (str.StartsWith("NewestVersion"))
+                if (line.StartsWith("NewestVersion"))
                 {
-                    NewestVersion = str.Substring(str.IndexOf("=") + 1).Trim();
+                    NewestVersion = line.Substring(line.IndexOf("=") + 1).Trim();
                     continue;
                 }
-                if (str.StartsWith("FWUpdateInfo"))
+                if (line.StartsWith("FWUpdateInfo"))
                 {
-                    FWUpdateInfo.Add(Utils.SplitStr("=", ";", str));
+                    FWUpdateInfo.Add(Utils.SplitStr("=", ";", line));
                 }
-                else if (str.StartsWith("HistoryVer"))
+                else if (line.StartsWith("HistoryVer"))
                 {
-                    FWVerInfo.Add(str.Substring(str.IndexOf("=") + 1).Trim());
+                    FWVerInfo.Add(line.Substring(line.IndexOf("=") + 1).Trim());
                 }
 
 
@@ -401,12 +396,12 @@ namespace MIROZA.SubForm.FunctionConfigForm
             }
             else
             {
-                FolderBrowserDialog o = new FolderBrowserDialog();
-                if (o.ShowDialog() != DialogResult.OK)
+                FolderBrowserDialog folder = new FolderBrowserDialog();
+                if (folder.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                string newFile = o.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + ver + ".p400fw";
+                string newFile = folder.SelectedPath + "//FW" + Convert.ToString(parameterConfigObj._fwVer.hardVer, 16).PadLeft(2, '0') + "_" + ver + ".p400fw";
                 File.WriteAllBytes(newFile, fwData);
                 MessageBox.Show("下载完 保存路径" + newFile);
             }
