@@ -85,18 +85,12 @@ namespace MIROZA.Tests
         /// </summary>
         private void Answer<T>(Action<T> act) where T : Form
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WhenShown(x => x is T, f =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                timer.Stop();
-                timer.Dispose();
-                try { act(f); }
+                try { act((T)f); }
                 catch (Exception ex) { dialogError = ex; }
                 if (f.Visible && f.DialogResult == DialogResult.None) f.Close();
-            };
-            timer.Start();
+            });
         }
 
         private int messages;

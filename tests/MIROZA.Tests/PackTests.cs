@@ -224,19 +224,13 @@ namespace MIROZA.Tests
         /// </summary>
         private static void AnswerFileDialog(string path)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WhenShown(x => x.GetType().Name == "DialogForm", f =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
-                if (f == null) return;
-                timer.Stop();
-                timer.Dispose();
                 BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
                 object dlg = f.GetType().GetField("owner", bf).GetValue(f);
                 ((Control)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg)).Text = path;
                 typeof(Control).GetMethod("OnClick", bf).Invoke(typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg), new object[] { EventArgs.Empty });
-            };
-            timer.Start();
+            });
         }
 
         /// <summary>

@@ -58,20 +58,29 @@ namespace MIROZA.Tests
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        /// <summary>Closes the next message box (Mono's MessageBoxForm) once it is shown and hands its text to shown.</summary>
-        internal static void AnswerMessage(Action<string> shown)
+        /// <summary>Hands the next visible form that match accepts to act, once, as soon as it is shown.</summary>
+        internal static void WhenShown(Func<Form, bool> match, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
                 if (f == null) return;
                 timer.Stop();
                 timer.Dispose();
-                shown((string)Priv(f, "msgbox_text"));
-                f.Close();
+                act(f);
             };
             timer.Start();
+        }
+
+        /// <summary>Closes the next message box (Mono's MessageBoxForm) once it is shown and hands its text to shown.</summary>
+        internal static void AnswerMessage(Action<string> shown)
+        {
+            WhenShown(x => x.GetType().Name == "MessageBoxForm", f =>
+            {
+                shown((string)Priv(f, "msgbox_text"));
+                f.Close();
+            });
         }
 
         protected static KeyValuePair<uint, byte[]> At(uint addr, byte[] data)
